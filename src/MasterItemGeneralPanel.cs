@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using BrariVan.Application.Framework.AOM;
-using BrariVan.Application.Framework.AOM.TDE;
+using static BrariVan.Application.Framework.AOM.TDE;
 using BrariVan.Application.Framework.UI;
 using BrariVan.Application.Framework.WinForms;
 using BrariVan.Application.Framework.WinForms.Controls;

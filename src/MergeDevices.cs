@@ -35,6 +35,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         /// </summary>
         [Description(@"Update Existing Asset")]
         UpdateExistingAsset,
+
+        /// <summary>
+        /// Indicates that no merge has been chosen yet.
+        /// </summary>
+        Invalid,
     }
 
     /// <summary>

@@ -202,7 +202,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
             Boolean retVal = true;
             Dictionary<AssetDetailWindow, String> assetsOpenByUser = 
-                AssetCommand.GetAssetsOpenedByUser( selectedAssetIds );
+                GetAssetsOpenedByUser( selectedAssetIds );
 
             retVal = this.IsOkToRetireAssetsOpenedInEditors(assetsOpenByUser);
 

@@ -1,0 +1,267 @@
+// Stand-in for the host program's base panel (metadata and data binding life cycle inside a BrariVanForm), written from the add-in's calls.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using BrariVan.Application.Framework.AOM;
+using BrariVan.Application.Framework.UI;
+using BrariVan.Core.DataAccess;
+
+namespace BrariVan.Application.Framework.WinForms
+{
+    /// Life cycle on load: BeginApplyMetadata, EndApplyMetadata, PreBindPanelToData,
+    /// BindPanelToData, PostBindPanelToData.
+    public class BrariVanPanel : UserControl
+    {
+        private readonly MetadataCollection _metadataIds = new MetadataCollection();
+        protected BrariVanForm _parentBrariVanForm;
+
+        public BrariVanPanel()
+        {
+        }
+
+        public BrariVanPanel(BrariVanForm parentBrariVanForm)
+        {
+            _parentBrariVanForm = parentBrariVanForm;
+        }
+
+        [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public BrariVanForm ParentBrariVanForm
+        {
+            get { return _parentBrariVanForm ?? FindForm() as BrariVanForm; }
+            set { _parentBrariVanForm = value; }
+        }
+
+        [Browsable(false)]
+        public DBSession ParentDBSession
+        {
+            get
+            {
+                BrariVanForm form = ParentBrariVanForm;
+                return form == null ? null : form.DBSession;
+            }
+        }
+
+        [Browsable(false)]
+        public object ParentEditableObject
+        {
+            get
+            {
+                BrariVanForm form = ParentBrariVanForm;
+                return form == null ? null : form.EditableObject;
+            }
+        }
+
+        [Browsable(false)]
+        public dynamic Credentials
+        {
+            get
+            {
+                DBSession session = ParentDBSession;
+                return session != null && session.Credentials != null ? session.Credentials : TDE.Credentials;
+            }
+        }
+
+        [Browsable(false)]
+        public Integration Integration
+        {
+            get { return TDE.Integration; }
+        }
+
+        public MetadataCollection MetadataIds
+        {
+            get { return _metadataIds; }
+        }
+
+        public void ConsolidateMetadataIds()
+        {
+        }
+
+        public void SetMetadataId(object component, int metadataId)
+        {
+            foreach (MetadataLeaf leaf in _metadataIds)
+            {
+                if (leaf.ThisComponent == component)
+                {
+                    leaf.Id = metadataId;
+                    return;
+                }
+            }
+            _metadataIds.Add(new MetadataLeaf { ThisComponent = component, Id = metadataId });
+        }
+
+        public int GetMetadataId(object component)
+        {
+            foreach (MetadataLeaf leaf in _metadataIds)
+            {
+                if (leaf.ThisComponent == component)
+                {
+                    return leaf.Id;
+                }
+            }
+            return -1;
+        }
+
+        public void EnsureValueIsInList(object list, object value)
+        {
+            BrariVanForm.EnsureValueIsInList(list, value);
+        }
+
+        public void ShowStatus(string message)
+        {
+            BrariVanDetailWindow window = ParentBrariVanForm as BrariVanDetailWindow;
+            if (window != null)
+            {
+                window.ShowStatus(message);
+            }
+        }
+
+        public void ShowStatus(string message, int metadataId)
+        {
+            ShowStatus(message);
+        }
+
+        protected virtual void BeginApplyMetadata()
+        {
+        }
+
+        protected virtual void EndApplyMetadata()
+        {
+        }
+
+        protected virtual void PreBindPanelToData()
+        {
+        }
+
+        protected virtual void BindPanelToData()
+        {
+        }
+
+        protected virtual void PostBindPanelToData()
+        {
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            if (!DesignMode)
+            {
+                BeginApplyMetadata();
+                EndApplyMetadata();
+                PreBindPanelToData();
+                BindPanelToData();
+                PostBindPanelToData();
+            }
+            base.OnLoad(e);
+        }
+    }
+
+    /// The Help / Cancel / OK buttons at the bottom of a dialog.
+    public class DialogButtonBar : BrariVanPanel
+    {
+        private readonly BrariVanButton _acceptButton = new BrariVanButton();
+        private readonly BrariVanButton _cancelButton = new BrariVanButton();
+        private readonly BrariVanButton _helpButton = new BrariVanButton();
+        private readonly FlowLayoutPanel _layout = new FlowLayoutPanel();
+
+        public event EventHandler AcceptButtonClick;
+        public event EventHandler CancelButtonClick;
+        public event EventHandler HelpButtonClick;
+
+        public DialogButtonBar()
+        {
+            _acceptButton.Name = "acceptButton";
+            _acceptButton.Text = "OK";
+            _cancelButton.Name = "cancelButton";
+            _cancelButton.Text = "Cancel";
+            _helpButton.Name = "helpButton";
+            _helpButton.Text = "Help";
+            _layout.FlowDirection = FlowDirection.RightToLeft;
+            _layout.Dock = DockStyle.Fill;
+            _layout.AutoSize = true;
+            _layout.Controls.Add(_helpButton);
+            _layout.Controls.Add(_cancelButton);
+            _layout.Controls.Add(_acceptButton);
+            Controls.Add(_layout);
+            _acceptButton.Click += delegate { Raise(AcceptButtonClick); };
+            _cancelButton.Click += delegate { Raise(CancelButtonClick); };
+            _helpButton.Click += delegate { Raise(HelpButtonClick); };
+        }
+
+        public BrariVanButton AcceptButton
+        {
+            get { return _acceptButton; }
+        }
+
+        public BrariVanButton CancelButton
+        {
+            get { return _cancelButton; }
+        }
+
+        public DialogResult AcceptResult
+        {
+            get { return _acceptButton.DialogResult; }
+            set { _acceptButton.DialogResult = value; }
+        }
+
+        public DialogResult CancelResult
+        {
+            get { return _cancelButton.DialogResult; }
+            set { _cancelButton.DialogResult = value; }
+        }
+
+        public bool FormDefaultButtons { get; set; }
+
+        private void Raise(EventHandler handler)
+        {
+            if (handler != null)
+            {
+                handler(this, EventArgs.Empty);
+            }
+        }
+
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            Form form = Parent as Form;
+            if (FormDefaultButtons && form != null)
+            {
+                form.AcceptButton = _acceptButton;
+                form.CancelButton = _cancelButton;
+            }
+        }
+    }
+
+    /// Orders the tab indexes of the table layouts of a form (the layout itself is WinForms').
+    public class TableLayoutOrganizer : Component
+    {
+        public TableLayoutOrganizer()
+        {
+        }
+
+        public TableLayoutOrganizer(IContainer container)
+        {
+            if (container != null)
+            {
+                container.Add(this);
+            }
+        }
+
+        public bool IsSettingTabIndexes { get; set; }
+    }
+
+    /// Shows the wait cursor until disposed.
+    public class WaitCursor : IDisposable
+    {
+        private readonly Cursor _previous;
+
+        public WaitCursor()
+        {
+            _previous = Cursor.Current;
+            Cursor.Current = Cursors.WaitCursor;
+        }
+
+        public void Dispose()
+        {
+            Cursor.Current = _previous ?? Cursors.Default;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the host program's list of saved grid views (GridView itself is helper DATA's entity), written from the add-in's calls.
+using System.Collections.Generic;
+
+namespace BrariVan.Core.BOM.Common
+{
+    public class GridViewCollection : List<GridView>
+    {
+    }
+}
