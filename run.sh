@@ -32,7 +32,7 @@ if ! pg_lsclusters -h 2>/dev/null | grep -q online; then
 fi
 asdb() { su postgres -c "psql -v ON_ERROR_STOP=1 -q $*"; }
 asdb "-c \"DO \\\$\\\$ BEGIN IF NOT EXISTS (SELECT FROM pg_roles WHERE rolname='brarivan') THEN CREATE ROLE brarivan LOGIN PASSWORD 'brarivan'; END IF; END \\\$\\\$;\""
-asdb "-c 'DROP DATABASE IF EXISTS \"$BRARIVAN_DB_NAME\"'"
+asdb "-c 'DROP DATABASE IF EXISTS \"$BRARIVAN_DB_NAME\" WITH (FORCE)'"
 asdb "-c 'CREATE DATABASE \"$BRARIVAN_DB_NAME\" OWNER brarivan'"
 for f in src/Database/*.sql; do
   [ -e "$f" ] || continue

@@ -120,6 +120,23 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
         #endregion
 
+        private void nameValidator_Validating(object sender, ValidatingCancelEventArgs e)
+        {
+            // The name must differ from the names of the other asset types under the same parent.
+            AssetType parent = _assetType.Parent ?? _parentAssetType;
+            AssetTypeCollection siblings = parent != null
+                ? parent.AssetTypes
+                : InventoryAddIn.Instance.InventoryModule.Service.GetRootAssetTypes(DBSession);
+            foreach (AssetType sibling in siblings)
+            {
+                if (sibling.Id != _assetType.Id && string.Equals(sibling.Name, nameTextBox.Text.Trim(), StringComparison.OrdinalIgnoreCase))
+                {
+                    e.ValidationStatus = ControlValidationStatus.Error;
+                    return;
+                }
+            }
+        }
+
         private void SetFieldBinding()
         {
             string fieldName = string.Empty;

@@ -1055,7 +1055,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             // requirement. In every other case the property's own description is named.
             if (IsComputerComponent(propertyDefinition) && !string.IsNullOrEmpty(pv.Value))
             {
-                requiredKeyPropertyName = Properties.Name.ToString();
+                requiredKeyPropertyName = BrariVan.Application.Framework.WinForms.Properties.Name.ToString();
             }
             else
             {

@@ -45,7 +45,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             {
                 // A reporting instance is only needed for first-time setup and is disposed right
                 // after.
-                Reporting reporting = ReportingFactory.GetInstance( TDE.Credentials );
+                BrariVan.Business.Reporting.Reporting reporting = ReportingFactory.GetInstance( TDE.Credentials );
                 try
                 {
                     reporting.InitializeReportDocument( config, TDE.Credentials.Token );

@@ -64,6 +64,19 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             ValidatorManager.RegisterCustomValidator(this, productTypeTextBox, ProductTypeNameNotUniqueErrorMessageId, new CustomValidator.ValidatingEventHandler(this.productTypeValidator_Validating));
         }
 
+        private void productTypeValidator_Validating(object sender, ValidatingCancelEventArgs e)
+        {
+            // The name must differ from the names of the other product types.
+            foreach (ProductTypeInfo productTypeInfo in Administration.AdministrationAddIn.Instance.DataCache.ProductTypeInfos)
+            {
+                if (productTypeInfo.Id != _productType.Id && string.Equals(productTypeInfo.Name, productTypeTextBox.Text.Trim(), StringComparison.OrdinalIgnoreCase))
+                {
+                    e.ValidationStatus = ControlValidationStatus.Error;
+                    return;
+                }
+            }
+        }
+
         private void dialogButtonBar_AcceptButtonClick(object sender, EventArgs e)
         {
             SaveAndClose();

@@ -370,7 +370,7 @@ ScriptEnd
             {
                 // The temporary file is deleted on every path, including when deserialization
                 // throws.
-                File.Delete(versionFileName);
+                System.IO.File.Delete(versionFileName);
             }
 
             return hostInfo;
@@ -389,7 +389,7 @@ ScriptEnd
             // The remote control executable is given a script path ending in ".dws".
             // GetTempFileName creates a ".tmp" file, so it is renamed. The renamed path is the one
             // deleted in the finally block.
-            File.Move(scriptFileName, scriptFileName + RemoteScriptExtension);
+            System.IO.File.Move(scriptFileName, scriptFileName + RemoteScriptExtension);
             scriptFileName = scriptFileName + RemoteScriptExtension;
 
             // Snapshot of already-running instances of the remote control executable, taken before
@@ -419,14 +419,14 @@ ScriptEnd
                 {
                     // Exit code 0 alone is not enough. The script must also have copied the host
                     // file to fileName, so success requires that file to exist.
-                    return File.Exists(fileName);
+                    return System.IO.File.Exists(fileName);
                 }
 
                 CommonLog.Error("Retrieving remote version file. Process exit code: {0}.", process.ExitCode);
             }
             finally
             {
-                File.Delete(scriptFileName);
+                System.IO.File.Delete(scriptFileName);
             }
 
             return false;
@@ -850,7 +850,7 @@ ScriptEnd
                         {
                             foreach (PropertyCategoryItem pci in pcic)
                             {
-                                ip = pci[Properties.HostInformationIPAddress].Value;
+                                ip = pci[BrariVan.Application.Framework.WinForms.Properties.HostInformationIPAddress].Value;
                                 if (!ip.IsEmptyOrNullString())
                                 {
                                     ips.Add(ip);
@@ -869,7 +869,7 @@ ScriptEnd
                         {
                             foreach (PropertyCategoryItem pci in pcic)
                             {
-                                ip = pci[Properties.NetworkAdapterConfigurationIPAddress].Value;
+                                ip = pci[BrariVan.Application.Framework.WinForms.Properties.NetworkAdapterConfigurationIPAddress].Value;
                                 if (!ip.IsEmptyOrNullString())
                                 {
                                     ips.Add(ip);
@@ -901,7 +901,7 @@ ScriptEnd
                     // item's DNS name is empty, so the caller also checks for emptiness.
                     foreach (PropertyCategoryItem pci in snapShot[Category.HostInformationComputerSystem])
                     {
-                        _ipAddressOrHostname = pci[Properties.HostInformationDNSName].Value;
+                        _ipAddressOrHostname = pci[BrariVan.Application.Framework.WinForms.Properties.HostInformationDNSName].Value;
                         return true;
                     }
                 }

@@ -96,7 +96,7 @@ namespace DevExpress.Utils
         public string FormatString { get; set; }
         public FormatType FormatType { get; set; }
 
-        public string GetDisplayText(object value)
+        internal string GetDisplayText(object value)
         {
             if (value == null || value == DBNull.Value)
             {
@@ -122,8 +122,21 @@ namespace DevExpress.Utils
             {
                 return xEmpty == yEmpty;
             }
-            return Equals(x, y) || (x.GetType() != y.GetType() && Convert.ToString(x) == Convert.ToString(y))
-                || (x is Enum || y is Enum) && Convert.ToString(Convert.ToInt64(x)) == Convert.ToString(Convert.ToInt64(y));
+            if (Equals(x, y) || x.GetType() == y.GetType())
+            {
+                return Equals(x, y);
+            }
+            if (IsNumber(x) && IsNumber(y))
+            {
+                return Convert.ToDouble(x) == Convert.ToDouble(y);
+            }
+            return Convert.ToString(x) == Convert.ToString(y);
+        }
+
+        private static bool IsNumber(object value)
+        {
+            return value is Enum || value is byte || value is short || value is int || value is long
+                || value is decimal || value is double || value is float;
         }
     }
 }

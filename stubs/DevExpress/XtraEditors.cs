@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -105,9 +104,9 @@ namespace DevExpress.XtraEditors.Controls
 
     public class ImageComboBoxItemCollection : List<ImageComboBoxItem>
     {
-        public ImageComboBoxItem GetItem(object value)
+        internal ImageComboBoxItem GetItem(object value)
         {
-            return Find(i => Equals(i.Value, value) || (value != null && i.Value != null && Convert.ToString(i.Value) == Convert.ToString(value)));
+            return Find(i => CellValues.Same(i.Value, value));
         }
     }
 }
@@ -180,43 +179,14 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemButtonEdit : RepositoryItemTextEdit
-    {
-        public RepositoryItemButtonEdit()
-        {
-            Buttons = new EditorButtonCollection();
-            LookAndFeel = new DevExpress.LookAndFeel.UserLookAndFeel();
-        }
-
-        public EditorButtonCollection Buttons { get; private set; }
-        public bool HideSelection { get; set; }
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; private set; }
-        public TextEditStyles TextEditStyle { get; set; }
-
-        public event KeyEventHandler KeyDown;
-
-        public void RaiseKeyDown(object sender, KeyEventArgs e)
-        {
-            KeyDown?.Invoke(sender, e);
-        }
-    }
-
-    public class RepositoryItemComboBox : RepositoryItemButtonEdit
+    public class RepositoryItemComboBox : RepositoryItemTextEdit
     {
         public RepositoryItemComboBox()
         {
-            Items = new List<object>();
+            Buttons = new EditorButtonCollection();
         }
 
-        public List<object> Items { get; private set; }
-
-        public override DataGridViewCell CreateCell()
-        {
-            var cell = new DataGridViewComboBoxCell();
-            cell.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
-            cell.Items.AddRange(Items.ToArray());
-            return cell;
-        }
+        public EditorButtonCollection Buttons { get; private set; }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
@@ -256,7 +226,7 @@ namespace DevExpress.XtraEditors.Repository
         }
 
         // The image of the item whose value matches, or null.
-        public Image GetImage(object value)
+        internal Image GetImage(object value)
         {
             ImageComboBoxItem item = Items.GetItem(value);
             if (item == null || SmallImages == null || item.ImageIndex < 0 || item.ImageIndex >= SmallImages.Images.Count)
@@ -298,7 +268,7 @@ namespace DevExpress.XtraEditors.Repository
     }
 
     // A look-up column editor: the cell stores ValueMember and shows DisplayMember of DataSource.
-    public class RepositoryItemGridLookUpEdit : RepositoryItemButtonEdit
+    public class RepositoryItemGridLookUpEdit : RepositoryItem
     {
         private readonly GridView _view = new GridView();
 
@@ -384,21 +354,6 @@ namespace DevExpress.XtraEditors.Repository
                     break;
                 case "ImageComboBoxEdit":
                     item = new RepositoryItemImageComboBox();
-                    break;
-                case "ComboBoxEdit":
-                    item = new RepositoryItemComboBox();
-                    break;
-                case "GridLookUpEdit":
-                    item = new RepositoryItemGridLookUpEdit();
-                    break;
-                case "MemoExEdit":
-                    item = new RepositoryItemMemoExEdit();
-                    break;
-                case "ButtonEdit":
-                    item = new RepositoryItemButtonEdit();
-                    break;
-                case "TextEdit":
-                    item = new RepositoryItemTextEdit();
                     break;
                 default:
                     throw new ArgumentException("Unknown editor: " + editorName, "editorName");

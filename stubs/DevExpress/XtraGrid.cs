@@ -33,7 +33,7 @@ namespace DevExpress.XtraGrid
             AllowUserToDeleteRows = false;
             AllowUserToResizeRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            EditMode = DataGridViewEditMode.EditOnEnter;
+            EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
             BackgroundColor = SystemColors.Window;
             RowTemplate.Height = 20;
         }
@@ -46,7 +46,7 @@ namespace DevExpress.XtraGrid
             {
                 if (_mainView == null)
                 {
-                    MainView = CreateDefaultView();
+                    MainView = new GridView();
                 }
                 return _mainView;
             }
@@ -72,11 +72,6 @@ namespace DevExpress.XtraGrid
         {
             MainView.RefreshData();
         }
-
-        protected virtual GridView CreateDefaultView()
-        {
-            return new GridView();
-        }
     }
 }
 
@@ -93,13 +88,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
+        public FocusedRowChangedEventArgs(int focusedRowHandle)
         {
-            PrevFocusedRowHandle = prevFocusedRowHandle;
             FocusedRowHandle = focusedRowHandle;
         }
-
-        public int PrevFocusedRowHandle { get; private set; }
         public int FocusedRowHandle { get; private set; }
     }
 
@@ -107,7 +99,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class RowCellCustomDrawEventArgs : EventArgs
     {
-        public RowCellCustomDrawEventArgs(Graphics graphics, Rectangle bounds, int rowHandle, GridColumn column, object cellValue, string displayText, AppearanceObject appearance)
+        public RowCellCustomDrawEventArgs(Graphics graphics, Rectangle bounds, int rowHandle, GridColumn column, object cellValue, string displayText)
         {
             Graphics = graphics;
             Bounds = bounds;
@@ -115,7 +107,6 @@ namespace DevExpress.XtraGrid.Views.Base
             Column = column;
             CellValue = cellValue;
             DisplayText = displayText;
-            Appearance = appearance;
         }
 
         public Graphics Graphics { get; private set; }
@@ -123,7 +114,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowHandle { get; private set; }
         public GridColumn Column { get; private set; }
         public object CellValue { get; private set; }
-        public AppearanceObject Appearance { get; private set; }
         public string DisplayText { get; set; }
         public bool Handled { get; set; }
     }
@@ -132,23 +122,17 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class CustomColumnDataEventArgs : EventArgs
     {
-        public CustomColumnDataEventArgs(GridColumn column, int rowHandle, int listSourceRowIndex, bool isGetData, object value)
+        public CustomColumnDataEventArgs(GridColumn column, int rowHandle, bool isGetData, object value)
         {
             Column = column;
             RowHandle = rowHandle;
-            ListSourceRowIndex = listSourceRowIndex;
             IsGetData = isGetData;
             Value = value;
         }
 
         public GridColumn Column { get; private set; }
         public int RowHandle { get; private set; }
-        public int ListSourceRowIndex { get; private set; }
         public bool IsGetData { get; private set; }
-        public bool IsSetData
-        {
-            get { return !IsGetData; }
-        }
         public object Value { get; set; }
     }
 
@@ -343,7 +327,7 @@ namespace DevExpress.XtraGrid.Views.Base
             get { return _groupedColumns.Count; }
         }
 
-        public int RowCount
+        internal int RowCount
         {
             get { return _displayed.Count; }
         }
@@ -402,7 +386,8 @@ namespace DevExpress.XtraGrid.Views.Base
             return new GridColumn();
         }
 
-        public void PopulateColumns()
+        // Without columns of its own, a view shows one column a field of its data source.
+        private void PopulateColumns()
         {
             PropertyDescriptorCollection properties = _properties ?? new PropertyDescriptorCollection(null);
             BeginUpdate();
@@ -480,11 +465,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return IsDataRow(rowHandle) ? _records[_order[rowHandle]] as DataRow : null;
         }
 
-        public object GetRow(int rowHandle)
-        {
-            return IsDataRow(rowHandle) ? _records[_order[rowHandle]] : null;
-        }
-
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
             GridColumn column = Columns.ColumnByFieldName(fieldName);
@@ -501,6 +481,10 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public object GetRowCellValue(int rowHandle, GridColumn column)
         {
+            if (column == null)
+            {
+                return null;
+            }
             if (IsGroupRow(rowHandle))
             {
                 GroupRowData group = _groups[-rowHandle - 1];
@@ -521,7 +505,7 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 return stored;
             }
-            var e = new CustomColumnDataEventArgs(column, rowHandle, _order[rowHandle], true, stored);
+            var e = new CustomColumnDataEventArgs(column, rowHandle, true, stored);
             CustomUnboundColumnData(this, e);
             return e.Value;
         }
@@ -565,7 +549,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     _unboundValues[record] = values;
                 }
                 values[column] = value;
-                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, rowHandle, _order[rowHandle], false, value));
+                CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, rowHandle, false, value));
             }
             RaiseCellValueChanged(rowHandle, column, value);
             GridControl?.Invalidate();
@@ -676,15 +660,6 @@ namespace DevExpress.XtraGrid.Views.Base
             BuildDisplay();
         }
 
-        public void CollapseAllGroups()
-        {
-            foreach (GroupRowData group in _groups)
-            {
-                _collapsedGroups.Add(group.Key);
-            }
-            BuildDisplay();
-        }
-
         // Number of rows (sub-groups or data rows) directly inside the group row.
         public int GetChildRowCount(int rowHandle)
         {
@@ -701,7 +676,7 @@ namespace DevExpress.XtraGrid.Views.Base
             return childIndex >= 0 && childIndex < children.Count ? children[childIndex] : GridControl.InvalidRowHandle;
         }
 
-        public int GetParentRowHandle(int rowHandle)
+        private int GetParentRowHandle(int rowHandle)
         {
             if (IsGroupRow(rowHandle))
             {
@@ -871,7 +846,7 @@ namespace DevExpress.XtraGrid.Views.Base
             gridControl.CellPainting += OnCellPainting;
             gridControl.RowPostPaint += OnRowPostPaint;
             gridControl.CellBeginEdit += OnCellBeginEdit;
-            gridControl.CurrentCellDirtyStateChanged += OnCurrentCellDirtyStateChanged;
+            gridControl.CellClick += OnCellClick;
             gridControl.CurrentCellChanged += OnCurrentCellChanged;
             gridControl.SelectionChanged += OnGridSelectionChanged;
             gridControl.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
@@ -895,7 +870,7 @@ namespace DevExpress.XtraGrid.Views.Base
             GridControl.CellPainting -= OnCellPainting;
             GridControl.RowPostPaint -= OnRowPostPaint;
             GridControl.CellBeginEdit -= OnCellBeginEdit;
-            GridControl.CurrentCellDirtyStateChanged -= OnCurrentCellDirtyStateChanged;
+            GridControl.CellClick -= OnCellClick;
             GridControl.CurrentCellChanged -= OnCurrentCellChanged;
             GridControl.SelectionChanged -= OnGridSelectionChanged;
             GridControl.ColumnHeaderMouseClick -= OnColumnHeaderMouseClick;
@@ -923,7 +898,6 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.CellBorderStyle = OptionsView.ShowHorzLines
                 ? (OptionsView.ShowVertLines ? DataGridViewCellBorderStyle.Single : DataGridViewCellBorderStyle.SingleHorizontal)
                 : (OptionsView.ShowVertLines ? DataGridViewCellBorderStyle.SingleVertical : DataGridViewCellBorderStyle.None);
-            grid.ColumnWidthChanged -= OnColumnWidthChanged;
             ClearGridRows();
             grid.Columns.Clear();
             IEnumerable<GridColumn> shown = _visibleColumns.Where(c => !_groupedColumns.Contains(c));
@@ -933,7 +907,6 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 grid.Columns.Add(CreateGridColumn(column));
             }
-            grid.ColumnWidthChanged += OnColumnWidthChanged;
             SetGridRowCount();
             if (focused != GridControl.InvalidRowHandle)
             {
@@ -955,7 +928,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 SortMode = DataGridViewColumnSortMode.Programmatic,
                 Frozen = column.Fixed == FixedStyle.Left,
                 Tag = column,
-                ReadOnly = !OptionsBehavior.Editable || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly
+                ReadOnly = !CanEdit(column) || !(template is DataGridViewTextBoxCell) || column.ColumnEdit is RepositoryItemGridLookUpEdit,
+                ValueType = GetColumnType(column) == typeof(object) ? null : GetColumnType(column)
             };
             ColumnSortOrder order = GetColumnSortOrder(column);
             gridColumn.HeaderCell.SortGlyphDirection = order == ColumnSortOrder.Ascending ? SortOrder.Ascending
@@ -1196,12 +1170,14 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         // A grid without columns would invent one for its rows, so rows wait for the columns.
+        // Like a new view, the grid then focuses its first row.
         private void SetGridRowCount()
         {
             ClearGridRows();
-            if (GridControl.ColumnCount > 0)
+            if (GridControl.ColumnCount > 0 && _displayed.Count > 0)
             {
                 GridControl.RowCount = _displayed.Count;
+                FocusedRowHandle = _displayed[0];
             }
             GridControl.Invalidate();
         }
@@ -1255,7 +1231,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private string GetGroupText(GroupRowData group)
         {
-            var info = new GridGroupRowInfo(group.Handle, group.Column, group.Value, group.Level,
+            var info = new GridGroupRowInfo(group.Handle, group.Column, group.Value,
                 group.Column.Caption + ": " + group.Column.DisplayFormat.GetDisplayText(group.Value) + " " + GetGroupSummaryText(group.Handle));
             RaiseCustomDrawGroupRow(info);
             return info.GroupText;
@@ -1268,9 +1244,8 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 return;
             }
-            int previous = _lastFocusedRowHandle;
             _lastFocusedRowHandle = focused;
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(previous, focused));
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(focused));
         }
 
         private void OnCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
@@ -1282,9 +1257,18 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void OnCellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
-            int handle = HandleAt(e.RowIndex);
             GridColumn column = ColumnAt(e.ColumnIndex);
-            if (column == null || !IsDataRow(handle))
+            if (column != null)
+            {
+                ApplyEditorValue(HandleAt(e.RowIndex), column, e.Value);
+            }
+        }
+
+        // Posts a value the user entered: CellValueChanging first (which may close the editor and so
+        // cancel the post), then the value and CellValueChanged. Re-posting the same value does nothing.
+        private void ApplyEditorValue(int rowHandle, GridColumn column, object value)
+        {
+            if (!IsDataRow(rowHandle) || CellValues.Same(GetRowCellValue(rowHandle, column), value))
             {
                 return;
             }
@@ -1292,17 +1276,17 @@ namespace DevExpress.XtraGrid.Views.Base
             _pushCancelled = false;
             try
             {
-                RaiseCellValueChanging(handle, column, e.Value);
+                RaiseCellValueChanging(rowHandle, column, value);
                 if (_pushCancelled)
                 {
-                    GridControl.InvalidateRow(e.RowIndex);
+                    GridControl?.Invalidate();
                     return;
                 }
-                SetRowCellValue(handle, column, e.Value);
+                SetRowCellValue(rowHandle, column, value);
                 var checkEdit = column.ColumnEdit as RepositoryItemCheckEdit;
                 if (checkEdit != null)
                 {
-                    checkEdit.RaiseCheckStateChanged(e.Value is bool && (bool)e.Value);
+                    checkEdit.RaiseCheckStateChanged(value is bool && (bool)value);
                 }
                 else
                 {
@@ -1315,6 +1299,45 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
+        private bool CanEdit(GridColumn column)
+        {
+            return OptionsBehavior.Editable && column.OptionsColumn.AllowEdit && !column.OptionsColumn.ReadOnly;
+        }
+
+        // A click on an editable cell edits it: check boxes toggle, look-ups drop their list, text opens its editor.
+        private void OnCellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            int handle = HandleAt(e.RowIndex);
+            GridColumn column = ColumnAt(e.ColumnIndex);
+            if (column == null || !IsDataRow(handle) || !CanEdit(column))
+            {
+                return;
+            }
+            var lookUp = column.ColumnEdit as RepositoryItemGridLookUpEdit;
+            bool check = GridControl.Columns[e.ColumnIndex].CellTemplate is DataGridViewCheckBoxCell;
+            if (!check && lookUp == null)
+            {
+                GridControl.BeginEdit(true);
+                return;
+            }
+            var args = new CancelEventArgs();
+            ShowingEditor?.Invoke(this, args);
+            if (args.Cancel)
+            {
+                return;
+            }
+            object value = GetRowCellValue(handle, column);
+            if (check)
+            {
+                ApplyEditorValue(handle, column, !(value is bool && (bool)value));
+            }
+            else
+            {
+                lookUp.ShowPopup(GridControl, GridControl.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false), value,
+                    picked => ApplyEditorValue(handle, column, picked));
+            }
+        }
+
         private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             int handle = HandleAt(e.RowIndex);
@@ -1323,8 +1346,14 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 return;
             }
+            var lookUp = column.ColumnEdit as RepositoryItemGridLookUpEdit;
             FormatInfo format = column.DisplayFormat;
-            if ((format.Format != null || !string.IsNullOrEmpty(format.FormatString)) && typeof(DataGridViewTextBoxCell).IsAssignableFrom(GridControl.Columns[e.ColumnIndex].CellType))
+            if (lookUp != null)
+            {
+                e.Value = lookUp.GetDisplayText(e.Value);
+                e.FormattingApplied = true;
+            }
+            else if ((format.Format != null || !string.IsNullOrEmpty(format.FormatString)) && typeof(DataGridViewTextBoxCell).IsAssignableFrom(GridControl.Columns[e.ColumnIndex].CellType))
             {
                 e.Value = format.GetDisplayText(e.Value);
                 e.FormattingApplied = true;
@@ -1370,7 +1399,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             }
             string text = e.FormattedValue as string ?? Convert.ToString(e.FormattedValue);
-            var args = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, handle, column, GetRowCellValue(handle, column), text, column.AppearanceCell);
+            var args = new RowCellCustomDrawEventArgs(e.Graphics, e.CellBounds, handle, column, GetRowCellValue(handle, column), text);
             CustomDrawCell(this, args);
             if (args.Handled)
             {
@@ -1418,16 +1447,6 @@ namespace DevExpress.XtraGrid.Views.Base
             var args = new CancelEventArgs();
             ShowingEditor?.Invoke(this, args);
             e.Cancel = args.Cancel;
-        }
-
-        // Check boxes and drop-down lists post their value as soon as it changes.
-        private void OnCurrentCellDirtyStateChanged(object sender, EventArgs e)
-        {
-            DataGridViewCell cell = GridControl.CurrentCell;
-            if (GridControl.IsCurrentCellDirty && (cell is DataGridViewCheckBoxCell || cell is DataGridViewComboBoxCell))
-            {
-                GridControl.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            }
         }
 
         private void OnEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
@@ -1501,13 +1520,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private void OnColumnWidthChanged(object sender, DataGridViewColumnEventArgs e)
         {
             var column = e.Column.Tag as GridColumn;
-            if (column != null)
-            {
-                _updateCount++;
-                column.Width = e.Column.Width;
-                _updateCount--;
-                _layoutPending = false;
-            }
+            column?.KeepShownWidth(e.Column.Width);
         }
 
         private void OnDataError(object sender, DataGridViewDataErrorEventArgs e)
@@ -1533,14 +1546,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public class GridView : ColumnView
     {
-        public GridView()
-        {
-        }
-
-        public GridView(GridControl gridControl)
-        {
-            gridControl.MainView = this;
-        }
     }
 
     public class GridDataChangingEventArgs : EventArgs
@@ -1559,19 +1564,17 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     // What a group row shows; a custom-draw handler may replace GroupText.
     public class GridGroupRowInfo
     {
-        public GridGroupRowInfo(int rowHandle, GridColumn column, object editValue, int level, string groupText)
+        public GridGroupRowInfo(int rowHandle, GridColumn column, object editValue, string groupText)
         {
             RowHandle = rowHandle;
             Column = column;
             EditValue = editValue;
-            Level = level;
             GroupText = groupText;
         }
 
         public int RowHandle { get; private set; }
         public GridColumn Column { get; private set; }
         public object EditValue { get; private set; }
-        public int Level { get; private set; }
         public string GroupText { get; set; }
     }
 

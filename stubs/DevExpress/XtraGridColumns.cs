@@ -70,19 +70,13 @@ namespace DevExpress.XtraGrid.Columns
             OptionsFilter = new OptionsColumnFilter();
         }
 
-        public ColumnView View { get; private set; }
+        internal ColumnView View { get; private set; }
         public string Name { get; set; }
         public AppearanceObject AppearanceCell { get; private set; }
         public FormatInfo DisplayFormat { get; private set; }
         public OptionsColumn OptionsColumn { get; private set; }
         public OptionsColumnFilter OptionsFilter { get; private set; }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
-
-        // Position among the view's columns, in the order they were added.
-        public int AbsoluteIndex
-        {
-            get { return View == null ? -1 : View.Columns.IndexOf(this); }
-        }
 
         public string FieldName
         {
@@ -182,6 +176,12 @@ namespace DevExpress.XtraGrid.Columns
             {
                 view.SetColumnVisibleIndex(this, _pendingVisibleIndex < 0 ? int.MaxValue : _pendingVisibleIndex);
             }
+        }
+
+        // The user resized the shown column: remember the width without laying the view out again.
+        internal void KeepShownWidth(int width)
+        {
+            _width = width;
         }
 
         internal void Detach()

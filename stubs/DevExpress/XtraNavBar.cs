@@ -471,7 +471,6 @@ namespace DevExpress.XtraNavBar.ViewInfo
         public object ObjectInfo { get; private set; }
         public AppearanceObject Appearance { get; private set; }
         public Rectangle RealBounds { get; private set; }
-        public bool Handled { get; set; }
     }
 
     public delegate void CustomDrawNavBarElementEventHandler(object sender, CustomDrawNavBarElementEventArgs e);

@@ -41,8 +41,7 @@ namespace DevExpress.XtraTreeList
     public enum TreeListState
     {
         Regular,
-        Editing,
-        NodeDragging
+        Editing
     }
 
     // What lies under a point of the tree list. It compares equal (==) to a hit-type enum value of the
@@ -117,10 +116,7 @@ namespace DevExpress.XtraTreeList
     {
         public BeforeExpandEventArgs(TreeListNode node) : base(node)
         {
-            CanExpand = true;
         }
-
-        public bool CanExpand { get; set; }
     }
 
     public delegate void BeforeExpandEventHandler(object sender, BeforeExpandEventArgs e);
@@ -159,35 +155,30 @@ namespace DevExpress.XtraTreeList
         }
 
         public bool Valid { get; set; }
-        public string ErrorText { get; set; }
     }
 
     public delegate void ValidateNodeEventHandler(object sender, ValidateNodeEventArgs e);
 
     public class InvalidNodeExceptionEventArgs : NodeEventArgs
     {
-        public InvalidNodeExceptionEventArgs(TreeListNode node, string errorText) : base(node)
+        public InvalidNodeExceptionEventArgs(TreeListNode node) : base(node)
         {
-            ErrorText = errorText;
         }
 
-        public string ErrorText { get; set; }
-
-        // How the tree reacts (the host's exception-mode enum); anything but a "DisplayError" value stays silent.
+        // How the tree reacts (a value of the host's exception-mode enum); the node keeps the focus either way.
         public object ExceptionMode { get; set; }
     }
 
     public delegate void InvalidNodeExceptionEventHandler(object sender, InvalidNodeExceptionEventArgs e);
 
+    // Raised before the tree would show its own column menu; the tree has no menu of its own to show.
     public class TreeListMenuEventArgs : EventArgs
     {
-        public TreeListMenuEventArgs(Point point)
+        public TreeListMenuEventArgs()
         {
-            Point = point;
             Allow = true;
         }
 
-        public Point Point { get; private set; }
         public bool Allow { get; set; }
     }
 
@@ -195,13 +186,11 @@ namespace DevExpress.XtraTreeList
 
     public class GetCustomNodeCellStyleEventArgs : NodeEventArgs
     {
-        public GetCustomNodeCellStyleEventArgs(TreeListNode node, TreeListColumn column, AppearanceObject appearance) : base(node)
+        public GetCustomNodeCellStyleEventArgs(TreeListNode node, AppearanceObject appearance) : base(node)
         {
-            Column = column;
             Appearance = appearance;
         }
 
-        public TreeListColumn Column { get; private set; }
         public AppearanceObject Appearance { get; private set; }
     }
 
@@ -322,7 +311,6 @@ namespace DevExpress.XtraTreeList
             try
             {
                 Visit(_treeList.Nodes, operation);
-                operation.FinalizeOperation();
             }
             finally
             {
@@ -335,10 +323,7 @@ namespace DevExpress.XtraTreeList
             foreach (TreeListNode node in nodes.ToList())
             {
                 operation.Execute(node);
-                if (operation.NeedsVisitChildren(node))
-                {
-                    Visit(node.Nodes, operation);
-                }
+                Visit(node.Nodes, operation);
             }
         }
     }
@@ -377,7 +362,7 @@ namespace DevExpress.XtraTreeList
             AllowUserToDeleteRows = false;
             AllowUserToResizeRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            EditMode = DataGridViewEditMode.EditOnEnter;
+            EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
             BackgroundColor = SystemColors.Window;
             RowTemplate.Height = 20;
             MultiSelect = false;
@@ -419,7 +404,7 @@ namespace DevExpress.XtraTreeList
 
         public TreeListState State
         {
-            get { return IsCurrentCellInEditMode ? TreeListState.Editing : _dragNode != null && Capture ? TreeListState.NodeDragging : TreeListState.Regular; }
+            get { return IsCurrentCellInEditMode ? TreeListState.Editing : TreeListState.Regular; }
         }
 
         public TreeListNode FocusedNode
@@ -641,11 +626,9 @@ namespace DevExpress.XtraTreeList
             return value == null || value == DBNull.Value ? string.Empty : Convert.ToString(value);
         }
 
-        internal bool RaiseBeforeExpand(TreeListNode node)
+        internal void RaiseBeforeExpand(TreeListNode node)
         {
-            var e = new BeforeExpandEventArgs(node);
-            BeforeExpand?.Invoke(this, e);
-            return e.CanExpand;
+            BeforeExpand?.Invoke(this, new BeforeExpandEventArgs(node));
         }
 
         internal List<TreeListNode> GetSelectedNodes()
@@ -688,9 +671,15 @@ namespace DevExpress.XtraTreeList
                 {
                     RowCount = _shown.Count;
                 }
-                int index = focused == null ? -1 : _shown.IndexOf(focused);
+                // A node hidden by a collapse passes the focus to its shown parent; else the first node takes it.
+                TreeListNode target = focused;
+                while (target != null && !_shown.Contains(target))
+                {
+                    target = target.ParentNode;
+                }
+                int index = target != null ? _shown.IndexOf(target) : _shown.Count > 0 ? 0 : -1;
                 DataGridViewColumn first = FirstShownColumn;
-                if (index >= 0 && first != null)
+                if (index >= 0 && index < RowCount && first != null)
                 {
                     CurrentCell = Rows[index].Cells[first.Index];
                 }
@@ -723,7 +712,7 @@ namespace DevExpress.XtraTreeList
                     MinimumWidth = Math.Max(2, column.MinWidth),
                     SortMode = DataGridViewColumnSortMode.NotSortable,
                     Resizable = column.OptionsColumn.AllowSize ? DataGridViewTriState.True : DataGridViewTriState.False,
-                    ReadOnly = !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly,
+                    ReadOnly = !CanEdit(column) || !(template is DataGridViewTextBoxCell),
                     Tag = column
                 };
                 if (column.AppearanceCell.Options.UseTextOptions && column.AppearanceCell.TextOptions.HAlignment == HorzAlignment.Center)
@@ -752,23 +741,30 @@ namespace DevExpress.XtraTreeList
         protected override void OnCellValuePushed(DataGridViewCellValueEventArgs e)
         {
             base.OnCellValuePushed(e);
+            ApplyEditorValue(NodeAt(e.RowIndex), ColumnAt(e.ColumnIndex), e.Value);
+        }
+
+        // A click on an editable cell edits it: check boxes toggle, text opens its editor.
+        protected override void OnCellClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellClick(e);
             TreeListNode node = NodeAt(e.RowIndex);
             TreeListColumn column = ColumnAt(e.ColumnIndex);
-            if (node == null || column == null)
+            if (node == null || !CanEdit(column))
             {
                 return;
             }
-            node.SetValue(column, e.Value);
-            _nodeModified = true;
-            RaiseCellValueChanged(node, column, e.Value);
-            var checkEdit = column.ColumnEdit as RepositoryItemCheckEdit;
-            if (checkEdit != null)
+            if (!(base.Columns[e.ColumnIndex].CellTemplate is DataGridViewCheckBoxCell))
             {
-                checkEdit.RaiseCheckStateChanged(e.Value is bool && (bool)e.Value);
+                BeginEdit(true);
+                return;
             }
-            else
+            var args = new CancelEventArgs();
+            ShowingEditor?.Invoke(this, args);
+            if (!args.Cancel)
             {
-                column.ColumnEdit?.RaiseEditValueChanged(this);
+                object value = node.GetValue(column);
+                ApplyEditorValue(node, column, !(value is bool && (bool)value));
             }
         }
 
@@ -792,7 +788,7 @@ namespace DevExpress.XtraTreeList
                 e.CellStyle.Padding = new Padding(indent, 0, 0, 0);
             }
             var appearance = new AppearanceObject();
-            NodeCellStyle?.Invoke(this, new GetCustomNodeCellStyleEventArgs(node, column, appearance));
+            NodeCellStyle?.Invoke(this, new GetCustomNodeCellStyleEventArgs(node, appearance));
             if (appearance.Options.UseBackColor)
             {
                 e.CellStyle.BackColor = appearance.BackColor;
@@ -853,8 +849,7 @@ namespace DevExpress.XtraTreeList
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
             base.OnCellBeginEdit(e);
-            TreeListColumn column = ColumnAt(e.ColumnIndex);
-            if (!OptionsBehavior.Editable || column == null || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly || NodeAt(e.RowIndex) == null)
+            if (!CanEdit(ColumnAt(e.ColumnIndex)) || NodeAt(e.RowIndex) == null)
             {
                 e.Cancel = true;
                 return;
@@ -862,15 +857,6 @@ namespace DevExpress.XtraTreeList
             var args = new CancelEventArgs();
             ShowingEditor?.Invoke(this, args);
             e.Cancel = args.Cancel;
-        }
-
-        protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
-        {
-            base.OnCurrentCellDirtyStateChanged(e);
-            if (IsCurrentCellDirty && (CurrentCell is DataGridViewCheckBoxCell || CurrentCell is DataGridViewComboBoxCell))
-            {
-                CommitEdit(DataGridViewDataErrorContexts.Commit);
-            }
         }
 
         protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
@@ -899,12 +885,7 @@ namespace DevExpress.XtraTreeList
                 ValidateNode?.Invoke(this, validate);
                 if (!validate.Valid)
                 {
-                    var invalid = new InvalidNodeExceptionEventArgs(node, validate.ErrorText);
-                    InvalidNodeException?.Invoke(this, invalid);
-                    if (invalid.ExceptionMode != null && invalid.ExceptionMode.ToString() == "DisplayError" && !string.IsNullOrEmpty(invalid.ErrorText))
-                    {
-                        MessageBox.Show(this, invalid.ErrorText);
-                    }
+                    InvalidNodeException?.Invoke(this, new InvalidNodeExceptionEventArgs(node));
                     e.Cancel = true;
                     return;
                 }
@@ -979,15 +960,7 @@ namespace DevExpress.XtraTreeList
             {
                 return;
             }
-            var args = new TreeListMenuEventArgs(PointToClient(MousePosition));
-            ShowTreeListMenu?.Invoke(this, args);
-            if (args.Allow && OptionsMenu.EnableColumnMenu)
-            {
-                var menu = new ContextMenuStrip();
-                menu.Items.Add("Expand All", null, (s, a) => ExpandAll());
-                menu.Items.Add("Collapse All", null, (s, a) => CollapseAll());
-                menu.Show(this, args.Point);
-            }
+            ShowTreeListMenu?.Invoke(this, new TreeListMenuEventArgs());
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
@@ -1011,6 +984,32 @@ namespace DevExpress.XtraTreeList
         {
             e.ThrowException = false;
             base.OnDataError(false, e);
+        }
+
+        private bool CanEdit(TreeListColumn column)
+        {
+            return column != null && OptionsBehavior.Editable && column.OptionsColumn.AllowEdit && !column.OptionsColumn.ReadOnly;
+        }
+
+        // Stores a value the user entered and reports it; re-posting the same value does nothing.
+        private void ApplyEditorValue(TreeListNode node, TreeListColumn column, object value)
+        {
+            if (node == null || column == null || CellValues.Same(node.GetValue(column), value))
+            {
+                return;
+            }
+            node.SetValue(column, value);
+            _nodeModified = true;
+            RaiseCellValueChanged(node, column, value);
+            var checkEdit = column.ColumnEdit as RepositoryItemCheckEdit;
+            if (checkEdit != null)
+            {
+                checkEdit.RaiseCheckStateChanged(value is bool && (bool)value);
+            }
+            else
+            {
+                column.ColumnEdit?.RaiseEditValueChanged(this);
+            }
         }
 
         private void ClearRows()
@@ -1141,11 +1140,6 @@ namespace DevExpress.XtraTreeList.Nodes
             get { return _nodes[index]; }
         }
 
-        public TreeListNode ParentNode
-        {
-            get { return _owner; }
-        }
-
         public void Add(TreeListNode node)
         {
             node.ParentNode = _owner;
@@ -1231,9 +1225,9 @@ namespace DevExpress.XtraTreeList.Nodes
                 {
                     return;
                 }
-                if (value && TreeList != null && !TreeList.RaiseBeforeExpand(this))
+                if (value)
                 {
-                    return;
+                    TreeList?.RaiseBeforeExpand(this);
                 }
                 _expanded = value;
                 TreeList?.RefreshRows();
@@ -1305,15 +1299,6 @@ namespace DevExpress.XtraTreeList.Nodes.Operations
     public abstract class TreeListOperation
     {
         public abstract void Execute(TreeListNode node);
-
-        public virtual bool NeedsVisitChildren(TreeListNode node)
-        {
-            return true;
-        }
-
-        public virtual void FinalizeOperation()
-        {
-        }
     }
 }
 
@@ -1368,7 +1353,7 @@ namespace DevExpress.XtraTreeList.Columns
             OptionsColumn.Changed += OnChanged;
         }
 
-        public TreeList TreeList { get; internal set; }
+        internal TreeList TreeList { get; set; }
         public string Name { get; set; }
         public AppearanceObject AppearanceCell { get; private set; }
         public TreeListOptionsColumn OptionsColumn { get; private set; }

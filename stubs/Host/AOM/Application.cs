@@ -61,16 +61,6 @@ namespace BrariVan.Application.Framework.AOM
 
     public class ItemEventArgs : EventArgs
     {
-        public ItemEventArgs()
-        {
-        }
-
-        public ItemEventArgs(object item)
-        {
-            Item = item;
-        }
-
-        public object Item { get; private set; }
     }
 
     public class SaveAsEventArgs : EventArgs
@@ -152,21 +142,12 @@ namespace BrariVan.Application.Framework.AOM
         public int HelpButtonId { get; set; }
     }
 
-    public class EntitySearchItemCollection : KeyedCollection<string, EntitySearchItem>
+    public class EntitySearchItemCollection : Collection<EntitySearchItem>
     {
-        protected override string GetKeyForItem(EntitySearchItem item)
+        // null when no item has that key.
+        public EntitySearchItem this[string key]
         {
-            return item.Key ?? string.Empty;
-        }
-
-        public new EntitySearchItem this[string key]
-        {
-            get
-            {
-                EntitySearchItem item;
-                return Dictionary != null && Dictionary.TryGetValue(key, out item) ? item
-                    : this.FirstOrDefault(i => i.Key == key);
-            }
+            get { return this.FirstOrDefault(i => i.Key == key); }
         }
     }
 
@@ -243,11 +224,6 @@ namespace BrariVan.Application.Framework.AOM
         }
 
         public bool IsVisible { get; set; }
-
-        public bool IsInitialized
-        {
-            get { return _initialized; }
-        }
 
         public object SecureableOperations { get; set; }
 
@@ -365,11 +341,6 @@ namespace BrariVan.Application.Framework.AOM
             get { return _modules.FirstOrDefault(m => m.Name == key); }
         }
 
-        public int Count
-        {
-            get { return _modules.Count; }
-        }
-
         public IEnumerator<ApplicationModule> GetEnumerator()
         {
             return _modules.GetEnumerator();
@@ -405,11 +376,6 @@ namespace BrariVan.Application.Framework.AOM
         public ILocalizer Localizer
         {
             get { return _localizer; }
-        }
-
-        public bool IsInitialized
-        {
-            get { return _initialized; }
         }
 
         // The add-in's settings: <assembly name>.settings.xml beside the add-in's assembly or the program
@@ -516,11 +482,6 @@ namespace BrariVan.Application.Framework.AOM
             _addIns[key] = addIn;
         }
 
-        public void Remove(string key)
-        {
-            _addIns.Remove(key);
-        }
-
         // null when no add-in is registered under that key.
         public ApplicationAddIn this[string key]
         {
@@ -529,11 +490,6 @@ namespace BrariVan.Application.Framework.AOM
                 ApplicationAddIn addIn;
                 return key != null && _addIns.TryGetValue(key, out addIn) ? addIn : null;
             }
-        }
-
-        public bool ContainsKey(string key)
-        {
-            return _addIns.ContainsKey(key);
         }
 
         public IEnumerator<ApplicationAddIn> GetEnumerator()

@@ -73,6 +73,7 @@ namespace BrariVan.Application.Framework.AOM
     {
         private bool _enabled = true;
         private bool _visible = true;
+        private bool _visibleSet;
         private readonly List<CommandObserver> _observers = new List<CommandObserver>();
 
         public BasicCommand(string name)
@@ -108,11 +109,18 @@ namespace BrariVan.Application.Framework.AOM
             set
             {
                 _visible = value;
+                _visibleSet = true;
                 foreach (CommandObserver observer in _observers.ToArray())
                 {
                     observer.Update();
                 }
             }
+        }
+
+        // Observers follow Visible only once the command set it.
+        internal bool IsVisibleSet
+        {
+            get { return _visibleSet; }
         }
 
         internal void Attach(CommandObserver observer)
@@ -462,20 +470,24 @@ namespace BrariVan.Application.Framework.AOM
             }
             bool enabled = Command.Enabled;
             bool visible = Command.Visible;
+            bool setVisible = Command.IsVisibleSet;
             Control control = item as Control;
             ToolStripItem toolStripItem = item as ToolStripItem;
             if (control != null)
             {
                 control.Enabled = enabled;
-                if (!visible)
+                if (setVisible)
                 {
-                    control.Visible = false;
+                    control.Visible = visible;
                 }
             }
             else if (toolStripItem != null)
             {
                 toolStripItem.Enabled = enabled;
-                toolStripItem.Visible = visible;
+                if (setVisible)
+                {
+                    toolStripItem.Visible = visible;
+                }
             }
             else
             {
@@ -485,7 +497,7 @@ namespace BrariVan.Application.Framework.AOM
                     property.SetValue(item, enabled, null);
                 }
                 property = item.GetType().GetProperty("Visible", typeof(bool));
-                if (property != null && property.CanWrite)
+                if (setVisible && property != null && property.CanWrite)
                 {
                     property.SetValue(item, visible, null);
                 }
@@ -538,11 +550,6 @@ namespace BrariVan.Application.Framework.AOM
             _observers.RemoveAll(pair => pair.Value.Command == null);
             _observers.Add(new KeyValuePair<string, CommandObserver>(commandName, observer));
         }
-
-        public static IEnumerable<CommandObserver> Get(string commandName)
-        {
-            return _observers.Where(pair => pair.Key == commandName).Select(pair => pair.Value).ToArray();
-        }
     }
 
     public class CommandCollection : IEnumerable<ApplicationCommand>
@@ -568,16 +575,6 @@ namespace BrariVan.Application.Framework.AOM
                 ApplicationCommand command;
                 return name != null && _commands.TryGetValue(name, out command) ? command : null;
             }
-        }
-
-        public bool Contains(string name)
-        {
-            return _commands.ContainsKey(name);
-        }
-
-        public int Count
-        {
-            get { return _commands.Count; }
         }
 
         public IEnumerator<ApplicationCommand> GetEnumerator()

@@ -116,12 +116,6 @@ namespace BrariVan.Framework.ErrorHandling
     {
         [DefaultErrorMessage("The property value {0} is invalid.")]
         public static readonly ErrorCode InvalidPropertyValue = new ErrorCode("Command.001");
-
-        [DefaultErrorMessage("You are not authorized to perform this operation.")]
-        public static readonly ErrorCode NotAuthorized = new ErrorCode("Command.002");
-
-        [DefaultErrorMessage("This operation is not licensed.")]
-        public static readonly ErrorCode NotLicensed = new ErrorCode("Command.003");
     }
 
     [Serializable]

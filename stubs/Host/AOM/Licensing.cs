@@ -61,11 +61,6 @@ namespace BrariVan.Core.Licensing
         public LicenseItemName Name { get; private set; }
 
         public string Value { get; private set; }
-
-        public bool IsLicensed
-        {
-            get { return false; }
-        }
     }
 
     public static class LicenseErrorCode

@@ -205,11 +205,6 @@ namespace BrariVan.Application.Framework.AOM
     {
         private readonly List<SecurableOperation> _operations = new List<SecurableOperation>();
 
-        public IList<SecurableOperation> RegisteredOperations
-        {
-            get { return _operations; }
-        }
-
         public void RegisterSecurableOperations(IEnumerable operations)
         {
             if (operations == null)

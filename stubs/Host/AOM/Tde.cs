@@ -94,8 +94,8 @@ namespace BrariVan.Application.Framework.AOM
             get { return "BrariVan!"; }
         }
 
-        // Set by the host once its main window runs.
-        public static bool IsRunning { get; set; }
+        // True while the program runs (false only in a designer); the host may clear it on shutdown.
+        public static bool IsRunning { get; set; } = true;
 
         public static Dictionary<string, object> Cache
         {

@@ -29,7 +29,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             Size = new Size(960, 680);
             StartPosition = FormStartPosition.CenterScreen;
 
-            var split = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 260 };
+            // Sized before the splitter is placed: a distance beyond the control's width is refused.
+            var split = new SplitContainer { Size = new Size(940, 600), FixedPanel = FixedPanel.Panel1 };
+            split.SplitterDistance = 260;
+            split.Dock = DockStyle.Fill;
             _tree.Dock = DockStyle.Fill;
             _tree.HideSelection = false;
             _tree.ImageList = _images;

@@ -70,6 +70,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             Commands.Add(new OpenUserCommand(this));
             Commands.Add(new GetUserInfoFromDataRowCommand(this));
             Commands.Add(new GetLocationInfoFromDataRowCommand(this));
+            Commands.Add(new GetDepartmentInfoFromDataRowCommand(this));
         }
 
         public override void RegisterSecureableOperations()

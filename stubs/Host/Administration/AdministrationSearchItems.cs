@@ -15,6 +15,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
     {
         private static EntitySearchItem _userEntitySearchItem;
         private static EntitySearchItem _locationEntitySearchItem;
+        private static EntitySearchItem _departmentEntitySearchItem;
 
         // Searches table "USERS"; the dialog answers a UserInfo.
         public static EntitySearchItem UserEntitySearchItem
@@ -39,6 +40,19 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                     _locationEntitySearchItem = Create(typeof(LocationInfo).FullName, "Locations", "LOCATION", GetLocationInfoFromDataRowCommand.CommandName, AdministrationSecurableOperations.AddOnTheFlyLocation);
                 }
                 return _locationEntitySearchItem;
+            }
+        }
+
+        // Searches table "DEPT"; the dialog answers a DepartmentInfo.
+        public static EntitySearchItem DepartmentEntitySearchItem
+        {
+            get
+            {
+                if (_departmentEntitySearchItem == null)
+                {
+                    _departmentEntitySearchItem = Create(typeof(DepartmentInfo).FullName, "Departments", "DEPT", GetDepartmentInfoFromDataRowCommand.CommandName, AdministrationSecurableOperations.AddOnTheFlyDepartment);
+                }
+                return _departmentEntitySearchItem;
             }
         }
 
@@ -153,6 +167,29 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         protected override object LoadInfo(DBSession session, int id)
         {
             return LocationInfo.Load(session, id);
+        }
+    }
+
+    [CommandHandler(GetDepartmentInfoFromDataRowCommand.CommandName)]
+    public sealed class GetDepartmentInfoFromDataRowCommand : GetLookupInfoFromDataRowCommand
+    {
+        public const string CommandName = "GetDepartmentInfoFromDataRow";
+
+        public GetDepartmentInfoFromDataRowCommand(ApplicationModule module)
+            : base(module)
+        {
+        }
+
+        public override object Clone()
+        {
+            var clone = new GetDepartmentInfoFromDataRowCommand(Module);
+            CloneProperties(clone);
+            return clone;
+        }
+
+        protected override object LoadInfo(DBSession session, int id)
+        {
+            return DepartmentInfo.Load(session, id);
         }
     }
 }

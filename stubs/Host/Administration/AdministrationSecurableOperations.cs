@@ -8,6 +8,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
     {
         public static readonly string SecurityDomain = "Administration";
 
+        public static readonly SecurableOperation AddOnTheFlyDepartment = Create("Add On The Fly Department");
         public static readonly SecurableOperation AddOnTheFlyLocation = Create("Add On The Fly Location");
         public static readonly SecurableOperation AddOnTheFlyNetwork = Create("Add On The Fly Network");
         public static readonly SecurableOperation AddOnTheFlyTechnician = Create("Add On The Fly Technician");
@@ -16,7 +17,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
         public static IList<SecurableOperation> Operations
         {
-            get { return new[] { AddOnTheFlyLocation, AddOnTheFlyNetwork, AddOnTheFlyTechnician, AddOnTheFlyUser, AddOnTheFlyVendor }; }
+            get { return new[] { AddOnTheFlyDepartment, AddOnTheFlyLocation, AddOnTheFlyNetwork, AddOnTheFlyTechnician, AddOnTheFlyUser, AddOnTheFlyVendor }; }
         }
 
         private static SecurableOperation Create(string name)

@@ -35,6 +35,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             Controls.Add(_grid);
             Controls.Add(_viewButton);
             Controls.Add(_descriptionLabel);
+            _title = AdministrationAddIn.Instance.Localizer.GetLabelLocalized(PanelTitleMetadataId);
+            _helpContextId = PanelHelpContextId;
         }
 
         protected abstract int PanelTitleMetadataId { get; }
@@ -57,8 +59,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         protected override void PreBindPanelToData()
         {
             BrariVan.Core.Localization.ILocalizer localizer = AdministrationAddIn.Instance.Localizer;
-            _title = localizer.GetLabelLocalized(PanelTitleMetadataId);
-            _helpContextId = PanelHelpContextId;
             _descriptionLabel.Text = _isAuditTrailLicensed
                 ? localizer.GetLabelLocalized(PanelDescriptionMetadataId)
                 : localizer.GetLabelLocalized(AuditTrailNotLicensedMetadataId, "The audit trail is not licensed.");

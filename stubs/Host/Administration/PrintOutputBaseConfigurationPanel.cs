@@ -29,6 +29,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             _defaultReportKey = reportKey;
             _descriptionMetadataId = descriptionMetadataId;
             _smallIcon = PrintOutputIcon;
+            _title = AdministrationAddIn.Instance.Localizer.GetLabelLocalized(TitleMetadataId);
 
             _descriptionLabel.Name = "descriptionLabel";
             _descriptionLabel.Dock = DockStyle.Top;
@@ -71,9 +72,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
         protected override void PreBindPanelToData()
         {
-            BrariVan.Core.Localization.ILocalizer localizer = AdministrationAddIn.Instance.Localizer;
-            _title = localizer.GetLabelLocalized(TitleMetadataId);
-            _descriptionLabel.Text = localizer.GetLabelLocalized(_descriptionMetadataId);
+            _descriptionLabel.Text = AdministrationAddIn.Instance.Localizer.GetLabelLocalized(_descriptionMetadataId);
         }
 
         protected override void BindPanelToData()

@@ -102,9 +102,21 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             }
         }
 
+        // The reports asked for in this session and those with recorded requests.
         public IEnumerable<string> Keys
         {
-            get { return _reports.Keys.ToArray(); }
+            get
+            {
+                var keys = new SortedSet<string>(_reports.Keys, StringComparer.OrdinalIgnoreCase);
+                using (DBSession session = DBSession.OpenNew(TDE.Credentials).Connect())
+                {
+                    foreach (System.Data.DataRow row in session.Query("SELECT DISTINCT \"ReportKey\" FROM \"ReportRequest\"").Rows)
+                    {
+                        keys.Add(Convert.ToString(row[0]));
+                    }
+                }
+                return keys.ToArray();
+            }
         }
     }
 

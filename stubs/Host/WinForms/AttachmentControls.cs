@@ -40,7 +40,7 @@ namespace BrariVan.Application.Framework.WinForms
     public class AttachmentHandler
     {
         /// Inserts the new attachments and deletes the stored ones that are no longer listed.
-        internal void Synchronize(int entityId, IList<AttachmentEntry> attachments)
+        internal void Synchronize(int entityId, IList<AttachmentEntry> attachments, bool deleteUnlisted)
         {
             List<int> kept = new List<int>();
             foreach (AttachmentEntry attachment in attachments)
@@ -55,7 +55,10 @@ namespace BrariVan.Application.Framework.WinForms
                 session.BeginTransaction();
                 try
                 {
-                    session.Execute("DELETE FROM \"ATTACHMENT\" WHERE \"WS_NUM\" = @p0 AND \"KIND\" = 'ATTACHMENT' AND NOT (\"ID\" = ANY(@p1))", entityId, kept.ToArray());
+                    if (deleteUnlisted)
+                    {
+                        session.Execute("DELETE FROM \"ATTACHMENT\" WHERE \"WS_NUM\" = @p0 AND \"KIND\" = 'ATTACHMENT' AND NOT (\"ID\" = ANY(@p1))", entityId, kept.ToArray());
+                    }
                     foreach (AttachmentEntry attachment in attachments)
                     {
                         if (attachment.Id == 0)
@@ -83,6 +86,7 @@ namespace BrariVan.Application.Framework.WinForms
         private readonly List<AttachmentEntry> _attachments = new List<AttachmentEntry>();
         private readonly ListView _listView = new ListView { Dock = DockStyle.Fill, View = View.List, Name = "attachmentsListView" };
         private readonly MetadataCollection _metadataIds = new MetadataCollection();
+        private bool _storedAttachmentsShown;
 
         public event EventHandler<AttachmentCountChangedEventArgs> AttachmentCountChanged;
 
@@ -111,6 +115,7 @@ namespace BrariVan.Application.Framework.WinForms
                 }
                 _attachments.Clear();
                 IEnumerable items = value as IEnumerable;
+                _storedAttachmentsShown = items != null;
                 if (items != null)
                 {
                     foreach (dynamic item in items)
@@ -182,7 +187,8 @@ namespace BrariVan.Application.Framework.WinForms
         {
             if (AttachmentHandler != null && EntityId > 0)
             {
-                AttachmentHandler.Synchronize(EntityId, _attachments);
+                // Stored attachments are deleted only when the list showed them (and the user removed some).
+                AttachmentHandler.Synchronize(EntityId, _attachments, _storedAttachmentsShown);
             }
         }
 

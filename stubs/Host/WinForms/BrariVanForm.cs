@@ -19,6 +19,7 @@ namespace BrariVan.Application.Framework.WinForms
         private bool _ownsDBSession;
         private bool _readOnly;
         private bool _isBound;
+        private bool _coreDisposed;
         private ToolTip _toolTip;
         private readonly System.Collections.Generic.HashSet<Control> _disabledForReadOnly = new System.Collections.Generic.HashSet<Control>();
         protected readonly FormConversationManager _formConversationManager = new FormConversationManager();
@@ -99,9 +100,15 @@ namespace BrariVan.Application.Framework.WinForms
         /// before an action that needs it stored.
         public bool ShouldPromptToSave(bool shouldAdvanceTab)
         {
-            EditableObjectChangeType changeType = _formConversationManager.EditableObjectChangeType;
-            return IsDirty || changeType == EditableObjectChangeType.Add || changeType == EditableObjectChangeType.AddNew ||
-                changeType == EditableObjectChangeType.CreateNew || changeType == EditableObjectChangeType.New;
+            return IsDirty || IsNew(_formConversationManager.EditableObjectChangeType);
+        }
+
+        /// The change types of an object that was never saved.
+        private static bool IsNew(EditableObjectChangeType changeType)
+        {
+            return changeType == EditableObjectChangeType.Add || changeType == EditableObjectChangeType.AddNew ||
+                changeType == EditableObjectChangeType.CreateNew || changeType == EditableObjectChangeType.Creation ||
+                changeType == EditableObjectChangeType.New;
         }
 
         public void SetToolTip(Control control, string text)
@@ -201,8 +208,7 @@ namespace BrariVan.Application.Framework.WinForms
             }
 
             IsDirty = false;
-            if (changeType == EditableObjectChangeType.Add || changeType == EditableObjectChangeType.AddNew ||
-                changeType == EditableObjectChangeType.CreateNew || changeType == EditableObjectChangeType.New)
+            if (IsNew(changeType))
             {
                 _formConversationManager.EditableObjectChangeType = EditableObjectChangeType.Edit;
             }
@@ -217,6 +223,16 @@ namespace BrariVan.Application.Framework.WinForms
 
         public void SaveAndClose()
         {
+            if (ReadOnly)
+            {
+                // Nothing may be saved from a read-only form: OK just closes it.
+                if (Modal)
+                {
+                    DialogResult = DialogResult.Cancel;
+                }
+                Close();
+                return;
+            }
             if (Save())
             {
                 if (Modal)
@@ -367,8 +383,9 @@ namespace BrariVan.Application.Framework.WinForms
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing)
+            if (disposing && !_coreDisposed)
             {
+                _coreDisposed = true;
                 DisposeCore();
                 if (_toolTip != null)
                 {

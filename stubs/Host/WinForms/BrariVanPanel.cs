@@ -181,9 +181,9 @@ namespace BrariVan.Application.Framework.WinForms
             _layout.Controls.Add(_cancelButton);
             _layout.Controls.Add(_acceptButton);
             Controls.Add(_layout);
-            _acceptButton.Click += delegate { Raise(AcceptButtonClick); };
-            _cancelButton.Click += delegate { Raise(CancelButtonClick); };
-            _helpButton.Click += delegate { Raise(HelpButtonClick); };
+            _acceptButton.Click += delegate { OnButtonClick(AcceptButtonClick, AcceptResult); };
+            _cancelButton.Click += delegate { OnButtonClick(CancelButtonClick, CancelResult); };
+            _helpButton.Click += delegate { OnButtonClick(HelpButtonClick, DialogResult.None); };
         }
 
         public BrariVanButton AcceptButton
@@ -196,36 +196,60 @@ namespace BrariVan.Application.Framework.WinForms
             get { return _cancelButton; }
         }
 
-        public DialogResult AcceptResult
-        {
-            get { return _acceptButton.DialogResult; }
-            set { _acceptButton.DialogResult = value; }
-        }
+        /// The dialog result the OK button gives when no AcceptButtonClick handler decides.
+        public DialogResult AcceptResult { get; set; }
 
-        public DialogResult CancelResult
-        {
-            get { return _cancelButton.DialogResult; }
-            set { _cancelButton.DialogResult = value; }
-        }
+        /// The dialog result the Cancel button gives when no CancelButtonClick handler decides.
+        public DialogResult CancelResult { get; set; }
 
         public bool FormDefaultButtons { get; set; }
 
-        private void Raise(EventHandler handler)
+        /// A handler decides what the click does (e.g. validate and save, then close); without
+        /// one the button closes the dialog with its result.
+        private void OnButtonClick(EventHandler handler, DialogResult result)
         {
             if (handler != null)
             {
                 handler(this, EventArgs.Empty);
+                return;
+            }
+            Form form = FindForm();
+            if (form != null && result != DialogResult.None)
+            {
+                form.DialogResult = result;
+                if (!form.Modal)
+                {
+                    form.Close();
+                }
             }
         }
 
         protected override void OnParentChanged(EventArgs e)
         {
             base.OnParentChanged(e);
-            Form form = Parent as Form;
+            SetFormDefaultButtons();
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            SetFormDefaultButtons();
+        }
+
+        /// With FormDefaultButtons, Enter clicks OK and Escape clicks Cancel on the form.
+        private void SetFormDefaultButtons()
+        {
+            Form form = FindForm();
             if (FormDefaultButtons && form != null)
             {
-                form.AcceptButton = _acceptButton;
-                form.CancelButton = _cancelButton;
+                if (form.AcceptButton == null)
+                {
+                    form.AcceptButton = _acceptButton;
+                }
+                if (form.CancelButton == null)
+                {
+                    form.CancelButton = _cancelButton;
+                }
             }
         }
     }

@@ -32,11 +32,21 @@ namespace BrariVan.Application.Framework.WinForms
 
     public class BrariVanCheckBox : CheckBox, IInheritReadOnly
     {
+        public BrariVanCheckBox()
+        {
+            InheritReadOnly = true;
+        }
+
         public bool InheritReadOnly { get; set; }
     }
 
     public class BrariVanComboBox : ComboBox, IInheritReadOnly
     {
+        public BrariVanComboBox()
+        {
+            InheritReadOnly = true;
+        }
+
         public bool InheritReadOnly { get; set; }
     }
 

@@ -111,8 +111,8 @@ namespace BrariVan.Application.Framework.WinForms.Dialogs
                 ShowInTaskbar = false,
                 ClientSize = new Size(300, 70)
             };
-            _form.Controls.Add(new ProgressBar { Style = ProgressBarStyle.Marquee, Dock = DockStyle.Bottom, Height = 20 });
             _form.Controls.Add(new Label { Text = localizer.GetLabelLocalized(messageMetadataId, "Working..."), Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
+            _form.Controls.Add(new ProgressBar { Style = ProgressBarStyle.Marquee, Dock = DockStyle.Bottom, Height = 20 });
 
             Cursor previous = Cursor.Current;
             try

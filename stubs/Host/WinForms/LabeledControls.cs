@@ -630,7 +630,8 @@ namespace BrariVan.Application.Framework.WinForms
         }
     }
 
-    /// A combo box listing the view definitions of a grid; choosing one activates it.
+    /// A combo box listing the view definitions of a grid; choosing one makes it the grid's
+    /// active view.
     public class BrariVanLabeledViewComboBox : BrariVanLabeledControl
     {
         private readonly ComboBox _comboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
@@ -639,13 +640,16 @@ namespace BrariVan.Application.Framework.WinForms
         public BrariVanLabeledViewComboBox()
         {
             SetEditor(_comboBox);
-            _comboBox.SelectedIndexChanged += delegate
+            _comboBox.Format += delegate(object sender, ListControlConvertEventArgs e)
             {
-                if (_grid != null && _comboBox.SelectedItem != null)
+                ViewDefinition view = e.ListItem as ViewDefinition;
+                if (view != null)
                 {
-                    ((dynamic)_grid).ActiveViewDefinition = (dynamic)_comboBox.SelectedItem;
+                    e.Value = string.IsNullOrEmpty(view.MetaDataKey) ? view.TableName : view.MetaDataKey;
                 }
             };
+            _comboBox.DropDown += delegate { LoadViews(); };
+            _comboBox.SelectionChangeCommitted += delegate { ActivateSelectedView(); };
         }
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -655,27 +659,47 @@ namespace BrariVan.Application.Framework.WinForms
             set
             {
                 _grid = value;
-                _comboBox.Items.Clear();
-                if (value != null)
+                LoadViews();
+            }
+        }
+
+        /// Selects (and activates) the view whose name or metadata key is the given name.
+        public void SelectViewByName(string name)
+        {
+            LoadViews();
+            foreach (ViewDefinition view in _comboBox.Items)
+            {
+                if (string.Equals(view.MetaDataKey, name, StringComparison.OrdinalIgnoreCase) ||
+                    string.Equals(view.TableName, name, StringComparison.OrdinalIgnoreCase))
                 {
-                    foreach (object view in (IEnumerable)((dynamic)value).ViewDefinitions)
-                    {
-                        _comboBox.Items.Add(view);
-                    }
+                    _comboBox.SelectedItem = view;
+                    ActivateSelectedView();
+                    return;
                 }
             }
         }
 
-        public void SelectViewByName(string name)
+        private void LoadViews()
         {
-            foreach (object view in _comboBox.Items)
+            object selected = _comboBox.SelectedItem;
+            _comboBox.Items.Clear();
+            if (_grid == null)
             {
-                if (string.Equals(Convert.ToString(view), name, StringComparison.OrdinalIgnoreCase) ||
-                    string.Equals(Convert.ToString(((dynamic)view).MetaDataKey), name, StringComparison.OrdinalIgnoreCase))
-                {
-                    _comboBox.SelectedItem = view;
-                    return;
-                }
+                return;
+            }
+            foreach (ViewDefinition view in _grid.ViewDefinitions)
+            {
+                _comboBox.Items.Add(view);
+            }
+            _comboBox.SelectedItem = selected ?? _grid.ActiveViewDefinition;
+        }
+
+        private void ActivateSelectedView()
+        {
+            ViewDefinition view = _comboBox.SelectedItem as ViewDefinition;
+            if (_grid != null && view != null && view != _grid.ActiveViewDefinition)
+            {
+                _grid.ActiveViewDefinition = view;
             }
         }
     }
@@ -693,7 +717,7 @@ namespace BrariVan.Application.Framework.WinForms
         {
             SetEditor(_textBox);
             Controls.Add(_button);
-            _button.BringToFront();
+            _textBox.BringToFront();
             _textBox.KeyDown += delegate(object sender, KeyEventArgs e) { _properties.RaiseKeyDown(this, e); };
             _button.Click += delegate
             {
@@ -793,7 +817,8 @@ namespace BrariVan.Application.Framework.WinForms
             get { return _textBox.IPAddress != null; }
         }
 
-        /// Compares this address with another, byte by byte (negative when this one is lower).
+        /// Compares another address with this one, byte by byte: positive when the other address
+        /// is greater (the IP range dialog asks for Starting.Compare(Ending) > 0).
         public int Compare(IPAddressTextBox other)
         {
             byte[] mine = _textBox.IPAddress.GetAddressBytes();
@@ -802,10 +827,10 @@ namespace BrariVan.Application.Framework.WinForms
             {
                 if (mine[i] != theirs[i])
                 {
-                    return mine[i].CompareTo(theirs[i]);
+                    return theirs[i].CompareTo(mine[i]);
                 }
             }
-            return mine.Length.CompareTo(theirs.Length);
+            return theirs.Length.CompareTo(mine.Length);
         }
     }
 }

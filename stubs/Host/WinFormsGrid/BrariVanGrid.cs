@@ -60,6 +60,11 @@ namespace BrariVan.Application.Framework.WinForms
             Controls.Add(_htmlRenderer);
             Controls.Add(_status);
             _viewBar = new ViewBar(this);
+            _viewDefinitions.Cleared += () =>
+            {
+                _activeViewDefinition = null;
+                _rebuildColumns = true;
+            };
             Renderer = new GridRenderer();
             MultiSelect = true;
             PreviewDelay = 250;
@@ -245,6 +250,7 @@ namespace BrariVan.Application.Framework.WinForms
             _credentials = credentials;
             _objectSource = null;
             _initialized = true;
+            _rebuildColumns = true;
             LoadComponentSettings();
             RefreshData(true);
         }
@@ -253,6 +259,7 @@ namespace BrariVan.Application.Framework.WinForms
         {
             _credentials = credentials;
             _initialized = true;
+            _rebuildColumns = true;
             RefreshData(objectSource);
         }
 
@@ -357,6 +364,12 @@ namespace BrariVan.Application.Framework.WinForms
         /// null empties the grid.
         public void RefreshData(object objectSource)
         {
+            var ids = objectSource as IEnumerable<int>;
+            if (ids != null && _objectSource == null)
+            {
+                RefreshData(ids.ToArray());
+                return;
+            }
             _objectSource = objectSource;
             DataTable table = _table == null || !_table.Columns.Contains(RowObjectColumn) ? new BrariVanDataTable() : _table.Clone();
             var items = objectSource as System.Collections.IEnumerable;

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BrariVan.Application.Framework.WinForms;
 using BrariVan.Core.BOM;
@@ -107,7 +108,7 @@ namespace BrariVan.Application.Framework.AOM
             }
             _toolStripContainer.Dock = DockStyle.Fill;
             _toolbarManager = new ToolbarManager(_toolStripContainer);
-            Text = module == null ? "Explorer" : Convert.ToString(module.Name);
+            Text = module == null ? "Explorer" : module.Name;
             Size = new Size(1100, 750);
         }
 
@@ -195,7 +196,8 @@ namespace BrariVan.Application.Framework.AOM
         /// Registers a copy of the module's command under its name, bound to this explorer.
         public void RegisterCommand(string name, object module)
         {
-            ApplicationCommand command = ((dynamic)(module ?? Module)).Commands[name];
+            var source = module as ApplicationModule ?? (module == null ? Module : null);
+            ApplicationCommand command = source != null ? source.Commands[name] : ((dynamic)module).Commands[name];
             ApplicationCommand explorerCommand = null;
             if (command == null)
             {
@@ -454,7 +456,14 @@ namespace BrariVan.Application.Framework.AOM
                 var menuItem = WindowsTag as ToolStripMenuItem;
                 if (menuItem != null)
                 {
-                    menuItem.ShortcutKeys = value;
+                    try
+                    {
+                        menuItem.ShortcutKeys = value;
+                    }
+                    catch (ArgumentException)
+                    {
+                        // A key WinForms does not accept as a shortcut: the item keeps none.
+                    }
                 }
             }
         }
@@ -492,7 +501,7 @@ namespace BrariVan.Application.Framework.AOM
         internal MenuBarItem Add(string key, int metadataId, Image image, int index)
         {
             Remove(key);
-            string text = key.Substring(key.LastIndexOf('.') + 1);
+            string text = Regex.Replace(key.Substring(key.LastIndexOf('.') + 1), "(?<=[a-z])(?=[A-Z])", " ");
             var windowsItem = new BrariVanToolStripMenuItem { Name = key, Text = text, Image = image };
             return Insert(new MenuBarItem(key, metadataId, windowsItem), index);
         }
@@ -536,15 +545,28 @@ namespace BrariVan.Application.Framework.AOM
     /// A module's button on the main navigation bar.
     public class NavigationBarItem
     {
+        private static readonly Dictionary<string, NavigationBarItem> _created = new Dictionary<string, NavigationBarItem>();
+
         public NavigationBarItem(ApplicationModule module, Icon icon)
-            : this(module == null ? null : Convert.ToString(module.Name), icon)
+            : this(module == null ? null : module.Name, icon)
         {
+            if (Name != null)
+            {
+                _created[Name] = this;
+            }
         }
 
         internal NavigationBarItem(string name, Icon icon)
         {
             Name = name;
             Image = icon == null ? null : icon.ToBitmap();
+        }
+
+        /// The item last made for the module of that name (by its CreateNavigationBarItem), or null.
+        internal static NavigationBarItem Created(string name)
+        {
+            NavigationBarItem item;
+            return name != null && _created.TryGetValue(name, out item) ? item : null;
         }
 
         internal string Name { get; private set; }
@@ -573,7 +595,8 @@ namespace BrariVan.Application.Framework.AOM
             Controls.Add(_buttons);
         }
 
-        /// The module's item, added when the bar has none of that name yet.
+        /// The module's item, added when the bar has none of that name yet (the one the module
+        /// created, if any).
         public NavigationBarItem this[string name]
         {
             get
@@ -581,7 +604,7 @@ namespace BrariVan.Application.Framework.AOM
                 NavigationBarItem item = _items.FirstOrDefault(i => i.Name == name);
                 if (item == null)
                 {
-                    item = new NavigationBarItem(name, null);
+                    item = NavigationBarItem.Created(name) ?? new NavigationBarItem(name, null);
                     Add(item);
                 }
                 return item;

@@ -9,6 +9,8 @@ using BrariVan.Application.Framework.AOM;
 using BrariVan.Business.Inventory;
 using BrariVan.Core.DataAccess;
 using BrariVan.Core.Security;
+using BrariVan.Application.TechnicianClient.AddIn.Administration;
+using BrariVan.Utility.Common.Logging;
 
 namespace BrariVan.Application.Framework.WinForms
 {
@@ -139,16 +141,38 @@ namespace BrariVan.Application.Framework.WinForms
             {
                 return null;
             }
-            ApplicationCommand command = null;
-            try
-            {
-                command = ((dynamic)item.Module).Commands[name];
-            }
-            catch (Exception)
+            ApplicationCommand command = item.Module.Commands[name];
+            return command == null ? null : command.Clone() as ApplicationCommand ?? command;
+        }
+
+        /// The entity whose key field has the value: its row of the item's grid table, turned
+        /// into an entity by the item's conversion command; null when there is none.
+        internal static object LookUp(EntitySearchItem item, string keyField, object value)
+        {
+            if (item == null || string.IsNullOrEmpty(item.GridTableName) || string.IsNullOrEmpty(keyField))
             {
                 return null;
             }
-            return command == null ? null : command.Clone() as ApplicationCommand ?? command;
+            DataTable table;
+            using (DBSession session = DBSession.OpenNew(TDE.Credentials))
+            {
+                table = session.Query("SELECT * FROM " + GridQuery.Quote(item.GridTableName)
+                    + " WHERE " + GridQuery.Quote(keyField) + " = @p0", value);
+            }
+            if (table.Rows.Count == 0)
+            {
+                return null;
+            }
+            var rows = new BrariVanDataTable(table.TableName);
+            rows.Merge(table);
+            ApplicationCommand command = ModuleCommand(item, item.DataRowConversionCommandName);
+            if (command == null)
+            {
+                return rows.Rows[0];
+            }
+            command.Data = rows.Rows[0];
+            command.Execute(null);
+            return command.Result;
         }
     }
 
@@ -250,7 +274,8 @@ namespace BrariVan.Application.Framework.WinForms
         }
     }
 
-    /// Modeless search window of a module; a double-clicked result opens with the item's edit command.
+    /// Modeless search window of a module; a double-clicked result opens with the item's edit
+    /// command (its ArgumentList holds the converted entity).
     public class ModuleSearchDialog : Form
     {
         private readonly EntitySearchPanel _panel = new EntitySearchPanel();
@@ -298,7 +323,7 @@ namespace BrariVan.Application.Framework.WinForms
             object entity = _panel.ConvertSelection();
             if (command != null && entity != null)
             {
-                command.Data = entity;
+                command.ArgumentList = entity as System.Collections.IList ?? new System.Collections.ArrayList { entity };
                 command.Execute(this);
             }
         }
@@ -480,7 +505,14 @@ namespace BrariVan.Application.Framework.WinForms
 
         public string ValueMember { get; set; }
 
-        public EntitySearchItem EntitySearchItem { get; set; }
+        private EntitySearchItem _entitySearchItem;
+
+        /// The users' search item unless another one is set.
+        public EntitySearchItem EntitySearchItem
+        {
+            get { return _entitySearchItem ?? AdministrationSearchItems.UserEntitySearchItem; }
+            set { _entitySearchItem = value; }
+        }
 
         public object SearchAttributes { get; set; }
 
@@ -519,15 +551,23 @@ namespace BrariVan.Application.Framework.WinForms
             get { return _selectedItem; }
         }
 
-        /// Shows the user of that id; the picked item is kept only when it is that user.
+        /// Shows the user of that id (looked up in the search item's table by ValueMember).
         public int SelectedValue
         {
             set
             {
                 _selectedValue = value;
-                if (_selectedItem != null && ValueOf(_selectedItem) != value)
+                if (_selectedItem == null || ValueOf(_selectedItem) != value)
                 {
-                    _selectedItem = null;
+                    try
+                    {
+                        _selectedItem = EntitySearchPanel.LookUp(EntitySearchItem, ValueMember, value);
+                    }
+                    catch (Exception exception)
+                    {
+                        Log.Error(exception, "The user {0} could not be looked up.", value);
+                        _selectedItem = null;
+                    }
                 }
                 _text.Text = _selectedItem != null ? EntitySearchControl.DisplayText(_selectedItem, DisplayMember) : "#" + value;
             }

@@ -60,6 +60,13 @@ namespace BrariVan.Application.Framework.WinForms
 
     public class ViewDefinitionCollection : List<ViewDefinition>
     {
+        internal event Action Cleared;
+
+        public new void Clear()
+        {
+            base.Clear();
+            Cleared?.Invoke();
+        }
     }
 
     public class FieldObjectCollection : List<FieldObject>

@@ -97,7 +97,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             _removeAssetFromUserCommand = new BasicCommand("RemoveAsset");
             // The authorization result is cached here and read by SetControlsEnabledState and
             // Save, so it must be set before either runs.
-            _isAuthorizedToEditAssets = TDE.Security.IsAuthorizedForExecution(InventorySecurableOperations.EditAsset);
+            _isAuthorizedToEditAssets = TDE.Security.IsAuthorizedForExecution(Inventory.InventorySecurableOperations.EditAsset);
 
             _commandObservers.Add(_addAssetToUserCommand, addButton);
             _commandObservers.Add(_removeAssetFromUserCommand, removeButton);
@@ -179,7 +179,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                 new EntitySearchDialog())
             {
                 searchDialog.EntitySearchItem = InventorySearchItems.AssetSearchItem;
-                searchDialog.AddOnTheFlySecurableOperation = InventorySecurableOperations.AddAsset;
+                searchDialog.AddOnTheFlySecurableOperation = Inventory.InventorySecurableOperations.AddAsset;
 
                 if (searchDialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     asset = searchDialog.SelectedEntity as Asset;
