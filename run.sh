@@ -47,7 +47,7 @@ case "$mode" in
   test)
     runner=$(ls "$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
     cd tests/bin/Debug/net48
-    run_gui mono "$runner" BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests.dll -parallel none
+    run_gui mono "$runner" BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests.dll -parallel none -noappdomain
     ;;
   start)
     cd example/bin/Debug/net48

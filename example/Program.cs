@@ -1,5 +1,9 @@
 using System;
 using System.Windows.Forms;
+using BrariVan.Application.Framework.AOM;
+using BrariVan.Application.Framework.WinForms;
+using BrariVan.Application.TechnicianClient.AddIn.Administration;
+using BrariVan.Application.TechnicianClient.AddIn.Inventory;
 
 namespace BrariVan.TechnicianClient.Example
 {
@@ -12,7 +16,29 @@ namespace BrariVan.TechnicianClient.Example
         private static void Main()
         {
             System.Windows.Forms.Application.EnableVisualStyles();
-            System.Windows.Forms.Application.Run(new Form { Text = "Technician Client", Width = 1024, Height = 768 });
+            System.Windows.Forms.Application.Run(TechnicianClientHost.Start());
+        }
+    }
+
+    /// <summary>
+    /// Signs in the technician of the settings, registers and initializes the Inventory add-in as
+    /// the host does, and builds its explorer.
+    /// </summary>
+    public static class TechnicianClientHost
+    {
+        public static Form Start()
+        {
+            // The technician of the settings signs in.
+            TechnicianSession technician = TDE.Session;
+            AdministrationAddIn administration = AdministrationAddIn.Instance;
+
+            InventoryAddIn inventory = new InventoryAddIn();
+            TDE.AddIns.Add(InventoryAddIn.Key, inventory);
+            inventory.Initialize();
+
+            CommandBarCollection commandBars = new CommandBarCollection();
+            inventory.InventoryModule.AddCommonMenuItems(commandBars);
+            return (Form)inventory.InventoryModule.CreateExplorer(commandBars);
         }
     }
 }

@@ -251,6 +251,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private IBindingList _boundList;
         private int _updateCount;
         private bool _rowsPending;
+        private bool _reloadPending;
         private bool _layoutPending;
         private bool _pushingValue;
         private bool _pushCancelled;
@@ -303,16 +304,17 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 _dataSource = value;
                 _unboundValues.Clear();
-                LoadRecords();
-                if (Columns.Count == 0)
-                {
-                    PopulateColumns();
-                }
+                _properties = value == null ? null : ListBindingHelper.GetListItemProperties(value);
+                _boundList = ((value as IListSource)?.GetList() ?? value) as IBindingList;
                 if (_boundList != null)
                 {
                     _boundList.ListChanged += OnListChanged;
                 }
-                RebuildRows();
+                if (Columns.Count == 0)
+                {
+                    PopulateColumns();
+                }
+                RefreshData();
                 OnColumnLayoutChanged();
             }
         }
@@ -422,7 +424,11 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             if (_updateCount == 0)
             {
-                if (_rowsPending)
+                if (_reloadPending)
+                {
+                    RefreshData();
+                }
+                else if (_rowsPending)
                 {
                     RebuildRows();
                 }
@@ -446,8 +452,15 @@ namespace DevExpress.XtraGrid.Views.Base
         // Reloads the rows from the data source, keeping the focused row where it can.
         public void RefreshData()
         {
+            if (_updateCount > 0)
+            {
+                _reloadPending = true;
+                return;
+            }
+            _reloadPending = false;
+            object focusedRecord = FocusedRecord;
             LoadRecords();
-            RebuildRows();
+            SortAndGroup(focusedRecord);
         }
 
         public bool IsGroupRow(int rowHandle)
@@ -963,23 +976,19 @@ namespace DevExpress.XtraGrid.Views.Base
             return all[row * 3 + column];
         }
 
+        private object FocusedRecord
+        {
+            get { return IsDataRow(FocusedRowHandle) ? _records[_order[FocusedRowHandle]] : null; }
+        }
+
         private void LoadRecords()
         {
             _records.Clear();
-            _properties = null;
-            _boundList = null;
-            object source = _dataSource;
+            object source = (_dataSource as IListSource)?.GetList() ?? _dataSource;
             if (source == null)
             {
                 return;
             }
-            _properties = ListBindingHelper.GetListItemProperties(source);
-            var listSource = source as IListSource;
-            if (listSource != null)
-            {
-                source = listSource.GetList();
-            }
-            _boundList = source as IBindingList;
             var list = source as IEnumerable;
             if (list == null)
             {
@@ -1062,7 +1071,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return string.Compare(Convert.ToString(x), Convert.ToString(y), StringComparison.CurrentCultureIgnoreCase);
         }
 
-        // Sorts the records by the grouped then sorted columns and builds the group rows.
         private void RebuildRows()
         {
             if (_updateCount > 0)
@@ -1070,9 +1078,13 @@ namespace DevExpress.XtraGrid.Views.Base
                 _rowsPending = true;
                 return;
             }
+            SortAndGroup(FocusedRecord);
+        }
+
+        // Sorts the records by the grouped then sorted columns, builds the group rows and focuses the record again.
+        private void SortAndGroup(object focusedRecord)
+        {
             _rowsPending = false;
-            int focused = FocusedRowHandle;
-            object focusedRecord = IsDataRow(focused) ? _records[_order[focused]] : null;
             List<GridColumn> sortColumns = _groupedColumns.Concat(_sortedColumns.Where(c => !_groupedColumns.Contains(c)))
                 .Where(c => c.UnboundType == UnboundColumnType.Bound).ToList();
             List<int> order = Enumerable.Range(0, _records.Count).ToList();

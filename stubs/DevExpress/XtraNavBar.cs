@@ -72,11 +72,6 @@ namespace DevExpress.XtraNavBar
             get { return _enabled; }
             set { _enabled = value; NavBar?.Invalidate(); }
         }
-
-        // Called when one of the item's links is clicked; a derived item raises its LinkClicked event here.
-        protected internal virtual void OnLinkClicked(NavBarItemLinkBase link)
-        {
-        }
     }
 
     // A link puts an item into a group; creating one registers it with its item.
@@ -372,17 +367,11 @@ namespace DevExpress.XtraNavBar
             {
                 return;
             }
-            object hit = HitTest(e.Location);
-            var group = hit as NavBarGroup;
+            // A click on a group header opens or closes it; link clicks are for the items' owners (GetLinkBounds).
+            var group = HitTest(e.Location) as NavBarGroup;
             if (group != null)
             {
                 group.Expanded = !group.Expanded;
-                return;
-            }
-            var link = hit as NavBarItemLinkBase;
-            if (link != null && link.Item.Enabled)
-            {
-                link.Item.OnLinkClicked(link);
             }
         }
 

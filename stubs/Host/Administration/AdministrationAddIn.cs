@@ -14,7 +14,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
 
         private const int NameMetadataIdValue = 1350;
 
-        private static AdministrationAddIn _instance;
         private AdministrationModule _administrationModule;
         private ReportingModule _reportingModule;
         private readonly AdministrationDataCache _dataCache = new AdministrationDataCache();
@@ -31,17 +30,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         {
             get
             {
-                if (_instance == null)
+                var addIn = TDE.AddIns[Key] as AdministrationAddIn;
+                if (addIn == null)
                 {
-                    _instance = TDE.AddIns[Key] as AdministrationAddIn;
-                    if (_instance == null)
-                    {
-                        _instance = new AdministrationAddIn();
-                        TDE.AddIns.Add(Key, _instance);
-                        _instance.Initialize();
-                    }
+                    addIn = new AdministrationAddIn();
+                    TDE.AddIns.Add(Key, addIn);
+                    addIn.Initialize();
                 }
-                return _instance;
+                return addIn;
             }
         }
 

@@ -1,4 +1,4 @@
-// Stand-in for the host program's administration search items (users, locations) and their row conversion commands, written from the add-in's calls.
+// Stand-in for the host program's administration search items (users, locations, departments) and their row conversion commands, written from the add-in's calls.
 using System;
 using System.Collections.Generic;
 using System.Data;

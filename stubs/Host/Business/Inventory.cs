@@ -11,6 +11,7 @@ using BrariVan.Application.Framework.AOM;
 using BrariVan.Core.BOM;
 using BrariVan.Core.BOM.Administration;
 using BrariVan.Core.BOM.Inventory;
+using BrariVan.Core.BOM.Network;
 using BrariVan.Core.BOM.SoftwareLicensing;
 using BrariVan.Core.Credential;
 using BrariVan.Core.DataAccess;
@@ -30,7 +31,7 @@ namespace BrariVan.Business.Inventory
     public class Inventory : IDisposable
     {
         /// The asset that holds the tracked items no asset owns.
-        public const int UnassignedAssetId = 999999;
+        private const int UnassignedAssetId = 999999;
 
         private static readonly InventoryConfigurationManager _configurationManager = new InventoryConfigurationManager();
 
@@ -410,11 +411,11 @@ namespace BrariVan.Business.Inventory
             return productTypeInfo == null ? null : PersistentObject.Load<ProductType>(dbSession, productTypeInfo.Id);
         }
 
-        /// The asset types in tree order, without deleted ones (the asset's own type is always kept).
+        /// The asset types in tree order, named by their path, without deleted ones (the asset's own type is always kept).
         public AssetTypeInfoCollection GetHierarchicalAssetTypeInfos(DBSession dbSession, Asset asset)
         {
             var infos = new AssetTypeInfoCollection();
-            AddTypeInfos(AssetType.LoadTree(dbSession), infos, asset == null || asset.Type == null ? 0 : asset.Type.Id);
+            AddTypeInfos(AssetType.LoadTree(dbSession), infos, asset == null || asset.Type == null ? 0 : asset.Type.Id, null);
             return infos;
         }
 
@@ -422,11 +423,23 @@ namespace BrariVan.Business.Inventory
         {
             if (assetType.Parent != null)
             {
-                AssetType system = assetType.Parent.SystemAssetType ?? assetType.Parent;
+                int? systemId = assetType.Parent.SystemAssetTypeId;
+                AssetType system = systemId.HasValue && systemId.Value != assetType.Parent.Id
+                    ? PersistentObject.Load<AssetType>(dbSession, systemId.Value) ?? assetType.Parent
+                    : assetType.Parent;
                 assetType.SystemAssetType = system;
                 assetType.IsComputer = system.IsComputer;
             }
             assetType.Save(dbSession);
+            if (!assetType.IsSystemType && assetType.SystemAssetTypeId.HasValue)
+            {
+                // A moved type takes its sub-types along to its new system type.
+                dbSession.Execute(
+                    "WITH RECURSIVE d AS (SELECT \"AssetTypeId\" FROM \"IN_AssetType\" WHERE \"ParentAssetTypeId\" = @p0 " +
+                    "UNION ALL SELECT t.\"AssetTypeId\" FROM \"IN_AssetType\" t JOIN d ON t.\"ParentAssetTypeId\" = d.\"AssetTypeId\") " +
+                    "UPDATE \"IN_AssetType\" SET \"SystemAssetTypeId\" = @p1, \"IsComputer\" = @p2 WHERE \"AssetTypeId\" IN (SELECT \"AssetTypeId\" FROM d)",
+                    assetType.Id, assetType.SystemAssetTypeId.Value, assetType.IsComputer);
+            }
         }
 
         /// A type still used by assets (or with sub-types) is marked deleted; an unused one is removed.
@@ -843,16 +856,16 @@ namespace BrariVan.Business.Inventory
             return PersistentObject.Load<AuditQueue>(dbSession, auditQueueId);
         }
 
-        /// Removes the requests still waiting in the audit queue.
+        /// Removes the requests of the current queue (status 0 to 4: requested to waiting).
         public void ClearAuditQueue(DBSession dbSession)
         {
-            dbSession.Execute("DELETE FROM \"AUDITQUEUE\" WHERE \"COMPLETEDDATETIME\" IS NULL");
+            dbSession.Execute("DELETE FROM \"AUDITQUEUE\" WHERE \"STATUS\" BETWEEN 0 AND 4");
         }
 
-        /// Removes the finished requests (the queue's history).
+        /// Removes the queue's history (status 5 and above: released, succeeded or failed).
         public void PurgeAuditQueue(DBSession dbSession)
         {
-            dbSession.Execute("DELETE FROM \"AUDITQUEUE\" WHERE \"COMPLETEDDATETIME\" IS NOT NULL");
+            dbSession.Execute("DELETE FROM \"AUDITQUEUE\" WHERE \"STATUS\" >= 5");
         }
 
         public int AddAssetsToAuditHistoryPurgeQueue(DBSession dbSession, IdCollection assetIds)
@@ -883,7 +896,8 @@ namespace BrariVan.Business.Inventory
             return PersistentObject.Load<ScannedDevice>(dbSession, scannedDeviceId);
         }
 
-        /// Links the scanned device to the asset (and the asset type chosen for it).
+        /// Merges the scanned device into the asset (asset id 0: into a new asset made from the device) with the
+        /// asset type chosen for it; the device is then processed.
         public void MergeScannedDevice(DBSession dbSession, int scannedDeviceId, int assetId, int assetTypeId)
         {
             ScannedDevice device = GetScannedDevice(dbSession, scannedDeviceId);
@@ -891,21 +905,34 @@ namespace BrariVan.Business.Inventory
             {
                 throw new InvalidOperationException("No scanned device with id " + scannedDeviceId + ".");
             }
-            Asset asset = GetAsset(dbSession, assetId);
-            if (asset == null)
+            AssetType assetType = PersistentObject.Load<AssetType>(dbSession, assetTypeId);
+            Asset asset;
+            if (assetId == 0)
             {
-                throw new InvalidOperationException("No asset with id " + assetId + ".");
+                asset = BuildAsset(dbSession, assetType == null ? null : AssetTypeInfo.FromAssetType(assetType));
+                asset.Name = device.Name;
+                Save(dbSession, asset, InventoryActivityType.AssetCreated);
+            }
+            else
+            {
+                asset = GetAsset(dbSession, assetId);
+                if (asset == null)
+                {
+                    throw new InvalidOperationException("No asset with id " + assetId + ".");
+                }
             }
             device.Asset = asset;
-            device.AssetType = PersistentObject.Load<AssetType>(dbSession, assetTypeId);
+            device.AssetType = assetType;
+            device.State = ScannedDeviceState.Processed;
             device.ModifiedDate = DateTime.UtcNow;
             device.Save(dbSession);
         }
 
-        /// Empties the log of scanned devices that no asset is linked to (before a new discovery).
+        /// Empties the scan log and the unprocessed devices no asset is linked to (before a new discovery); ignored ones stay.
         public void PurgeScannedDeviceLog(DBSession dbSession)
         {
-            dbSession.Execute("DELETE FROM \"SCANNED_DEVICE\" WHERE \"WS_NUM\" IS NULL");
+            dbSession.Execute("DELETE FROM \"ASSET_SCAN_EVENTS\"");
+            dbSession.Execute("DELETE FROM \"SCANNED_DEVICE\" WHERE \"WS_NUM\" IS NULL AND \"STATE\" = @p0", ScannedDeviceState.None);
         }
 
         public AssetTagLink GetByCaptureLogId(DBSession dbSession, int captureLogId)
@@ -982,8 +1009,8 @@ namespace BrariVan.Business.Inventory
 
         #region Searches
 
-        public const string AssetSearchTable = "vWorkstatWithUser";
-        public const string MasterItemSearchTable = "PRODUCT";
+        private const string AssetSearchTable = "vWorkstatWithUser";
+        private const string MasterItemSearchTable = "PRODUCT";
 
         public SearchHandler SearchInventory(DBSession dbSession, string query)
         {
@@ -1062,7 +1089,8 @@ namespace BrariVan.Business.Inventory
             return type == null ? 0 : (type.SystemAssetTypeId ?? type.Id);
         }
 
-        private static void AddTypeInfos(IEnumerable<AssetType> types, AssetTypeInfoCollection infos, int keepId)
+        /// Each info is named by its path in the tree ("Computer > Workstation > Laptop").
+        private static void AddTypeInfos(IEnumerable<AssetType> types, AssetTypeInfoCollection infos, int keepId, string parentPath)
         {
             foreach (AssetType type in types)
             {
@@ -1070,8 +1098,10 @@ namespace BrariVan.Business.Inventory
                 {
                     continue;
                 }
-                infos.Add(AssetTypeInfo.FromAssetType(type));
-                AddTypeInfos(type.AssetTypes, infos, keepId);
+                AssetTypeInfo info = AssetTypeInfo.FromAssetType(type);
+                info.LocalizedName = parentPath == null ? type.LocalizedName : parentPath + " > " + type.LocalizedName;
+                infos.Add(info);
+                AddTypeInfos(type.AssetTypes, infos, keepId, info.LocalizedName);
             }
         }
 

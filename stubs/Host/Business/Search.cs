@@ -53,21 +53,19 @@ namespace BrariVan.Core.Search
         private Thread _thread;
         private volatile bool _aborted;
 
-        public SearchHandler(string sql, params object[] args)
+        internal SearchHandler(string sql, params object[] args)
         {
             _sql = sql;
             _args = args;
         }
 
-        public event EventHandler Completed;
-
         public bool IsCompleted { get; private set; }
 
-        public Exception Error { get; private set; }
+        internal Exception Error { get; private set; }
 
-        public DataTable Result { get; private set; }
+        internal DataTable Result { get; private set; }
 
-        public WaitHandle DoneHandle
+        internal WaitHandle DoneHandle
         {
             get { return _done; }
         }
@@ -97,28 +95,25 @@ namespace BrariVan.Core.Search
             }
             catch (Exception exception)
             {
+                // A failed search is finished too: fetching its results raises the error.
                 Error = exception;
+                IsCompleted = !_aborted;
             }
             finally
             {
                 _done.Set();
-                EventHandler completed = Completed;
-                if (completed != null)
-                {
-                    completed(this, EventArgs.Empty);
-                }
             }
         }
 
         /// The results as a data set, once the search completed; an error of the search is raised here.
-        public DataSet GetResults()
+        internal DataSet GetResults()
         {
             _done.WaitOne();
             if (Error != null)
             {
                 throw new InvalidOperationException("The search failed: " + Error.Message, Error);
             }
-            if (!IsCompleted)
+            if (!IsCompleted || Result == null)
             {
                 return null;
             }
@@ -137,7 +132,7 @@ namespace BrariVan.Core.Search
             _handler = handler;
         }
 
-        public SearchHandler Handler
+        internal SearchHandler Handler
         {
             get { return _handler; }
         }
@@ -147,7 +142,7 @@ namespace BrariVan.Core.Search
             get { return _handler.IsCompleted; }
         }
 
-        public bool IsFinished
+        internal bool IsFinished
         {
             get { return _handler.DoneHandle.WaitOne(0); }
         }

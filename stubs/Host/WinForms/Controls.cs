@@ -206,9 +206,24 @@ namespace BrariVan.Application.Framework.WinForms
     }
 
     /// A split button whose default item is remembered in the user's settings under SettingsKey.
-    public class BrariVanToolStripSplitButton : ToolStripSplitButton
+    public class BrariVanToolStripSplitButton : ToolStripSplitButton, System.Configuration.IPersistComponentSettings
     {
         public string SettingsKey { get; set; }
+
+        public bool SaveSettings { get; set; }
+
+        public void SaveComponentSettings()
+        {
+            if (DefaultItem != null)
+            {
+                ToolStripSettingsStore.Write(SettingsKey, "DefaultItem", DefaultItem.Name);
+            }
+        }
+
+        public void ResetComponentSettings()
+        {
+            ToolStripSettingsStore.Write(SettingsKey, "DefaultItem", string.Empty);
+        }
 
         public void LoadComponentSettings()
         {
@@ -238,9 +253,18 @@ namespace BrariVan.Application.Framework.WinForms
         }
     }
 
-    /// A tool strip whose visibility is remembered in the user's settings under SettingsKey.
-    public class BrariVanToolStrip : ToolStrip
+    public class BrariVanToolStrip : ToolStrip, ISupportInitialize, System.Configuration.IPersistComponentSettings
     {
+        public bool SaveSettings { get; set; }
+
+        public void SaveComponentSettings()
+        {
+        }
+
+        public void ResetComponentSettings()
+        {
+        }
+
         private readonly MetadataCollection _metadataIds = new MetadataCollection();
 
         public MetadataCollection MetadataIds
@@ -252,22 +276,19 @@ namespace BrariVan.Application.Framework.WinForms
 
         public int ToolStripMetadataId { get; set; }
 
+        /// The stand-in keeps no per-user layout for tool strips: the designer's layout stays.
         public void LoadComponentSettings()
         {
-            string visible = ToolStripSettingsStore.Read(SettingsKey, "Visible");
-            if (!string.IsNullOrEmpty(visible))
-            {
-                Visible = bool.Parse(visible);
-            }
         }
 
-        protected override void OnVisibleChanged(EventArgs e)
+        public void BeginInit()
         {
-            base.OnVisibleChanged(e);
-            if (!string.IsNullOrEmpty(SettingsKey) && Parent != null)
-            {
-                ToolStripSettingsStore.Write(SettingsKey, "Visible", Visible.ToString());
-            }
+            SuspendLayout();
+        }
+
+        public void EndInit()
+        {
+            ResumeLayout();
         }
     }
 

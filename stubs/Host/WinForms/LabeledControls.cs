@@ -202,6 +202,7 @@ namespace BrariVan.Application.Framework.WinForms
 
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedItemChanged;
+        public event EventHandler SelectedValueChanged;
         public event EventHandler BeforeAddOnTheFly;
         public event EventHandler AfterAddOnTheFly;
         public event EventHandler AfterHyperLinkDoubleClick;
@@ -214,6 +215,7 @@ namespace BrariVan.Application.Framework.WinForms
             {
                 Raise(SelectedIndexChanged);
                 Raise(SelectedItemChanged);
+                Raise(SelectedValueChanged);
                 MarkDirty();
             };
             _comboBox.DoubleClick += delegate { OpenSelectedEntity(); };
@@ -369,6 +371,13 @@ namespace BrariVan.Application.Framework.WinForms
             set { _comboBox.SelectedItem = value; }
         }
 
+        [Bindable(true), Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public object SelectedValue
+        {
+            get { return _comboBox.SelectedValue; }
+            set { _comboBox.SelectedValue = value; }
+        }
+
         public SecurableOperation AddOnTheFlySecurableOperation { get; set; }
 
         public CreateEntityCommand CreateEntityCommand { get; set; }
@@ -497,6 +506,26 @@ namespace BrariVan.Application.Framework.WinForms
             }
         }
 
+        /// The date as text; text that is no date in the picker's range (e.g. "1/1/0001") empties it.
+        [Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        public override string Text
+        {
+            get { return _picker.Checked ? _picker.Text : string.Empty; }
+            set
+            {
+                DateTime date;
+                if (DateTime.TryParse(value, out date) && date >= _picker.MinDate && date <= _picker.MaxDate)
+                {
+                    EditValue = date;
+                }
+                else
+                {
+                    EditValue = null;
+                }
+            }
+        }
+
         public string EditFormatString { get; set; }
 
         public string EditMask { get; set; }
@@ -530,9 +559,13 @@ namespace BrariVan.Application.Framework.WinForms
             get { return Value; }
             set
             {
-                if (value is DateTime)
+                if (value is DateTime && (DateTime)value >= MinDate && (DateTime)value <= MaxDate)
                 {
                     Value = (DateTime)value;
+                }
+                else if (value is TimeSpan)
+                {
+                    Value = DateTime.Today.Add((TimeSpan)value);
                 }
             }
         }
@@ -560,11 +593,45 @@ namespace BrariVan.Application.Framework.WinForms
         public BrariVanLabeledTimePicker()
         {
             SetEditor(_timeEdit);
+            _timeEdit.EditValueChanged += delegate
+            {
+                EventHandler handler = EditValueChanged;
+                if (handler != null)
+                {
+                    handler(this, EventArgs.Empty);
+                }
+                MarkDirty();
+            };
         }
+
+        public event EventHandler EditValueChanged;
 
         public TimeEditControl TimeEdit
         {
             get { return _timeEdit; }
+        }
+
+        [Bindable(true), Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+        public object EditValue
+        {
+            get { return _timeEdit.EditValue; }
+            set { _timeEdit.EditValue = value; }
+        }
+
+        /// The time as text; text that is no time leaves the value as it is.
+        [Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        public override string Text
+        {
+            get { return _timeEdit.Text; }
+            set
+            {
+                DateTime time;
+                if (DateTime.TryParse(value, out time))
+                {
+                    _timeEdit.EditValue = DateTime.Today.Add(time.TimeOfDay);
+                }
+            }
         }
     }
 
@@ -705,8 +772,18 @@ namespace BrariVan.Application.Framework.WinForms
     }
 
     /// A text box with buttons (for example a drop-down arrow) that raise ButtonClick.
-    public class BrariVanLabeledButtonEdit : BrariVanLabeledControl
+    public class BrariVanLabeledButtonEdit : BrariVanLabeledControl, ISupportInitialize
     {
+        public void BeginInit()
+        {
+            SuspendLayout();
+        }
+
+        public void EndInit()
+        {
+            ResumeLayout();
+        }
+
         private readonly TextBox _textBox = new TextBox();
         private readonly Button _button = new Button { Text = "...", Dock = DockStyle.Right, Width = 24 };
         private readonly ButtonEditProperties _properties = new ButtonEditProperties();

@@ -1,0 +1,193 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using BrariVan.TechnicianClient.Example;
+
+namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
+{
+    /// <summary>
+    /// Runs the program on one UI thread, started once as the example starts it, and answers the
+    /// dialogs that a step opens the way a user would.
+    /// </summary>
+    public static class Ui
+    {
+        private static readonly object Sync = new object();
+        private static Thread _thread;
+        private static Form _explorer;
+        private static SynchronizationContext _context;
+
+        /// <summary>The explorer of the running program.</summary>
+        public static Form Explorer
+        {
+            get
+            {
+                Start();
+                return _explorer;
+            }
+        }
+
+        /// <summary>Runs a step on the UI thread and waits for it; its exception is rethrown here.</summary>
+        public static void Run(Action step)
+        {
+            Start();
+            Exception failure = null;
+            using (ManualResetEvent done = new ManualResetEvent(false))
+            {
+                _context.Post(_ =>
+                {
+                    try
+                    {
+                        step();
+                    }
+                    catch (Exception e)
+                    {
+                        failure = e;
+                    }
+                    finally
+                    {
+                        done.Set();
+                    }
+                }, null);
+                if (!done.WaitOne(TimeSpan.FromMinutes(2)))
+                {
+                    throw new TimeoutException("The step did not end: " + string.Join(", ", OpenFormNames()));
+                }
+            }
+            if (failure != null)
+            {
+                throw new Exception("Step failed: " + failure.Message, failure);
+            }
+        }
+
+        public static T Run<T>(Func<T> step)
+        {
+            T result = default(T);
+            Run(() => { result = step(); });
+            return result;
+        }
+
+        /// <summary>
+        /// Answers the next form of type T that opens (a modal dialog included): the answer fills
+        /// its controls and clicks its button. Call before the step that opens it.
+        /// </summary>
+        public static void Answer<T>(Action<T> answer) where T : Form
+        {
+            Answer(f => f is T, f => answer((T)f));
+        }
+
+        /// <summary>Answers the next message box (or other form whose text contains the words) by clicking a button.</summary>
+        public static void AnswerMessage(string buttonText)
+        {
+            Answer(f => f.GetType().Name.Contains("MessageBox"), f => Click(f, buttonText));
+        }
+
+        public static void Answer(Func<Form, bool> which, Action<Form> answer)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            Form[] before = OpenForms();
+            timer.Tick += (s, e) =>
+            {
+                Form form = OpenForms().FirstOrDefault(f => !before.Contains(f) && f.Visible && which(f));
+                if (form != null)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    answer(form);
+                }
+            };
+            _context.Send(_ => timer.Start(), null);
+        }
+
+        /// <summary>Clicks the button of the form whose text is the given one (ampersands aside).</summary>
+        public static void Click(Control parent, string text)
+        {
+            Button button = Find<Button>(parent, b => b.Text.Replace("&", "") == text);
+            if (button == null)
+            {
+                throw new InvalidOperationException("No button " + text + " on " + parent.Text);
+            }
+            button.PerformClick();
+        }
+
+        public static T Find<T>(Control parent, Func<T, bool> which = null) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                if (child is T found && (which == null || which(found)))
+                {
+                    return found;
+                }
+                T deeper = Find(child, which);
+                if (deeper != null)
+                {
+                    return deeper;
+                }
+            }
+            return null;
+        }
+
+        private static Form[] OpenForms()
+        {
+            return System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray();
+        }
+
+        private static string[] OpenFormNames()
+        {
+            return OpenForms().Select(f => f.GetType().Name + " '" + f.Text + "'").ToArray();
+        }
+
+        private static void Stop()
+        {
+            if (_context != null && _thread.IsAlive)
+            {
+                _context.Post(_ => System.Windows.Forms.Application.ExitThread(), null);
+                _thread.Join(TimeSpan.FromSeconds(10));
+            }
+        }
+
+        private static void Start()
+        {
+            lock (Sync)
+            {
+                if (_thread != null)
+                {
+                    return;
+                }
+                Exception failure = null;
+                using (ManualResetEvent started = new ManualResetEvent(false))
+                {
+                    _thread = new Thread(() =>
+                    {
+                        try
+                        {
+                            _explorer = TechnicianClientHost.Start();
+                            _explorer.Show();
+                            _context = SynchronizationContext.Current ?? new WindowsFormsSynchronizationContext();
+                            SynchronizationContext.SetSynchronizationContext(_context);
+                        }
+                        catch (Exception e)
+                        {
+                            failure = e;
+                        }
+                        started.Set();
+                        if (failure == null)
+                        {
+                            System.Windows.Forms.Application.Run();
+                        }
+                    });
+                    AppDomain.CurrentDomain.DomainUnload += (s, e) => Stop();
+                    AppDomain.CurrentDomain.ProcessExit += (s, e) => Stop();
+                    _thread.SetApartmentState(ApartmentState.STA);
+                    _thread.IsBackground = true;
+                    _thread.Start();
+                    started.WaitOne();
+                }
+                if (failure != null)
+                {
+                    throw new Exception("The program did not start: " + failure.Message, failure);
+                }
+            }
+        }
+    }
+}
