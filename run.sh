@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
 # The project's two commands: `bash run.sh test` builds everything and runs the tests,
+# (extra arguments go to the xunit runner, e.g. -class NAME),
 # `bash run.sh start` builds everything and starts the example host with the add-in.
 # Both first install what is missing (Debian: mono-complete, xvfb, xauth, postgresql),
 # start a local PostgreSQL cluster if none runs and load src/Database/*.sql into a new database.
@@ -47,7 +48,7 @@ case "$mode" in
   test)
     runner=$(ls "$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
     cd tests/bin/Debug/net48
-    run_gui mono "$runner" BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests.dll -parallel none -noappdomain
+    run_gui mono "$runner" BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests.dll -parallel none -noappdomain "${@:2}"
     ;;
   start)
     cd example/bin/Debug/net48
