@@ -38,7 +38,15 @@ namespace BrariVan.TechnicianClient.Example
 
             CommandBarCollection commandBars = new CommandBarCollection();
             inventory.InventoryModule.AddCommonMenuItems(commandBars);
-            return (Form)inventory.InventoryModule.CreateExplorer(commandBars);
+            Form explorer = (Form)inventory.InventoryModule.CreateExplorer(commandBars);
+
+            // The host's own Tools entries: the administration console and the configuration wizard.
+            ToolStripMenuItem tools = (ToolStripMenuItem)((MainMenuBar)commandBars[CommandBarName.MainMenu])["Tools"].WindowsTag;
+            tools.DropDownItems.Add("Administration Console...", null,
+                (sender, e) => administration.AdministrationModule.Commands["DisplayAdministrationConsole"].Execute(null));
+            tools.DropDownItems.Add("Configuration Wizard...", null,
+                (sender, e) => administration.AdministrationModule.Commands["DisplayConfigurationWizard"].Execute(null));
+            return explorer;
         }
     }
 }
