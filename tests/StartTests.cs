@@ -18,6 +18,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             }
 
             BrariVanGrid grid = Assert.IsType<BrariVanGrid>(Ui.Run(() => explorer.BrowseGrid));
+            Ui.Run(() => grid.RefreshData(true));
             string view = grid.ActiveViewDefinition.TableName;
             long rows = Convert.ToInt64(DBSession.ScalarNew("SELECT count(*) FROM \"" + view + "\""));
             Assert.Equal(rows, Ui.Run(() => (long)grid.ActiveView.DataRowCount));

@@ -2,7 +2,11 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using System.Reflection;
 using BrariVan.TechnicianClient.Example;
+using Xunit.Sdk;
+
+[assembly: BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests.CloseOtherForms]
 
 namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
 {
@@ -51,7 +55,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 }, null);
                 if (!done.WaitOne(TimeSpan.FromMinutes(2)))
                 {
-                    throw new TimeoutException("The step did not end: " + string.Join(", ", OpenFormNames()));
+                    // Closes what the step left open, so that the UI thread comes back for the next step.
+                    string open = string.Join(", ", OpenFormNames());
+                    CloseOtherForms();
+                    done.WaitOne(TimeSpan.FromSeconds(30));
+                    throw new TimeoutException("The step did not end: " + open);
                 }
             }
             if (failure != null)
@@ -127,6 +135,27 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             return null;
         }
 
+        /// <summary>Closes every form but the explorer, the dialogs last opened first.</summary>
+        public static void CloseOtherForms()
+        {
+            if (_context == null)
+            {
+                return;
+            }
+            _context.Post(_ =>
+            {
+                foreach (Form form in Enumerable.Reverse(OpenForms()).Where(f => f != _explorer))
+                {
+                    if (form.Modal)
+                    {
+                        form.DialogResult = DialogResult.Cancel;
+                    }
+                    form.Close();
+                }
+            }, null);
+            Thread.Sleep(500);
+        }
+
         private static Form[] OpenForms()
         {
             return System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray();
@@ -188,6 +217,16 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                     throw new Exception("The program did not start: " + failure.Message, failure);
                 }
             }
+        }
+    }
+
+    /// <summary>After each test, closes what the test left open.</summary>
+    [AttributeUsage(AttributeTargets.Assembly | AttributeTargets.Class | AttributeTargets.Method)]
+    public sealed class CloseOtherFormsAttribute : BeforeAfterTestAttribute
+    {
+        public override void After(MethodInfo methodUnderTest)
+        {
+            Ui.CloseOtherForms();
         }
     }
 }
