@@ -595,7 +595,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             }
 
             // Check if the users pressed ALT + CTRL + 7.
-            if (e.Alt && e.Control && e.KeyValue == (int)Keys.D7)
+            if (e.Alt && e.Control && e.KeyCode == Keys.D7)
             {
                 // Display the confirm delete dialog.
                 DialogResult dialogResult =

@@ -1175,7 +1175,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 // already holds Yes.
                 if (IsAuditedAsset())
                 {
-                    result = TDE.ShowDialog(title, message, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+                    result = TDE.ShowDialog(message, title, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
                 }
 
                 if (result == DialogResult.Yes)
@@ -1755,7 +1755,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         {
             string title = InventoryAddIn.Instance.Localizer.GetLabelLocalized(596);
             string message = InventoryAddIn.Instance.Localizer.GetLabelLocalized(595);
-            DialogResult result = TDE.ShowDialog(title, message, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+            DialogResult result = TDE.ShowDialog(message, title, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
             if (result == DialogResult.Yes)
             {
                 PropertyValue pvThis = ((HardwareNodeData)treeList.FocusedNode.Tag).PropertyValue;

@@ -213,16 +213,19 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 Configuration.GetStringParameterValue(newAssetByIdentifierAssetTypeConfigParam);
 
             const int newAssetByIdentifierAssetTypeDefault = 7;
-            // Reset to 7 before parsing because TryParse writes 0 into the out field on failure;
-            // without this reset an absent value would keep whatever was set earlier through the
-            // setter.
+            // Reset to 7 before parsing: without this reset an absent value would keep whatever
+            // was set earlier through the setter.
             _newAssetByIdentifierAssetType = newAssetByIdentifierAssetTypeDefault;
 
             if (ValueUtility.IsNotEmptyOrNullString(newAssetByIdentifierAssetType))
             {
-                // On failure TryParse has already overwritten the field with 0, so an unparsable
-                // value such as "abc" yields 0, not the default of 7.
-                if (false == int.TryParse(newAssetByIdentifierAssetType, out _newAssetByIdentifierAssetType))
+                // Parsed into a local, so an unparsable value such as "abc" keeps the default of 7.
+                int parsedAssetType;
+                if (int.TryParse(newAssetByIdentifierAssetType, out parsedAssetType))
+                {
+                    _newAssetByIdentifierAssetType = parsedAssetType;
+                }
+                else
                 {
                     Log.Warn(string.Format(
                         "Could not parse value for NewAssetByIdentifierAssetType configuration parameter. Value found: {0}",

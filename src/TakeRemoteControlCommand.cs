@@ -13,9 +13,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 {
     /// <summary>
     /// Opens a remote control session on the current asset. The remote control guest is
-    /// installed on the technician's machine first when it is missing or out of date, then it is
-    /// started against the asset's computer name, or against an address the technician types
-    /// when the asset has none.
+    /// installed on the technician's machine first when it is missing or out of date; then
+    /// TakeRemoteControlCommandHelper finds the asset's host name or address (from its audit
+    /// data) and makes sure the remote control service on it is there, pushing it when needed.
+    /// When the helper finds no address, the technician types one.
     /// </summary>
     [CommandHandler("TakeRemoteControl")]
     public sealed class TakeRemoteControlCommand : AssetCommand
@@ -74,13 +75,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 return;
             }
 
-            // The remote control product has no guest for Macintosh hosts.
-            if (asset.BaseOSType == BaseOSType.MAC)
-            {
-                TDE.ShowDialog(MacNotSupportedMessage, TDE.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
-            }
-
             // The guest is installed (or updated) before anything is checked on the asset; the
             // technician may decline, and then no session is opened.
             if (!EnsureRemoteControlGuestIsInstalled())
@@ -89,17 +83,28 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             }
 
             string remoteControlExecutablePath = RemoteControlExecutablePath;
-            if (!System.IO.File.Exists(remoteControlExecutablePath))
+            TakeRemoteControlCommandHelper helper = new TakeRemoteControlCommandHelper(asset, remoteControlExecutablePath);
+
+            // The helper tells the technician itself when the asset has no known address, and
+            // shows any failed push; it answers false only when it found no address.
+            bool canStart;
+            using (new WaitCursor())
             {
-                throw new InventoryAddInException(InventoryModuleErrorCode.TakeRemoteControlCommandError, remoteControlExecutablePath);
+                canStart = helper.CanStartRemoteControl();
             }
 
-            // The session is opened on the asset's computer name; without one the technician
-            // types the address to connect to.
-            string target = asset.Name == null ? String.Empty : asset.Name.Trim();
-            if (String.IsNullOrEmpty(target))
+            // The remote control product has no host for Macintosh assets; the helper leaves
+            // saying so to the caller.
+            if (asset.BaseOSType == BaseOSType.MAC)
             {
-                target = AskForIPAddress(String.Empty);
+                TDE.ShowDialog(MacNotSupportedMessage, TDE.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+
+            string target = helper.Target;
+            if (!canStart || String.IsNullOrEmpty(target))
+            {
+                target = AskForIPAddress(target);
                 if (String.IsNullOrEmpty(target))
                 {
                     return;
@@ -155,6 +160,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         private static void StartRemoteControl(string remoteControlExecutablePath, string target)
         {
             CommonLog.Debug(String.Format("Starting remote control of '{0}' with '{1}'.", target, remoteControlExecutablePath));
+            if (!System.IO.File.Exists(remoteControlExecutablePath))
+            {
+                throw new InventoryAddInException(InventoryModuleErrorCode.TakeRemoteControlCommandError, remoteControlExecutablePath);
+            }
 
             ProcessStartInfo startInfo = new ProcessStartInfo(remoteControlExecutablePath, '"' + target + '"');
             startInfo.UseShellExecute = false;

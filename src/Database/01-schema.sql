@@ -81,7 +81,7 @@ CREATE TABLE "WORKSTAT" (
     "MODEMNUMBER" varchar(255),
     "MODEMEXTENSION" varchar(255),
     "BASEOSTYPE" integer NOT NULL DEFAULT 0,
-    "WORKSTATIONSTATEID" integer NOT NULL DEFAULT 1,      -- 1 active, 2 retired
+    "WORKSTATIONSTATEID" integer NOT NULL DEFAULT 0,      -- 0 active, 1 retired (AssetCommand: state 1 is not active)
     "STATEDATE" timestamp,
     "SCHEDULEDAUDITELIGIBLE" boolean NOT NULL DEFAULT false,
     "ASSETSCANPROCESSINGTYPE" integer NOT NULL DEFAULT 0,

@@ -3,7 +3,8 @@
 
 -- Assets with their type, user and the technician's rights (the signed-in technician is an administrator).
 CREATE VIEW "vWorkstatWithUser" AS
-SELECT w."WS_NUM",
+SELECT w."ASSETTYPEID"::text AS "AssetTypeIcon",  -- the type icon column (AssetsBrowsePanel's image editor, keyed by type id)
+       w."WS_NUM",
        w."COMPNAME" AS "ASSET_NAME",
        w."COMPNAME" AS "NAME",
        w."IDENTIFIER",
@@ -44,28 +45,28 @@ LEFT JOIN "NETWORK" n ON n."ID" = w."NETWORK_ID";
 
 -- The asset browse views: active assets (all, by system asset type) and retired assets.
 CREATE VIEW "z$vAsset$AllAssets" AS
-SELECT * FROM "vWorkstatWithUser" WHERE "WorkStationStateId" = 1;
+SELECT * FROM "vWorkstatWithUser" WHERE "WorkStationStateId" = 0;
 
 CREATE VIEW "z$vAsset$AllComputers" AS
-SELECT * FROM "vWorkstatWithUser" WHERE "WorkStationStateId" = 1 AND "SystemAssetTypeId" = 2;
+SELECT * FROM "vWorkstatWithUser" WHERE "WorkStationStateId" = 0 AND "SystemAssetTypeId" = 2;
 
 CREATE VIEW "z$vAsset$AllHubs" AS
-SELECT * FROM "vWorkstatWithUser" WHERE "WorkStationStateId" = 1 AND "SystemAssetTypeId" = 3;
+SELECT * FROM "vWorkstatWithUser" WHERE "WorkStationStateId" = 0 AND "SystemAssetTypeId" = 3;
 
 CREATE VIEW "z$vAsset$AllPrinters" AS
-SELECT * FROM "vWorkstatWithUser" WHERE "WorkStationStateId" = 1 AND "SystemAssetTypeId" = 4;
+SELECT * FROM "vWorkstatWithUser" WHERE "WorkStationStateId" = 0 AND "SystemAssetTypeId" = 4;
 
 CREATE VIEW "z$vAsset$AllRouters" AS
-SELECT * FROM "vWorkstatWithUser" WHERE "WorkStationStateId" = 1 AND "SystemAssetTypeId" = 5;
+SELECT * FROM "vWorkstatWithUser" WHERE "WorkStationStateId" = 0 AND "SystemAssetTypeId" = 5;
 
 CREATE VIEW "z$vAsset$AllSwitches" AS
-SELECT * FROM "vWorkstatWithUser" WHERE "WorkStationStateId" = 1 AND "SystemAssetTypeId" = 6;
+SELECT * FROM "vWorkstatWithUser" WHERE "WorkStationStateId" = 0 AND "SystemAssetTypeId" = 6;
 
 CREATE VIEW "z$vAsset$AllOthers" AS
-SELECT * FROM "vWorkstatWithUser" WHERE "WorkStationStateId" = 1 AND "SystemAssetTypeId" = 1;
+SELECT * FROM "vWorkstatWithUser" WHERE "WorkStationStateId" = 0 AND "SystemAssetTypeId" = 1;
 
 CREATE VIEW "z$vAsset$AllRetiredAssets" AS
-SELECT * FROM "vWorkstatWithUser" WHERE "WorkStationStateId" = 2;
+SELECT * FROM "vWorkstatWithUser" WHERE "WorkStationStateId" = 1;
 
 -- The tracked items of assets (TRANSFER: the delete dialog's "transfer to the unassigned asset" choice).
 CREATE VIEW "vWorkstationItems" AS
@@ -383,9 +384,10 @@ SELECT w."WS_NUM" AS "AssetId",
        substring(w."TCPIP" from '^(\d+\.\d+\.\d+)\.') AS "DeviceIPAddressClassCPortion",
        0 AS "MatchGroupEnum",
        EXISTS (SELECT 1 FROM "SCANNED_DEVICE" d WHERE d."WS_NUM" = w."WS_NUM") AS "PreviouslyScanned",
+       (SELECT max(d."LAST_SCAN_DATE") FROM "SCANNED_DEVICE" d WHERE d."WS_NUM" = w."WS_NUM") AS "LastScanDate",
        0 AS "ActionId"
 FROM "WORKSTAT" w
-WHERE w."WORKSTATIONSTATEID" = 1
+WHERE w."WORKSTATIONSTATEID" = 0
   AND w."ASSETSCANPROCESSINGTYPE" <> 3
   AND w."WS_NUM" <> 999999
   AND NOT EXISTS (SELECT 1 FROM "SCANNED_DEVICE" d WHERE d."WS_NUM" = w."WS_NUM" AND d."STATE" = 0);
@@ -449,10 +451,11 @@ SELECT w."WS_NUM" AS "AssetId",
        0 AS "MatchGroupEnum",
        NULL::integer AS "BarCodeAssetId",
        EXISTS (SELECT 1 FROM "ASSET_TAG_CAPTURE_LOG" c WHERE c."WS_NUM" = w."WS_NUM") AS "PreviouslyScanned",
+       (SELECT max(c."CAPTURE_DATE") FROM "ASSET_TAG_CAPTURE_LOG" c WHERE c."WS_NUM" = w."WS_NUM") AS "LastScanDate",
        0 AS "ActionId",
        NULL::integer AS "MatchGroupId"
 FROM "WORKSTAT" w
-WHERE w."WORKSTATIONSTATEID" = 1
+WHERE w."WORKSTATIONSTATEID" = 0
   AND w."BARCODESCANPROCESSINGTYPE" <> 2
   AND w."WS_NUM" <> 999999
   AND NOT EXISTS (SELECT 1 FROM "ASSET_TAG_CAPTURE_LOG" c WHERE c."WS_NUM" = w."WS_NUM" AND c."ACTION" = 0);

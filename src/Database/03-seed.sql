@@ -34,3 +34,14 @@ INSERT INTO "SOFTWARETYPECODE" ("ID", "NAME") VALUES
 
 INSERT INTO "WSSOFTWARESTATCODE" ("ID", "NAME") VALUES
     (0, 'Current'), (1, 'New'), (2, 'Changed'), (6, 'Deleted');
+
+-- The shipped hardware view of each system asset type (HardwarePanel; 626 is the view it opens first,
+-- HardwarePanelSettings.LastVisitedHardwareViewId): every component shown.
+INSERT INTO "GRIDVIEW" ("ID", "NAME", "GRIDKEY", "LAYOUT", "TYPE", "ACTIVE", "TECHNICIAN_ID") VALUES
+    (626, 'All Hardware', 'ComputerHardwareTab.XtraTreeList', '<XtraTreeListView />', 'View', false, NULL),
+    (627, 'All Hardware', 'OtherHardwareTab.XtraTreeList', '<XtraTreeListView />', 'View', false, NULL),
+    (628, 'All Hardware', 'HubHardwareTab.XtraTreeList', '<XtraTreeListView />', 'View', false, NULL),
+    (629, 'All Hardware', 'PrinterHardwareTab.XtraTreeList', '<XtraTreeListView />', 'View', false, NULL),
+    (630, 'All Hardware', 'RouterHardwareTab.XtraTreeList', '<XtraTreeListView />', 'View', false, NULL),
+    (631, 'All Hardware', 'SwitchHardwareTab.XtraTreeList', '<XtraTreeListView />', 'View', false, NULL);
+SELECT setval('"GRIDVIEW_ID_seq"', 1000);

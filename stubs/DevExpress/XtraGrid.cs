@@ -351,6 +351,9 @@ namespace DevExpress.XtraGrid.Views.Base
                 DataGridViewColumn first = GridControl.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).FirstOrDefault();
                 if (first != null)
                 {
+                    // The selection follows the focus only once the focus has moved: listeners see both together.
+                    _movingFocus = true;
+                    _selectionChangedWhileMoving = false;
                     try
                     {
                         GridControl.CurrentCell = GridControl.Rows[index].Cells[first.Index];
@@ -358,6 +361,14 @@ namespace DevExpress.XtraGrid.Views.Base
                     catch (InvalidOperationException)
                     {
                         // The grid refuses to move while it cannot leave the current cell.
+                    }
+                    finally
+                    {
+                        _movingFocus = false;
+                    }
+                    if (_selectionChangedWhileMoving)
+                    {
+                        SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
                     }
                 }
                 RaiseFocusedRowChanged();
@@ -928,6 +939,15 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.Invalidate();
         }
 
+        internal void OnColumnEditabilityChanged(GridColumn column)
+        {
+            DataGridViewColumn shown = GridControl?.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Tag == column);
+            if (shown != null)
+            {
+                shown.ReadOnly = !CanEdit(column) || !(shown.CellTemplate is DataGridViewTextBoxCell) || column.ColumnEdit is RepositoryItemGridLookUpEdit;
+            }
+        }
+
         private DataGridViewColumn CreateGridColumn(GridColumn column)
         {
             DataGridViewCell template = column.ColumnEdit != null
@@ -1177,6 +1197,8 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 GridControl.CancelEdit();
             }
+            // The selection goes before the focus, so no listener sees selected rows without a focused one.
+            GridControl.ClearSelection();
             GridControl.CurrentCell = null;
             GridControl.RowCount = 0;
         }
@@ -1482,8 +1504,16 @@ namespace DevExpress.XtraGrid.Views.Base
             RaiseFocusedRowChanged();
         }
 
+        private bool _movingFocus;
+        private bool _selectionChangedWhileMoving;
+
         private void OnGridSelectionChanged(object sender, EventArgs e)
         {
+            if (_movingFocus)
+            {
+                _selectionChangedWhileMoving = true;
+                return;
+            }
             SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
         }
 

@@ -66,7 +66,7 @@ namespace DevExpress.XtraGrid.Columns
             AppearanceCell = new AppearanceObject();
             DisplayFormat = new FormatInfo();
             OptionsColumn = new OptionsColumn();
-            OptionsColumn.Changed += OnLayoutChanged;
+            OptionsColumn.Changed += OnEditabilityChanged;
             OptionsFilter = new OptionsColumnFilter();
         }
 
@@ -193,6 +193,12 @@ namespace DevExpress.XtraGrid.Columns
         private void OnLayoutChanged()
         {
             View?.OnColumnLayoutChanged();
+        }
+
+        // Editability only makes the shown column read-only or not: rows, focus and selection stay.
+        private void OnEditabilityChanged()
+        {
+            View?.OnColumnEditabilityChanged(this);
         }
     }
 

@@ -90,7 +90,25 @@ namespace BrariVan.Application.Framework.AOM
         protected ApplicationEntity(object bomObject, EditableObjectChangeType changeType)
         {
             BomObject = bomObject;
-            ChangeType = changeType;
+            ChangeType = EditorChangeType(changeType);
+        }
+
+        // The editor knows two modes, as the host's entities give them: an object being created
+        // (Creation, CreateNew, New, AddNew) opens as Add, an existing one opened as is (None) as Edit.
+        private static EditableObjectChangeType EditorChangeType(EditableObjectChangeType changeType)
+        {
+            switch (changeType)
+            {
+                case EditableObjectChangeType.Creation:
+                case EditableObjectChangeType.CreateNew:
+                case EditableObjectChangeType.New:
+                case EditableObjectChangeType.AddNew:
+                    return EditableObjectChangeType.Add;
+                case EditableObjectChangeType.None:
+                    return EditableObjectChangeType.Edit;
+                default:
+                    return changeType;
+            }
         }
 
         public object BomObject { get; private set; }

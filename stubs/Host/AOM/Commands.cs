@@ -324,7 +324,7 @@ namespace BrariVan.Application.Framework.AOM
     }
 
     // Opens the entity picked in a lookup combo box: T1 is the info (list) object, T2 the business object.
-    public abstract class ComboBoxOpenEntityCommand<T1, T2> : ApplicationCommand
+    public abstract class ComboBoxOpenEntityCommand<T1, T2> : BrariVan.Application.Framework.WinForms.OpenLookupTableEntityCommand
         where T1 : class
         where T2 : class
     {
@@ -346,7 +346,12 @@ namespace BrariVan.Application.Framework.AOM
             }
         }
 
-        public T1 InfoObject { get; set; }
+        // Typed view of the lookup command's InfoObject (one value, whichever type sets it).
+        public new T1 InfoObject
+        {
+            get { return base.InfoObject as T1; }
+            set { base.InfoObject = value; }
+        }
 
         public T1 ModifiedInfoObject { get; set; }
 

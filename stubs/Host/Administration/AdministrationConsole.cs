@@ -242,6 +242,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             {
                 using (new WaitCursor())
                 {
+                    // As the focus leaving an edited control does: its bindings write their values to the settings.
+                    ValidateChildren(ValidationConstraints.None);
                     _currentPanel.Save();
                 }
                 AcceptChanges(_currentPanel);

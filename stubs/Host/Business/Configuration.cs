@@ -312,6 +312,16 @@ namespace BrariVan.Business.Inventory
 
         public bool Capture { get; set; }
         public int TimeOut { get; set; }
+        public string File1 { get; set; }
+        public string File2 { get; set; }
+        public string File3 { get; set; }
+        public string File4 { get; set; }
+        public string File5 { get; set; }
+        public string File6 { get; set; }
+        public string File7 { get; set; }
+        public string File8 { get; set; }
+        public string File9 { get; set; }
+        public string File10 { get; set; }
     }
 
     public class MergePerformanceConfiguration : ConfigurationDataHandler

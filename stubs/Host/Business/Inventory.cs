@@ -157,6 +157,12 @@ namespace BrariVan.Business.Inventory
                 audit.AssetId = asset.Id;
                 audit.Save(dbSession);
             }
+            // Hardware values the technician corrected (or resumed) in this session are kept with the asset.
+            foreach (PropertyValue value in dbSession.AttachedOf<PropertyValue>().Where(value => value.AssetId == asset.Id))
+            {
+                value.Save(dbSession);
+                dbSession.Detach(value);
+            }
         }
 
         public bool LockAsset(DBSession dbSession, Asset asset)
@@ -666,9 +672,12 @@ namespace BrariVan.Business.Inventory
             return PropertySnapShot.Load(dbSession, audit);
         }
 
+        /// The stored value, attached to the session: the editor's next save writes its change.
         public PropertyValue GetPropertyValueForEdit(DBSession dbSession, Audit audit, int propertyValueId)
         {
-            return PersistentObject.Load<PropertyValue>(dbSession, propertyValueId);
+            PropertyValue value = PersistentObject.Load<PropertyValue>(dbSession, propertyValueId);
+            dbSession.Attach(value);
+            return value;
         }
 
         /// A component can become a tracked item when its key value (its name) is known.

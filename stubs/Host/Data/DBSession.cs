@@ -170,6 +170,12 @@ namespace BrariVan.Core.DataAccess
             _attached.Clear();
         }
 
+        /// The attached entities of a type (a stand-in's own look at its unit of work).
+        internal T[] AttachedOf<T>()
+        {
+            return _attached.OfType<T>().ToArray();
+        }
+
         public bool IsAttached(object entity)
         {
             return _attached.Any(other => ReferenceEquals(other, entity));

@@ -80,8 +80,11 @@ namespace BrariVan.Core.BOM.Inventory
         Ignore = 8,
         IgnoreDevice = 9,
         MatchToAsset = 10,
-        MatchToDifferentAsset = 11,
-        MatchToExistingAsset = 12,
+        // One value, three names: the add-in's match step (AssetReconciliationPanel.MatchDeviceToAsset) sets
+        // MatchToAsset, which the New panel processes as MatchToExistingAsset and the Matched panel as
+        // MatchToDifferentAsset.
+        MatchToDifferentAsset = MatchToAsset,
+        MatchToExistingAsset = MatchToAsset,
         MoveDevice = 13,
         RemoveFromInventory = 14,
         RestoreToSource = 15,
@@ -115,8 +118,8 @@ namespace BrariVan.Core.BOM.Inventory
     /// An asset (table "WORKSTAT", key "WS_NUM") with its items, audits, software and attachments.
     public class Asset : LockableLazyPersistentObject
     {
-        public const int ActiveState = 1;
-        public const int RetiredState = 2;
+        public const int ActiveState = 0;
+        public const int RetiredState = 1;
 
         private string _name;
         private string _identifier;
@@ -408,7 +411,17 @@ namespace BrariVan.Core.BOM.Inventory
             map.Map("BARCODESCANPROCESSINGTYPE", ref _barCodeScanProcessingType);
             for (int i = 0; i < _udf.Length; i++)
             {
+                // The editor changes the fields through UserDefinedFields: those values are the ones written.
+                if (!map.IsReading && _userDefinedFields != null)
+                {
+                    object value = _userDefinedFields[UserDefinedFieldType.Asset][i].Value;
+                    _udf[i] = value == null ? null : System.Convert.ToString(value);
+                }
                 map.Map("UDF" + (i + 1), ref _udf[i]);
+                if (map.IsReading)
+                {
+                    _userDefinedFields = null;
+                }
             }
         }
 
@@ -683,6 +696,19 @@ namespace BrariVan.Core.BOM.Inventory
                 _imageId = _image.Id;
             }
             base.Save(session);
+        }
+
+        // A type added to (or moved into) this type's AssetTypes gets this type as its parent when this one is saved.
+        protected override void SaveChildren(DBSession session)
+        {
+            foreach (AssetType child in _assetTypes)
+            {
+                if (child._parentId != Id)
+                {
+                    child.Parent = this;
+                    child.Save(session);
+                }
+            }
         }
     }
 

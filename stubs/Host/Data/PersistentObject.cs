@@ -183,6 +183,17 @@ namespace BrariVan.Core.DataAccess
         {
             return _id == 0 ? base.GetHashCode() : _id;
         }
+
+        // Two instances of the same stored row are the same entity (e.g. asset.User == user).
+        public static bool operator ==(PersistentObject a, PersistentObject b)
+        {
+            return ReferenceEquals(a, b) || (!ReferenceEquals(a, null) && a.Equals(b));
+        }
+
+        public static bool operator !=(PersistentObject a, PersistentObject b)
+        {
+            return !(a == b);
+        }
     }
 
     /// Reads fields from a row (when built on one) or collects field values to write.

@@ -42,10 +42,11 @@ namespace BrariVan.Application.Framework.WinForms
             get { return _localizer; }
         }
 
-        /// Asks whether a change of a cascadable object goes on to the objects made from it.
+        /// Asks whether a change of a cascadable object goes on to the objects made from it
+        /// (a new object has none yet).
         public bool ShouldUpdateCascade()
         {
-            if (!IsUpdateCascadable)
+            if (!IsUpdateCascadable || IsNew(_formConversationManager.EditableObjectChangeType))
             {
                 return false;
             }

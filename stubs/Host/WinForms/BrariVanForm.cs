@@ -104,7 +104,7 @@ namespace BrariVan.Application.Framework.WinForms
         }
 
         /// The change types of an object that was never saved.
-        private static bool IsNew(EditableObjectChangeType changeType)
+        protected static bool IsNew(EditableObjectChangeType changeType)
         {
             return changeType == EditableObjectChangeType.Add || changeType == EditableObjectChangeType.AddNew ||
                 changeType == EditableObjectChangeType.CreateNew || changeType == EditableObjectChangeType.Creation ||
@@ -356,6 +356,7 @@ namespace BrariVan.Application.Framework.WinForms
             {
                 PreApplyMetadata();
                 PostApplyMetadata();
+                BrariVanPanel.AdaptBindings(this);
                 BindFormToData();
                 PostBindFormToData();
                 _isBound = true;

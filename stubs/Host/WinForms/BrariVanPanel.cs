@@ -17,11 +17,50 @@ namespace BrariVan.Application.Framework.WinForms
 
         public BrariVanPanel()
         {
+            SiteForOwnSettings();
         }
 
         public BrariVanPanel(BrariVanForm parentBrariVanForm)
         {
             _parentBrariVanForm = parentBrariVanForm;
+            SiteForOwnSettings();
+        }
+
+        /// A panel that keeps its own settings hands itself to ApplicationSettingsBase(owner, key) as
+        /// the owner, whose Site Mono reads: such a panel gets a plain site (no design mode, no services).
+        private void SiteForOwnSettings()
+        {
+            if (this is System.Configuration.IPersistComponentSettings && Site == null)
+            {
+                Site = new SettingsOwnerSite(this);
+            }
+        }
+
+        private sealed class SettingsOwnerSite : ISite
+        {
+            public SettingsOwnerSite(IComponent component)
+            {
+                Component = component;
+            }
+
+            public IComponent Component { get; private set; }
+
+            public IContainer Container
+            {
+                get { return null; }
+            }
+
+            public bool DesignMode
+            {
+                get { return false; }
+            }
+
+            public string Name { get; set; }
+
+            public object GetService(Type serviceType)
+            {
+                return null;
+            }
         }
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -147,10 +186,91 @@ namespace BrariVan.Application.Framework.WinForms
                 BeginApplyMetadata();
                 EndApplyMetadata();
                 PreBindPanelToData();
+                AdaptBindings(this);
                 BindPanelToData();
                 PostBindPanelToData();
             }
             base.OnLoad(e);
+        }
+
+        private static readonly System.Reflection.FieldInfo BindingFormatField = typeof(Binding).GetField("Format",
+            System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+
+        /// The bindings of the controls behave as the .NET binding does, where Mono's differs:
+        /// - Format handlers (attached in PreBindPanelToData) get the source value itself, null included
+        ///   (Mono hands them the binding's NullValue in place of a null source value);
+        /// - an emptied control (a combo box with no selection) writes null to an object's property
+        ///   (Mono writes the DataSourceNullValue, DBNull, which an object's property refuses, so the
+        ///   validation fails and the form cannot be saved).
+        internal static void AdaptBindings(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                foreach (Binding binding in control.DataBindings)
+                {
+                    if (binding.DataSourceNullValue is DBNull && !IsDataTableSource(binding.DataSource))
+                    {
+                        binding.DataSourceNullValue = null;
+                    }
+                    ConvertEventHandler handlers = BindingFormatField == null ? null : BindingFormatField.GetValue(binding) as ConvertEventHandler;
+                    if (handlers == null || handlers.Target is NullSourceFormat)
+                    {
+                        continue;
+                    }
+                    BindingFormatField.SetValue(binding, new ConvertEventHandler(new NullSourceFormat(binding, handlers).Format));
+                }
+                AdaptBindings(control);
+            }
+        }
+
+        private static bool IsDataTableSource(object dataSource)
+        {
+            BindingSource bindingSource = dataSource as BindingSource;
+            if (bindingSource != null)
+            {
+                return IsDataTableSource(bindingSource.DataSource);
+            }
+            return dataSource is System.Data.DataTable || dataSource is System.Data.DataView || dataSource is System.Data.DataSet ||
+                (dataSource is Type && typeof(System.Data.DataTable).IsAssignableFrom((Type)dataSource));
+        }
+
+        private sealed class NullSourceFormat
+        {
+            private readonly Binding _binding;
+            private readonly ConvertEventHandler _handlers;
+
+            public NullSourceFormat(Binding binding, ConvertEventHandler handlers)
+            {
+                _binding = binding;
+                _handlers = handlers;
+            }
+
+            public void Format(object sender, ConvertEventArgs e)
+            {
+                if (e.Value != null && Equals(e.Value, _binding.NullValue) && SourceValueIsNull())
+                {
+                    e.Value = null;
+                    _handlers(sender, e);
+                    if (e.Value == null)
+                    {
+                        e.Value = _binding.NullValue;
+                    }
+                    return;
+                }
+                _handlers(sender, e);
+            }
+
+            private bool SourceValueIsNull()
+            {
+                BindingManagerBase manager = _binding.BindingManagerBase;
+                if (manager == null || manager.Position < 0 || manager.Count == 0)
+                {
+                    return false;
+                }
+                PropertyDescriptor property = manager.GetItemProperties().Find(_binding.BindingMemberInfo.BindingField, true);
+                object value = property == null ? null : property.GetValue(manager.Current);
+                return value == null || value is DBNull;
+            }
         }
     }
 

@@ -35,6 +35,31 @@ namespace BrariVan.Application.Framework.WinForms
         public BrariVanCheckBox()
         {
             InheritReadOnly = true;
+            DataBindings.CollectionChanged += DataBindings_CollectionChanged;
+        }
+
+        // A CheckState bound to a bool setting (as the host's check box allows): Mono's binding does not convert them itself.
+        private static void DataBindings_CollectionChanged(object sender, CollectionChangeEventArgs e)
+        {
+            Binding binding = e.Element as Binding;
+            if (e.Action != CollectionChangeAction.Add || binding == null || binding.PropertyName != "CheckState")
+            {
+                return;
+            }
+            binding.Format += (s, a) =>
+            {
+                if (a.Value is bool)
+                {
+                    a.Value = (bool)a.Value ? CheckState.Checked : CheckState.Unchecked;
+                }
+            };
+            binding.Parse += (s, a) =>
+            {
+                if (a.Value is CheckState && a.DesiredType == typeof(bool))
+                {
+                    a.Value = (CheckState)a.Value != CheckState.Unchecked;
+                }
+            };
         }
 
         public bool InheritReadOnly { get; set; }
