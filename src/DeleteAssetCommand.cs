@@ -250,9 +250,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 int i = 0;
                 foreach (string assetListItem in assetsOpenByUser.Values)
                 {
-                    // The comparison is strict, so up to six entries are listed before the
-                    // indicator; with 8 open assets, 6 names plus one "more" line are shown.
-                    if (i > MaximumAssetsToShowInList)
+                    // At most MaximumAssetsToShowInList entries are listed before the indicator;
+                    // with 8 open assets, 5 names plus one "more" line are shown.
+                    if (i >= MaximumAssetsToShowInList)
                     {
                         assetListShortMessageBuilder.Append(UnorderedListBullet).AppendLine(MoreAssetsIndicator);
                         break;

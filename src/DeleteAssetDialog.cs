@@ -659,7 +659,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             {
                 IdCollection deletedAssetIds = new IdCollection();
                 IdCollection selectedAssetsWithDeletePermission;
-                IdCollection assetIdsLockedByOtherUsers = new IdCollection();
+                IdCollection assetIdsWithTitleLocked = new IdCollection();
                 IdCollection allAssetsNotDeleted = new IdCollection();
 
                 // Assets without delete rights start out in allAssetsNotDeleted, so they are
@@ -714,10 +714,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                                                                                             ref successfullyDeletedAssetIds,
                                                                                             ref notDeletedAssetIds);
                         deletedAssetIds.AddRange(groupOfSelectedAssetsWithDeletePermissionBeingProcessed);
-                        assetIdsLockedByOtherUsers.AddRange(groupOfAssetsLockedByOtherUsers);
-                        // Assets the batch delete refused are reported through both the locked
-                        // list and the not-deleted list.
-                        assetIdsLockedByOtherUsers.AddRange(notDeletedAssetIds);
+                        allAssetsNotDeleted.AddRange(groupOfAssetsLockedByOtherUsers);
+                        // Assets the batch delete refused are reported as not deleted, with the
+                        // title-locked reason.
+                        assetIdsWithTitleLocked.AddRange(notDeletedAssetIds);
                         allAssetsNotDeleted.AddRange(notDeletedAssetIds);
                     }
 
@@ -743,7 +743,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 InventoryAddIn.RequestAssetMonitorCycle();
                 
                 string headerMessage = InventoryAddIn.Instance.Localizer.GetLabelLocalized(526);
-                AssetCommand.ShowDeleteOutcomes(headerMessage, this.SelectedAssetIds, allAssetsNotDeleted, assetIdsLockedByOtherUsers);
+                AssetCommand.ShowDeleteOutcomes(headerMessage, this.SelectedAssetIds, allAssetsNotDeleted, assetIdsWithTitleLocked);
                 NotifyAddInOfChanges(dbSession, deletedAssetIds, transferedAtLeastOneItem);
             }
         }

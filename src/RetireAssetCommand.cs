@@ -25,7 +25,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
     {
         #region Constants
         /// <summary>
-        /// The list stops after this many names; see the loop check for how many actually appear.
+        /// The list stops after this many names.
         /// </summary>
         private const Int32 MaximumAssetsToShowInList = 5;
         private const string UnorderedListBullet = "  * ";
@@ -230,9 +230,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 Int32 counter = 0;
                 foreach (String assetName in assetsOpenByUser.Values)
                 {
-                    // The check is > and not >=, so up to six names are listed (counter 0 to 5)
-                    // before the indicator line is added.
-                    if (counter > RetireAssetCommand.MaximumAssetsToShowInList)
+                    // At most MaximumAssetsToShowInList names are listed (counter 0 to 4) before
+                    // the indicator line is added.
+                    if (counter >= RetireAssetCommand.MaximumAssetsToShowInList)
                     {
                         sb.Append(RetireAssetCommand.UnorderedListBullet).AppendLine(
                             this.MoreAssetsIndicator);

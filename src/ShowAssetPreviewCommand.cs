@@ -89,7 +89,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 		public const int NonPCAssetDefaultQueryCount        = 2;
 
 		// Config file info
-		public static readonly string DefaultAssetPreviewQueries = "SELECT WORKSTAT.WS_NUM,WORKSTAT.COMPNAME [NAME],WORKSTAT.DEPT_NUM,WORKSTAT.DEPT,WORKSTAT.LOCATION,WORKSTAT.DOS_VER,WORKSTAT.AWS_NUM,WORKSTAT.OPERATINGSYSTEMVERSION,WORKSTAT.OPERATINGSYSTEMSERVICEPACK,IN_AssetType.AssetType LEFT OUTER JOIN IN_AssetType ON WORKSTAT.ASSETTYPEID = IN_AssetType.AssetTypeId WHERE WORKSTAT.WS_NUM = {0};" +
+		public static readonly string DefaultAssetPreviewQueries = "SELECT WORKSTAT.WS_NUM,WORKSTAT.COMPNAME [NAME],WORKSTAT.DEPT_NUM,WORKSTAT.DEPT,WORKSTAT.LOCATION,WORKSTAT.DOS_VER,WORKSTAT.AWS_NUM,WORKSTAT.OPERATINGSYSTEMVERSION,WORKSTAT.OPERATINGSYSTEMSERVICEPACK,IN_AssetType.AssetType FROM WORKSTAT LEFT OUTER JOIN IN_AssetType ON WORKSTAT.ASSETTYPEID = IN_AssetType.AssetTypeId WHERE WORKSTAT.WS_NUM = {0};" +
 														"SELECT WS_NUM, Model, Speed FROM vRptAssetCPUInfo WHERE WS_NUM = {0};" +
 														"SELECT WS_NUM, IPAddress, MACAddress FROM vRptAssetNICInfo WHERE WS_NUM = {0};" +
 														"SELECT WS_NUM,PRODUCT,SER_NUM,MISCTEXT1,MISCTEXT2 FROM ITEM WHERE WS_NUM = {0}";
@@ -110,7 +110,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 		public static readonly string AssetPreviewSectionName				        = "assetPreview";
 
 		//Non-PC Asset Constants
-		public static readonly string DefaultNonPCAssetPreviewQueries = "SELECT WORKSTAT.WS_NUM,WORKSTAT.COMPNAME as [NAME],WORKSTAT.DEPT_NUM,WORKSTAT.DEPT,WORKSTAT.LOCATION,WORKSTAT.AWS_NUM,IN_AssetType.AssetType LEFT OUTER JOIN IN_AssetType ON WORKSTAT.ASSETTYPEID = IN_AssetType.AssetTypeId WHERE WORKSTAT.WS_NUM = {0};" +
+		public static readonly string DefaultNonPCAssetPreviewQueries = "SELECT WORKSTAT.WS_NUM,WORKSTAT.COMPNAME as [NAME],WORKSTAT.DEPT_NUM,WORKSTAT.DEPT,WORKSTAT.LOCATION,WORKSTAT.AWS_NUM,IN_AssetType.AssetType FROM WORKSTAT LEFT OUTER JOIN IN_AssetType ON WORKSTAT.ASSETTYPEID = IN_AssetType.AssetTypeId WHERE WORKSTAT.WS_NUM = {0};" +
 														"SELECT ACD.AssetComponentDefName_LOCAL AS AssetComponentDefName, APD.AssetPropertyDefName_LOCAL AS AssetPropertyDefName, WC.ComponentValue, ACD.AssetComponentDefinitionId, ACD.ParentAssetComponentDefId, ACD.DisplayOrderSequence as ComponentDisplaySequence, WC.GroupId as InstanceGroup, APD.DisplayOrderSequence as PropertyDisplaySequence FROM Workstat W INNER JOIN vWorkstationComponentCurrent WC on WC.WS_NUM = W.WS_NUM and WC.StatusCode in (0, 1, 2) INNER JOIN AssetPropertyDefinition APD ON APD.AssetPropertyDefinitionId = WC.ComponentId INNER JOIN AssetComponentDefinition ACD ON ACD.AssetComponentDefinitionId = APD.AssetComponentDefinitionId WHERE W.WS_NUM = {0} ORDER BY ACD.DisplayOrderSequence, WC.GroupId, APD.DisplayOrderSequence";
 		
 		public static readonly string DefaultNonPCAssetPreviewNativeLabelNames     = "Props;VWORKSTATWITHUSER.WS_NUM;VWORKSTATWITHUSER.NAME;VWORKSTATWITHUSER.DEPT_NUM;VWORKSTATWITHUSER.WORKSTAT_DEPT;VWORKSTATWITHUSER.WORKSTAT_LOCATION;VWORKSTATWITHUSER.AWS_NUM;IN_ASSETTYPE.ASSETTYPE;ASSETPROPERTYDEFINITION.ASSETPROPERTYDEFNAME;VWORKSTATIONCOMPONENTCURRENT.COMPONENTVALUE";

@@ -375,8 +375,16 @@ namespace BrariVan.Core.BOM.Administration
         }
     }
 
-    public class AssetCollection : List<Asset>
+    // Tells a grid bound to it of added and removed assets.
+    public class AssetCollection : System.ComponentModel.BindingList<Asset>
     {
+        public void AddRange(IEnumerable<Asset> assets)
+        {
+            foreach (Asset asset in assets)
+            {
+                Add(asset);
+            }
+        }
     }
 
     public class ProductCollection : List<Product>

@@ -212,7 +212,8 @@ namespace BrariVan.Application.Framework.WinForms
             {
                 _formConversationManager.EditableObjectChangeType = EditableObjectChangeType.Edit;
             }
-            NotifyEditableObjectChanged(changeType);
+            // Listeners hear what the save did: a new object added, an existing one modified.
+            NotifyEditableObjectChanged(IsNew(changeType) ? EditableObjectChangeType.AddNew : EditableObjectChangeType.UpdateModify);
             OnSaved(changeType);
             return true;
         }

@@ -249,6 +249,7 @@ namespace BrariVan.Application.Framework.WinForms
         {
             _credentials = credentials;
             _objectSource = null;
+            FollowList(null);
             _initialized = true;
             _rebuildColumns = true;
             LoadComponentSettings();
@@ -361,7 +362,22 @@ namespace BrariVan.Application.Framework.WinForms
         }
 
         /// Shows the objects of a collection (one row an object, one column a public property);
-        /// null empties the grid.
+        /// null shows the current collection again (none: an empty grid). A collection that tells
+        /// of its changes (IBindingList) is shown again when it changes, and a row deleted from
+        /// the grid takes its object out of the collection.
+        /// A property that cannot be read for an object (a placeholder row without its parts) shows as an empty cell.
+        private static object CellValue(System.Reflection.PropertyInfo property, object item)
+        {
+            try
+            {
+                return property.GetValue(item, null) ?? DBNull.Value;
+            }
+            catch (System.Reflection.TargetInvocationException)
+            {
+                return DBNull.Value;
+            }
+        }
+
         public void RefreshData(object objectSource)
         {
             var ids = objectSource as IEnumerable<int>;
@@ -370,8 +386,11 @@ namespace BrariVan.Application.Framework.WinForms
                 RefreshData(ids.ToArray());
                 return;
             }
+            objectSource = objectSource ?? _objectSource;
             _objectSource = objectSource;
+            FollowList(objectSource);
             DataTable table = _table == null || !_table.Columns.Contains(RowObjectColumn) ? new BrariVanDataTable() : _table.Clone();
+            table.RowDeleting += RowObjectDeleting;
             var items = objectSource as System.Collections.IEnumerable;
             if (items != null)
             {
@@ -393,7 +412,7 @@ namespace BrariVan.Application.Framework.WinForms
                     DataRow row = table.NewRow();
                     foreach (var property in properties)
                     {
-                        row[property.Name] = property.GetValue(item, null) ?? DBNull.Value;
+                        row[property.Name] = CellValue(property, item);
                     }
                     row[RowObjectColumn] = item;
                     table.Rows.Add(row);
@@ -408,6 +427,48 @@ namespace BrariVan.Application.Framework.WinForms
 
         private const string RowObjectColumn = "__RowObject";
 
+        private System.ComponentModel.IBindingList _followedList;
+        private bool _syncingList;
+
+        private void FollowList(object source)
+        {
+            if (_followedList != null)
+            {
+                _followedList.ListChanged -= FollowedList_ListChanged;
+            }
+            _followedList = source as System.ComponentModel.IBindingList;
+            if (_followedList != null)
+            {
+                _followedList.ListChanged += FollowedList_ListChanged;
+            }
+        }
+
+        private void FollowedList_ListChanged(object sender, System.ComponentModel.ListChangedEventArgs e)
+        {
+            if (!_syncingList && ReferenceEquals(sender, _objectSource))
+            {
+                RefreshData(_objectSource);
+            }
+        }
+
+        private void RowObjectDeleting(object sender, DataRowChangeEventArgs e)
+        {
+            var list = _objectSource as System.Collections.IList;
+            if (list == null || list.IsReadOnly || list.IsFixedSize || !e.Row.Table.Columns.Contains(RowObjectColumn))
+            {
+                return;
+            }
+            _syncingList = true;
+            try
+            {
+                list.Remove(e.Row[RowObjectColumn]);
+            }
+            finally
+            {
+                _syncingList = false;
+            }
+        }
+
         /// Columns that are never shown, whatever the view definition says.
         internal List<string> HiddenColumns { get; } = new List<string>();
 
@@ -415,6 +476,7 @@ namespace BrariVan.Application.Framework.WinForms
         internal void ShowTable(DataTable table)
         {
             _objectSource = null;
+            FollowList(null);
             _initialized = true;
             SetTable(table);
         }
@@ -659,7 +721,8 @@ namespace BrariVan.Application.Framework.WinForms
             _previewTimer.Stop();
             var args = new PreviewEventArgs();
             Previewing?.Invoke(this, args);
-            if (!args.Handled)
+            // Handled: the handler suppressed the preview (nothing to show); otherwise it rendered one.
+            if (Previewing == null || args.Handled)
             {
                 _htmlRenderer.RenderBlankPreview();
             }

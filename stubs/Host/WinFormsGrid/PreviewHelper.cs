@@ -98,7 +98,8 @@ namespace BrariVan.Application.Framework.WinForms.Controls
                 {
                     continue;
                 }
-                DataTable table = session.Query(queries[i]);
+                // The host's queries are written for its own database: names are matched to this one's.
+                DataTable table = session.Query(DatabaseDialectHelper.NormalizeQuery(queries[i]));
                 table.TableName = tables != null && i < tables.Length ? tables[i] : "Table" + i;
                 data.Tables.Add(table);
             }
