@@ -20,6 +20,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
         private static Thread _thread;
         private static Form _explorer;
         private static SynchronizationContext _context;
+        private static readonly System.Collections.Generic.List<System.Windows.Forms.Timer> Pending = new System.Collections.Generic.List<System.Windows.Forms.Timer>();
 
         /// <summary>The explorer of the running program.</summary>
         public static Form Explorer
@@ -101,10 +102,15 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 {
                     timer.Stop();
                     timer.Dispose();
+                    Pending.Remove(timer);
                     answer(form);
                 }
             };
-            _context.Send(_ => timer.Start(), null);
+            _context.Send(_ =>
+            {
+                Pending.Add(timer);
+                timer.Start();
+            }, null);
         }
 
         /// <summary>Clicks the button of the form whose text is the given one (ampersands aside).</summary>
@@ -144,6 +150,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             }
             _context.Post(_ =>
             {
+                // An answer that no form took does not carry over to the next test.
+                foreach (System.Windows.Forms.Timer timer in Pending)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                }
+                Pending.Clear();
                 foreach (Form form in Enumerable.Reverse(OpenForms()).Where(f => f != _explorer))
                 {
                     if (form.Modal)
