@@ -973,19 +973,33 @@ namespace BrariVan.Business.Inventory
         #region File attachments
 
         /// Adds the attachment to the asset; a saved asset gets it written at once, a new one when it is saved.
+        /// The asset's file attachment of that name (listed on it already, e.g. by the editor, or
+        /// new) gets the content.
         public void CreateFileAttachment(byte[] data, Asset asset, string name)
         {
-            var attachment = new FileAttachment(name) { Data = data };
+            var attachment = asset.FileAttachments.FirstOrDefault(candidate => candidate.Name == name && candidate.Data == null);
+            if (attachment == null)
+            {
+                attachment = new FileAttachment(name);
+                asset.FileAttachments.Add(attachment);
+            }
+            attachment.Data = data;
             if (!asset.IsNew)
             {
                 using (DBSession dbSession = OpenSession())
                 {
-                    attachment.Id = System.Convert.ToInt32(dbSession.Scalar(
-                        "INSERT INTO \"ATTACHMENT\" (\"WS_NUM\", \"KIND\", \"FILENAME\", \"DATA\") VALUES (@p0, 'GRAPHIC', @p1, @p2) RETURNING \"ID\"",
-                        asset.Id, name, data));
+                    if (attachment.Id != 0)
+                    {
+                        dbSession.Execute("UPDATE \"ATTACHMENT\" SET \"DATA\" = @p1 WHERE \"ID\" = @p0", attachment.Id, data);
+                    }
+                    else
+                    {
+                        attachment.Id = System.Convert.ToInt32(dbSession.Scalar(
+                            "INSERT INTO \"ATTACHMENT\" (\"WS_NUM\", \"KIND\", \"FILENAME\", \"DATA\") VALUES (@p0, 'GRAPHIC', @p1, @p2) RETURNING \"ID\"",
+                            asset.Id, name, data));
+                    }
                 }
             }
-            asset.FileAttachments.Add(attachment);
         }
 
         public void DeleteFileAttachment(Asset asset, string name)

@@ -701,6 +701,11 @@ namespace BrariVan.Application.Framework.WinForms
 
         private void OnSelectionChanged()
         {
+            // While the rows are rebound the grid can point at rows that are gone: no selection to report.
+            if (SelectedRowHandles.Any(h => h >= 0 && _view.GetDataRow(h) == null))
+            {
+                return;
+            }
             string selection = _view.FocusedRowHandle + ":" + string.Join(",", _view.GetSelectedRows()) + ":" + (_table == null ? 0 : _table.Rows.Count);
             if (selection == _lastSelection)
             {
