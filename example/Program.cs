@@ -16,6 +16,8 @@ namespace BrariVan.TechnicianClient.Example
         private static void Main()
         {
             System.Windows.Forms.Application.EnableVisualStyles();
+            // An error in the message loop is shown to the technician, and the program goes on.
+            System.Windows.Forms.Application.ThreadException += (sender, e) => TDE.ShowErrorDialog(e.Exception);
             System.Windows.Forms.Application.Run(TechnicianClientHost.Start());
         }
     }

@@ -201,6 +201,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 {
                     _thread = new Thread(() =>
                     {
+                        // As the host does: an error in the message loop is reported, and the program goes on.
+                        System.Windows.Forms.Application.ThreadException += (s, e) => Console.WriteLine("Unhandled on the UI thread: " + e.Exception);
                         try
                         {
                             _explorer = TechnicianClientHost.Start();
