@@ -48,7 +48,15 @@ case "$mode" in
   test)
     runner=$(ls "$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
     cd tests/bin/Debug/net48
-    run_gui mono "$runner" BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests.dll -parallel none -noappdomain "${@:2}"
+    # Mono's WinForms under Xvfb now and then dies of a native fault (a signal, exit code 128 and up)
+    # that has nothing to do with a test; the run is then made once more. Failed tests end it at once.
+    for attempt in 1 2; do
+      rc=0
+      run_gui mono "$runner" BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests.dll -parallel none -noappdomain "${@:2}" || rc=$?
+      [ "$rc" -lt 128 ] && break
+      echo "The test run died of signal $((rc - 128)); running it again." >&2
+    done
+    exit "$rc"
     ;;
   start)
     cd example/bin/Debug/net48
