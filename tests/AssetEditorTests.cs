@@ -27,7 +27,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Ui.Answer<AssetTypeSelectionDialog>(d =>
             {
                 BrariVanTreeList tree = Ui.Find<BrariVanTreeList>(d);
-                tree.FocusedNode = Nodes(tree).First(n => ((AssetType)n.Tag).Id == 7);
+                tree.FocusedNode = Ui.Nodes(tree).First(n => ((AssetType)n.Tag).Id == 7);
                 Ui.Click(d, "OK");
             });
             AssetDetailWindow editor = Guarded(() =>
@@ -161,7 +161,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 Ui.Answer<AssetTypeSelectionDialog>(d =>
                 {
                     BrariVanTreeList types = Ui.Find<BrariVanTreeList>(d);
-                    types.FocusedNode = Nodes(types).First(n => ((AssetType)n.Tag).Id == 4);
+                    types.FocusedNode = Ui.Nodes(types).First(n => ((AssetType)n.Tag).Id == 4);
                     Ui.Click(d, "OK");
                 });
                 Guarded(() =>
@@ -425,7 +425,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
         {
             BrariVanTreeList tree = Ui.Find<BrariVanTreeList>(Ui.Find<HardwarePanel>(editor));
             TreeListColumn valueColumn = tree.Columns.First(c => c.Name == "descriptionTreeListColumn");
-            return Nodes(tree).Single(n => Equals(n.GetValue(valueColumn), value));
+            return Ui.Nodes(tree).Single(n => Equals(n.GetValue(valueColumn), value));
         }
 
         /// <summary>An item of a panel's context menu (shown by a right click on the panel).</summary>
@@ -498,20 +498,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             });
         }
 
-        private static IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode> Nodes(DevExpress.XtraTreeList.TreeList tree)
-        {
-            Stack<DevExpress.XtraTreeList.Nodes.TreeListNode> open = new Stack<DevExpress.XtraTreeList.Nodes.TreeListNode>(tree.Nodes);
-            while (open.Count > 0)
-            {
-                DevExpress.XtraTreeList.Nodes.TreeListNode node = open.Pop();
-                yield return node;
-                foreach (DevExpress.XtraTreeList.Nodes.TreeListNode child in node.Nodes)
-                {
-                    open.Push(child);
-                }
-            }
-        }
-
         private static T Named<T>(Control parent, string name) where T : Control
         {
             T found = Ui.Find<T>(parent, c => c.Name == name);
@@ -525,7 +511,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
         /// <summary>The menu or toolbar item of that name, in any tool strip of the form.</summary>
         private static ToolStripItem Item(Control parent, string name)
         {
-            foreach (ToolStrip strip in AllControls(parent).OfType<ToolStrip>())
+            foreach (ToolStrip strip in Ui.AllControls(parent).OfType<ToolStrip>())
             {
                 ToolStripItem found = Find(strip.Items, name);
                 if (found != null)
@@ -552,18 +538,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 }
             }
             return null;
-        }
-
-        private static IEnumerable<Control> AllControls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control deeper in AllControls(child))
-                {
-                    yield return deeper;
-                }
-            }
         }
 
         private static void Guarded(Action step, Action<Form> answer = null)
@@ -596,7 +570,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                                 continue;
                             }
                             shown.Add(box.Text + ": " + MessageText(box) + " " +
-                                string.Join(" ", AllControls(box).OfType<TextBox>().Select(t => t.Text)));
+                                string.Join(" ", Ui.AllControls(box).OfType<TextBox>().Select(t => t.Text)));
                             box.Close();
                         }
                     }

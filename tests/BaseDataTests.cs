@@ -468,7 +468,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
         private static void FocusType(Control panel, int id)
         {
             var tree = Ui.Find<DevExpress.XtraTreeList.TreeList>(panel);
-            DevExpress.XtraTreeList.Nodes.TreeListNode node = FindNode(tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>(), id);
+            DevExpress.XtraTreeList.Nodes.TreeListNode node = Ui.Nodes(tree).FirstOrDefault(n => id.Equals(n.Tag));
             Assert.True(node != null, "No node of type " + id + " among " + tree.Nodes.Count + ": " + string.Join(",", tree.Nodes.Select(n => n.Tag + "/" + n.GetValue(0))));
             tree.ClearSelection();
             tree.SetFocusedNode(node);
@@ -477,23 +477,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 tree.ClearSelection();
                 tree.Selection.Add(node);
             }
-        }
-
-        private static DevExpress.XtraTreeList.Nodes.TreeListNode FindNode(System.Collections.Generic.IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode> nodes, int id)
-        {
-            foreach (var node in nodes)
-            {
-                if (id.Equals(node.Tag))
-                {
-                    return node;
-                }
-                var found = FindNode(node.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>(), id);
-                if (found != null)
-                {
-                    return found;
-                }
-            }
-            return null;
         }
 
         private static void DeleteRow(string panelName, string keyField, object id)

@@ -177,24 +177,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Assert.Equal(2L, Db.Scalar("SELECT count(*) FROM \"WORKSTAT\" WHERE \"WS_NUM\" IN (@p0, @p1) AND \"DEPT_ID\" = @p2", a, b, deptId));
         }
 
-        private static DevExpress.XtraTreeList.Nodes.TreeListNode FindNode(IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode> nodes, int typeId)
-        {
-            foreach (var node in nodes)
-            {
-                var type = node.Tag as BrariVan.Core.BOM.Inventory.AssetType;
-                if (type != null && type.Id == typeId)
-                {
-                    return node;
-                }
-                var deeper = FindNode(node.Nodes, typeId);
-                if (deeper != null)
-                {
-                    return deeper;
-                }
-            }
-            return null;
-        }
-
         [Fact]
         public void A12_ChangeAssetTypeMovesTheSelectedAssetToThePickedTypeAfterConfirming()
         {
@@ -204,7 +186,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Ui.Answer<AssetTypeSelectionDialog>(d =>
             {
                 var tree = Ui.Find<DevExpress.XtraTreeList.TreeList>(d);
-                tree.FocusedNode = FindNode(tree.Nodes, 4);
+                tree.FocusedNode = Ui.Nodes(tree).First(n => (n.Tag as BrariVan.Core.BOM.Inventory.AssetType)?.Id == 4);
                 Ui.Click(d, "OK");
             });
             List<string> messages = RunCommand("ChangeAssetType");

@@ -93,12 +93,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
         {
             return form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                 .Where(field => field.FieldType == typeof(string)).Select(field => (string)field.GetValue(form))
-                .Concat(AllControls(form).OfType<TextBox>().Select(t => t.Text)).Where(t => !string.IsNullOrEmpty(t));
-        }
-
-        private static IEnumerable<Control> AllControls(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(AllControls(c)));
+                .Concat(Ui.AllControls(form).OfType<TextBox>().Select(t => t.Text)).Where(t => !string.IsNullOrEmpty(t));
         }
 
         private static bool InGrid(int id)
@@ -246,7 +241,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Ui.Answer<AssetTypeSelectionDialog>(d =>
             {
                 var tree = Ui.Find<BrariVanTreeList>(d);
-                tree.FocusedNode = Nodes(tree.Nodes).First(n => ((BrariVan.Core.BOM.Inventory.AssetType)n.Tag).Id == 7);
+                tree.FocusedNode = Ui.Nodes(tree).First(n => ((BrariVan.Core.BOM.Inventory.AssetType)n.Tag).Id == 7);
                 Ui.Click(d, "OK");
             });
 
@@ -263,11 +258,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Assert.Equal(id, Ui.Run(() => editor.Asset.Id));
             Assert.True(InGrid(id));
             Ui.Run(() => editor.CancelAndClose());
-        }
-
-        private static IEnumerable<TreeListNode> Nodes(IEnumerable<TreeListNode> nodes)
-        {
-            return nodes.SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
         }
 
         [Fact]

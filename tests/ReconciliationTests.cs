@@ -44,7 +44,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 Ui.Answer<AssetTypeSelectionDialog>(d =>
                 {
                     BrariVanTreeList tree = Ui.Find<BrariVanTreeList>(d);
-                    tree.FocusedNode = Nodes(tree).First(n => ((BrariVan.Core.BOM.Inventory.AssetType)n.Tag).Id == 4);
+                    tree.FocusedNode = Ui.Nodes(tree).First(n => ((BrariVan.Core.BOM.Inventory.AssetType)n.Tag).Id == 4);
                     Ui.Click(d, "OK");
                 });
                 Choose(panel, "DeviceId", addedId, "Change Asset Type...");
@@ -334,20 +334,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 .First(i => i.Text == menuItem);
             Assert.True(item.Enabled, menuItem + " is disabled");
             item.PerformClick();
-        }
-
-        private static IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode> Nodes(DevExpress.XtraTreeList.TreeList tree)
-        {
-            var open = new Stack<DevExpress.XtraTreeList.Nodes.TreeListNode>(tree.Nodes);
-            while (open.Count > 0)
-            {
-                DevExpress.XtraTreeList.Nodes.TreeListNode node = open.Pop();
-                yield return node;
-                foreach (DevExpress.XtraTreeList.Nodes.TreeListNode child in node.Nodes)
-                {
-                    open.Push(child);
-                }
-            }
         }
 
         /// Answers the asset search dialog: searches the name and takes the single result.

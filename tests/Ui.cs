@@ -2,7 +2,10 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using System.Collections.Generic;
 using System.Reflection;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
 using BrariVan.TechnicianClient.Example;
 using Xunit.Sdk;
 
@@ -167,6 +170,34 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 }
             }, null);
             Thread.Sleep(500);
+        }
+
+        /// <summary>Every control below the parent, depth first.</summary>
+        public static IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control deeper in AllControls(child))
+                {
+                    yield return deeper;
+                }
+            }
+        }
+
+        /// <summary>Every node of the tree, at any depth.</summary>
+        public static IEnumerable<TreeListNode> Nodes(TreeList tree)
+        {
+            Stack<TreeListNode> open = new Stack<TreeListNode>(tree.Nodes);
+            while (open.Count > 0)
+            {
+                TreeListNode node = open.Pop();
+                yield return node;
+                foreach (TreeListNode child in node.Nodes)
+                {
+                    open.Push(child);
+                }
+            }
         }
 
         private static Form[] OpenForms()
