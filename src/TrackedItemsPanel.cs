@@ -812,9 +812,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
                 foreach (Item item in selectedItems)
                 {
-                    // Only Designated items are restored; any other selected items are skipped
-                    // without a message.
-                    if (item.Source == ItemSource.Designated)
+                    // Designated items are never soft-deleted (DeleteItems), so only the others
+                    // are restored.
+                    if (item.Source != ItemSource.Designated)
                     {
                         InventoryAddIn.Instance.InventoryModule.Service.RestoreDeletedItem(item);
                     }

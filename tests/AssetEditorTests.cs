@@ -347,6 +347,20 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 Ui.Answer<TrackedItemDialog>(d => Ui.Click(d, "OK"));
                 Guarded(() => Named<Button>(Page<TrackedItemsPanel>(editor), "addButton").PerformClick());
                 Assert.Equal(1L, Convert.ToInt64(Db.Scalar("SELECT count(*) FROM \"ITEM\" WHERE \"WS_NUM\" = @p0 AND \"PRODUCT_ID\" = @p1", id, product)));
+                // The tab's Delete (Yes) and a save put the item in the deleted list; Restore there and a save bring it back.
+                string deleted = "SELECT \"IS_DELETED\" FROM \"ITEM\" WHERE \"WS_NUM\" = @p0";
+                Guarded(() => Named<Button>(Page<TrackedItemsPanel>(editor), "deleteButton").PerformClick(), box => Ui.Click(box, "Yes"));
+                Guarded(() => Save(editor));
+                Assert.Equal(true, Db.Scalar(deleted, id));
+                Ui.Answer<DeletedTrackedItemsDialog>(d =>
+                {
+                    Ui.Find<BrariVanGrid>(d).ActiveView.FocusedRowHandle = 0;
+                    ContextItem(Ui.Find<DeletedTrackedItemsPanel>(d), "restoreToolStripMenuItem").PerformClick();
+                    Ui.Click(d, "OK");
+                });
+                Guarded(() => ContextItem(Page<TrackedItemsPanel>(editor), "viewDeletedItemsToolStripMenuItem").PerformClick());
+                Guarded(() => Save(editor));
+                Assert.Equal(false, Db.Scalar(deleted, id));
             }
             finally
             {
@@ -520,6 +534,12 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 }
             }
             throw new InvalidOperationException("No item " + name + " on " + parent.Name);
+        }
+
+        /// <summary>The item of that name in the context menu of a control of the panel, as a right-click shows it.</summary>
+        private static ToolStripItem ContextItem(Control panel, string name)
+        {
+            return Ui.AllControls(panel).Where(c => c.ContextMenuStrip != null).Select(c => Find(c.ContextMenuStrip.Items, name)).First(i => i != null);
         }
 
         private static ToolStripItem Find(ToolStripItemCollection items, string name)
