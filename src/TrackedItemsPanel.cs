@@ -1416,7 +1416,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             // 
             // panelButtons
             // 
-            this.panelButtons.AutoSize = true;
+            this.panelButtons.AutoSize = false;
             this.panelButtons.Controls.Add(this.flowLayoutPanel2);
             this.panelButtons.Controls.Add(this.flowLayoutPanel1);
             this.panelButtons.Dock = System.Windows.Forms.DockStyle.Bottom;

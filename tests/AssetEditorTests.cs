@@ -345,7 +345,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                     Ui.Click(d, "OK");
                 });
                 Ui.Answer<TrackedItemDialog>(d => Ui.Click(d, "OK"));
-                Guarded(() => Named<Button>(Page<TrackedItemsPanel>(editor), "addButton").PerformClick());
+                Guarded(() =>
+                {
+                    Button add = Named<Button>(Page<TrackedItemsPanel>(editor), "addButton");
+                    // The tab's button bar is laid out tall enough to show its buttons.
+                    Assert.True(add.Parent.Parent.Height >= add.Height);
+                    add.PerformClick();
+                });
                 Assert.Equal(1L, Convert.ToInt64(Db.Scalar("SELECT count(*) FROM \"ITEM\" WHERE \"WS_NUM\" = @p0 AND \"PRODUCT_ID\" = @p1", id, product)));
                 // The tab's Delete (Yes) and a save put the item in the deleted list; Restore there and a save bring it back.
                 string deleted = "SELECT \"IS_DELETED\" FROM \"ITEM\" WHERE \"WS_NUM\" = @p0";
