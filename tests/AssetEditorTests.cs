@@ -122,7 +122,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             }
         }
 
-        // B3: Hardware tree, a component's context menu "Transfer to tracked items", OK in the item dialog: a tracked item of it.
+        // B3: Hardware tree, a component's context menu "Transfer to tracked items": Cancel in the item dialog leaves none, OK a tracked item of it.
         [Fact]
         public void AHardwareComponentIsTransferredToATrackedItem()
         {
@@ -132,13 +132,17 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             AssetDetailWindow editor = Open(id);
             try
             {
-                Ui.Answer<TrackedItemDialog>(d => Ui.Click(d, "OK"));
-                Guarded(() =>
+                foreach (string button in new[] { "Cancel", "OK" })
                 {
-                    HardwarePanel page = Page<HardwarePanel>(editor);
-                    Ui.Find<BrariVanTreeList>(page).FocusedNode = HardwareNode(editor, component).ParentNode;
-                    PanelMenuItem(page, "transferToTrackedItemsToolStripMenuItem").PerformClick();
-                });
+                    Ui.Answer<TrackedItemDialog>(d => Ui.Click(d, button));
+                    Guarded(() =>
+                    {
+                        HardwarePanel page = Page<HardwarePanel>(editor);
+                        Ui.Find<BrariVanTreeList>(page).FocusedNode = HardwareNode(editor, component).ParentNode;
+                        PanelMenuItem(page, "transferToTrackedItemsToolStripMenuItem").PerformClick();
+                    });
+                    Assert.Equal(button == "OK" ? 1L : 0L, Convert.ToInt64(Db.Scalar("SELECT count(*) FROM \"ITEM\" WHERE \"WS_NUM\" = @p0", id)));
+                }
                 Assert.Equal(1L, Convert.ToInt64(Db.Scalar(
                     "SELECT count(*) FROM \"ITEM\" i JOIN \"PRODUCT\" p ON p.\"PRODUCT_ID\" = i.\"PRODUCT_ID\" WHERE i.\"WS_NUM\" = @p0 AND p.\"PRODUCT\" = @p1", id, component)));
             }
@@ -174,6 +178,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 Assert.Equal(1, promoted.Rows.Count);
                 Assert.Equal(4, Convert.ToInt32(promoted.Rows[0]["ASSETTYPEID"]));
                 int promotedId = Convert.ToInt32(promoted.Rows[0]["WS_NUM"]);
+                Assert.Equal(1L, Convert.ToInt64(Db.Scalar("SELECT count(*) FROM \"ITEM\" WHERE \"WS_NUM\" = @p0", promotedId)));
                 AssetDetailWindow opened = Ui.Run(() => Editors().SingleOrDefault(w => w.Asset.Id == promotedId));
                 Assert.NotNull(opened);
                 Close(opened);

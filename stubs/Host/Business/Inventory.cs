@@ -691,7 +691,8 @@ namespace BrariVan.Business.Inventory
             return propertyValue == null ? null : propertyValue.Value;
         }
 
-        /// Makes a tracked item of the destination asset from a hardware component of the asset.
+        /// Makes a tracked item of the destination asset from a hardware component of the asset; it is written
+        /// by the session's SaveChanges or by PersistItem (the item dialog's OK), not at once.
         public Item TransferHardwareToItem(DBSession dbSession, Asset asset, Asset destinationAsset, AssetPropertyDefinition propertyDefinition, string value)
         {
             string componentName = propertyDefinition.ComponentDefinition == null ? null : propertyDefinition.ComponentDefinition.LocalizedName;
@@ -709,7 +710,7 @@ namespace BrariVan.Business.Inventory
                 item.ProductInfo = new ItemProductInfo { Product = value, LocalizedProductType = componentName };
             }
             item.Note = asset == null || ReferenceEquals(asset, target) ? null : "Transferred from " + asset.Name;
-            item.Save(dbSession);
+            dbSession.Attach(item);
             target.Items.Add(item);
             return item;
         }
