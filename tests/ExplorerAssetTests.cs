@@ -265,20 +265,29 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
         {
             string name = Db.Unique("ta1-copy");
             int id = Db.NewAsset(name);
-            Select(id);
-            Ui.Answer<CopyAssetDialog>(d =>
+            int item = Convert.ToInt32(Db.Scalar("INSERT INTO \"ITEM\" (\"WS_NUM\", \"PRODUCT\") VALUES (@p0, 'ta1-toner') RETURNING \"ITEM_ID\"", id));
+            // Two copies without the tracked items, then two with them.
+            foreach (bool copyItems in new[] { false, true })
             {
-                Ui.Find<NumericUpDown>(d).Value = 2;
-                Ui.Click(d, "OK");
-            });
+                Select(id);
+                Ui.Answer<CopyAssetDialog>(d =>
+                {
+                    Ui.Find<NumericUpDown>(d).Value = 2;
+                    Ui.Find<CheckBox>(d).Checked = copyItems;
+                    Ui.Click(d, "OK");
+                });
 
-            Command("CopyAsset");
+                Command("CopyAsset");
+            }
 
-            var ids = Db.Query("SELECT \"WS_NUM\" FROM \"WORKSTAT\" WHERE \"COMPNAME\" = @p0 AND \"WS_NUM\" <> @p1", name, id)
+            var ids = Db.Query("SELECT \"WS_NUM\" FROM \"WORKSTAT\" WHERE \"COMPNAME\" = @p0 AND \"WS_NUM\" <> @p1 ORDER BY \"WS_NUM\"", name, id)
                 .Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r[0])).ToList();
-            Assert.Equal(2, ids.Count);
+            Assert.Equal(4, ids.Count);
             Assert.All(ids, copy => Assert.True(InGrid(copy)));
             Assert.Null(LockHolder(id));
+            Assert.Equal(id, Convert.ToInt32(Db.Scalar("SELECT \"WS_NUM\" FROM \"ITEM\" WHERE \"ITEM_ID\" = @p0", item)));
+            Assert.Equal(new long[] { 1, 0, 0, 1, 1 }, new[] { id }.Concat(ids).Select(asset =>
+                Convert.ToInt64(Db.Scalar("SELECT count(*) FROM \"ITEM\" WHERE \"WS_NUM\" = @p0", asset))));
         }
 
         [Fact]

@@ -215,6 +215,8 @@ namespace BrariVan.Business.Inventory
                 copy.StateId = Asset.ActiveState;
                 copy.StateDate = DateTime.UtcNow;
                 List<Item> items = copy.Items.ToList();
+                // The loaded items are the source's rows: the session must not write them under the copy.
+                items.ForEach(dbSession.Detach);
                 copy.Items.Clear();
                 if (copyItems)
                 {
