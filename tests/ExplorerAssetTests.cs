@@ -295,11 +295,24 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
         {
             int free = Db.NewAsset(Db.Unique("ta1-delete"));
             int locked = Db.NewAsset(Db.Unique("ta1-delete-locked"));
+            int item = Convert.ToInt32(Db.Scalar("INSERT INTO \"ITEM\" (\"WS_NUM\", \"PRODUCT\") VALUES (@p0, 'ta1-disk') RETURNING \"ITEM_ID\"", free));
             Db.Execute("INSERT INTO \"OBJECT_LOCK\" (\"TABLE_NAME\", \"OBJECT_ID\", \"LOCKED_BY\", \"LOCKED_AT\") VALUES ('WORKSTAT', @p0, 'ta1-other', now())", locked);
             Select(free, locked);
             List<OutcomeSummary> outcomes = null;
+            var listed = new List<int>();
+            var ticked = new List<object>();
+            int transferColumns = 0;
             Ui.Answer<DeleteAssetDialog>(d =>
             {
+                // Each asset is listed once, the one without items too; Select All ticks only the real item.
+                Ui.Click(d, "Select All");
+                var view = Ui.Find<BrariVanGrid>(d).ActiveView;
+                transferColumns = view.Columns.Count(c => c.FieldName == "TRANSFER");
+                for (int h = 0; h < view.DataRowCount; h++)
+                {
+                    listed.Add(Convert.ToInt32(view.GetRowCellValue(h, "WS_NUM")));
+                    ticked.Add(view.GetRowCellValue(h, "TRANSFER"));
+                }
                 AnswerMessage("Yes");
                 outcomes = AnswerOutcomes();
                 Ui.Click(d, "OK");
@@ -314,6 +327,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             OutcomeSummary refused = outcomes.Single(o => o.Name.EndsWith(" - " + locked));
             Assert.Equal(Outcome.Failed, refused.Outcome);
             Assert.Equal(Reason.Busy, refused.Reason);
+            Assert.Equal(1, transferColumns);
+            Assert.Equal(new[] { free, locked }.OrderBy(a => a), listed.OrderBy(a => a));
+            Assert.Equal(true, ticked[listed.IndexOf(free)]);
+            Assert.Equal(false, ticked[listed.IndexOf(locked)]);
+            Assert.Equal(999999, Convert.ToInt32(Db.Scalar("SELECT \"WS_NUM\" FROM \"ITEM\" WHERE \"ITEM_ID\" = @p0", item)));
             Db.Execute("DELETE FROM \"OBJECT_LOCK\" WHERE \"TABLE_NAME\" = 'WORKSTAT' AND \"OBJECT_ID\" = @p0", locked);
         }
 

@@ -68,21 +68,20 @@ SELECT * FROM "vWorkstatWithUser" WHERE "WorkStationStateId" = 0 AND "SystemAsse
 CREATE VIEW "z$vAsset$AllRetiredAssets" AS
 SELECT * FROM "vWorkstatWithUser" WHERE "WorkStationStateId" = 1;
 
--- The tracked items of assets (TRANSFER: the delete dialog's "transfer to the unassigned asset" choice).
+-- The tracked items of assets, and one row with null item columns for an asset without any
+-- (the delete dialog lists every asset and adds its own TRANSFER column).
 CREATE VIEW "vWorkstationItems" AS
 SELECT i."ITEM_ID",
-       i."WS_NUM",
+       w."WS_NUM",
        w."COMPNAME",
        i."PRODUCT",
        i."PART_NUM",
        i."SER_NUM",
        i."MANUFACTURER",
        i."PRODUCT_TYPE",
-       i."SOURCE",
-       false AS "TRANSFER"
-FROM "ITEM" i
-JOIN "WORKSTAT" w ON w."WS_NUM" = i."WS_NUM"
-WHERE NOT i."IS_DELETED";
+       i."SOURCE"
+FROM "WORKSTAT" w
+LEFT JOIN "ITEM" i ON i."WS_NUM" = w."WS_NUM" AND NOT i."IS_DELETED";
 
 -- The master item listing names the product table in lower case.
 CREATE VIEW "product" AS
