@@ -224,7 +224,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             int id = Db.NewAsset(name);
             Select(id);
 
-            Command("OpenAsset");
+            // The user double-clicks the asset's row.
+            Ui.Run(() =>
+            {
+                DataGridView grid = ((BrariVanGrid)Explorer.BrowseGrid).Grid;
+                System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.CurrentCellAddress.X, grid.CurrentCellAddress.Y, true);
+                Ui.DoubleClick(grid, new System.Drawing.Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
+            });
 
             AssetDetailWindow editor = Assert.Single(Editors(id));
             Assert.Equal(name, Ui.Run(() => editor.Asset.Name));

@@ -127,6 +127,30 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             button.PerformClick();
         }
 
+        /// <summary>
+        /// Double-clicks the point of the control as Windows does: each press goes to the window under the
+        /// mouse at that moment, and the second is a double-click only if it lands on the window of the first.
+        /// </summary>
+        public static void DoubleClick(Control control, System.Drawing.Point point)
+        {
+            System.Drawing.Point screen = control.PointToScreen(point);
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            Control first = null;
+            for (int click = 1; click <= 2; click++)
+            {
+                Control target = control;
+                for (Control child; (child = target.GetChildAtPoint(target.PointToClient(screen), GetChildAtPointSkip.Invisible)) != null; target = child)
+                {
+                }
+                System.Drawing.Point at = target.PointToClient(screen);
+                IntPtr position = (IntPtr)((at.Y << 16) | (at.X & 0xFFFF));
+                int down = click == 2 && target == first ? 0x0203 /* WM_LBUTTONDBLCLK */ : 0x0201 /* WM_LBUTTONDOWN */;
+                wndProc.Invoke(target, new object[] { System.Windows.Forms.Message.Create(target.Handle, down, (IntPtr)1, position) });
+                wndProc.Invoke(target, new object[] { System.Windows.Forms.Message.Create(target.Handle, 0x0202 /* WM_LBUTTONUP */, IntPtr.Zero, position) });
+                first = target;
+            }
+        }
+
         public static T Find<T>(Control parent, Func<T, bool> which = null) where T : Control
         {
             foreach (Control child in parent.Controls)

@@ -562,6 +562,8 @@ namespace BrariVan.Application.Framework.WinForms
                 var column = new BrariVanGridColumn();
                 column.FieldName = dataColumn.ColumnName;
                 column.Caption = dataColumn.ColumnName;
+                // A browse grid's cells are not edited in place: a double click or Enter is the add-in's.
+                column.OptionsColumn.AllowEdit = false;
                 _view.Columns.Add(column);
                 column.Visible = dataColumn.ColumnName != RowObjectColumn && !HiddenColumns.Contains(dataColumn.ColumnName)
                     && IsVisibleField(definition, dataColumn.ColumnName);
