@@ -187,6 +187,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
 
             UserPage(open, user, page =>
             {
+                // A double click on the user's still empty list opens nothing.
+                DataGridView list = Ui.Find<BrariVanGrid>(page).Grid;
+                Ui.DoubleClick(list, new System.Drawing.Point(list.Width / 2, list.Height / 2));
+                Assert.Empty(System.Windows.Forms.Application.OpenForms.OfType<AssetDetailWindow>());
                 Answer<EntitySearchDialog>(s =>
                 {
                     searched = true;

@@ -652,11 +652,7 @@ namespace BrariVan.Application.Framework.WinForms
 
         public object[] SelectedRows
         {
-            get
-            {
-                object[] rows = SelectedRowHandles.Select(RowObject).Where(o => o != null).ToArray();
-                return rows.Length == 0 ? null : rows;
-            }
+            get { return SelectedRowHandles.Select(RowObject).Where(o => o != null).ToArray(); }
         }
 
         private object RowObject(int rowHandle)
