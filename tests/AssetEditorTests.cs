@@ -196,6 +196,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             int id = Db.NewAsset(Db.Unique("tb-soft"));
             int program = Convert.ToInt32(Db.Scalar("INSERT INTO \"PROGRAM\" (\"NAME\", \"SoftwareTypeCodeId\") VALUES (@p0, 0) RETURNING \"InstalledProgramId\"", Db.Unique("tb-editor")));
             Db.Execute("INSERT INTO \"WSPROGRAM\" (\"WS_NUM\", \"InstalledProgramId\") VALUES (@p0, @p1)", id, program);
+            int other = Convert.ToInt32(Db.Scalar("INSERT INTO \"PROGRAM\" (\"NAME\", \"SoftwareTypeCodeId\") VALUES (@p0, 0) RETURNING \"InstalledProgramId\"", Db.Unique("tb-other")));
+            Db.Execute("INSERT INTO \"WSPROGRAM\" (\"WS_NUM\", \"InstalledProgramId\") VALUES (@p0, @p1)", id, other);
             AssetDetailWindow editor = Open(id);
             try
             {
@@ -216,6 +218,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             {
                 Close(editor);
             }
+            // Opened again, the page loads the view last chosen, with the other unidentified program, and reports no error.
+            Close(Open(id));
         }
 
         // B6 (behind the SoftwareLicenseManagement licence): the Titles page lists the asset's software titles
@@ -577,7 +581,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
         }
 
         /// <summary>
-        /// Runs the step on the UI thread; a message box it shows (an error) is closed and makes the step fail.
+        /// Runs the step on the UI thread; a message box it shows (an error) is closed and makes the step fail,
+        /// as does an error of the message loop (which the host reports).
         /// </summary>
         private static T Guarded<T>(Func<T> step, Action<Form> answer = null)
         {
@@ -586,6 +591,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             {
                 Form[] before = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray();
                 Timer timer = new Timer { Interval = 200 };
+                System.Threading.ThreadExceptionEventHandler unhandled = (s, e) => shown.Add("unhandled: " + e.Exception);
+                System.Windows.Forms.Application.ThreadException += unhandled;
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray())
@@ -618,6 +625,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 }
                 finally
                 {
+                    System.Windows.Forms.Application.ThreadException -= unhandled;
                     timer.Stop();
                     timer.Dispose();
                 }

@@ -72,6 +72,18 @@ namespace DevExpress.XtraGrid
         {
             MainView.RefreshData();
         }
+
+        // Mono's grid binds itself anew when it gets its handle or a binding context, and so drops its
+        // current cell but keeps its selection; the view holds the rows, so the focus stays.
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            MainView.KeepFocus(() => base.OnHandleCreated(e));
+        }
+
+        protected override void OnBindingContextChanged(EventArgs e)
+        {
+            MainView.KeepFocus(() => base.OnBindingContextChanged(e));
+        }
     }
 }
 
@@ -1501,6 +1513,41 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void OnCurrentCellChanged(object sender, EventArgs e)
         {
+            if (!_movingFocus)
+            {
+                RaiseFocusedRowChanged();
+            }
+        }
+
+        // Runs the grid's own rebinding with no listener told of what it drops on the way, then
+        // focuses the row that was focused: listeners see the selection and the focus agree.
+        internal void KeepFocus(Action rebind)
+        {
+            if (_movingFocus)
+            {
+                rebind();
+                return;
+            }
+            int focused = FocusedRowHandle;
+            _movingFocus = true;
+            _selectionChangedWhileMoving = false;
+            try
+            {
+                rebind();
+            }
+            finally
+            {
+                _movingFocus = false;
+            }
+            if (focused != GridControl.InvalidRowHandle)
+            {
+                FocusedRowHandle = focused;
+                return;
+            }
+            if (_selectionChangedWhileMoving)
+            {
+                SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
+            }
             RaiseFocusedRowChanged();
         }
 
