@@ -357,7 +357,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 Guarded(() =>
                 {
                     Button add = Named<Button>(Page<TrackedItemsPanel>(editor), "addButton");
-                    // The tab's button bar is laid out tall enough to show its buttons.
+                    // An asset without items shows no row, and the tab's button bar is tall enough to show its buttons.
+                    Assert.Equal(0, Ui.Find<BrariVanGrid>(Page<TrackedItemsPanel>(editor)).ActiveView.DataRowCount);
                     Assert.True(add.Parent.Parent.Height >= add.Height);
                     add.PerformClick();
                 });

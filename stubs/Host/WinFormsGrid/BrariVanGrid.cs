@@ -386,7 +386,8 @@ namespace BrariVan.Application.Framework.WinForms
                 RefreshData(ids.ToArray());
                 return;
             }
-            objectSource = objectSource ?? _objectSource;
+            // No source is an empty list: the grid keeps its columns and shows no row.
+            objectSource = objectSource ?? new object[0];
             _objectSource = objectSource;
             FollowList(objectSource);
             DataTable table = _table == null || !_table.Columns.Contains(RowObjectColumn) ? new BrariVanDataTable() : _table.Clone();
