@@ -500,7 +500,8 @@ namespace BrariVan.Application.Framework.WinForms
             {
                 if (!string.IsNullOrEmpty(value))
                 {
-                    _picker.CustomFormat = value;
+                    // One letter is a standard format ("d" the short date), which the picker reads as a custom one.
+                    _picker.CustomFormat = value.Length == 1 ? System.Globalization.DateTimeFormatInfo.CurrentInfo.GetAllDateTimePatterns(value[0])[0] : value;
                     _picker.Format = DateTimePickerFormat.Custom;
                 }
             }
