@@ -192,6 +192,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Reconcile("ManageBarcodeAssets", form =>
             {
                 AssetReconciliationPanel panel = Panel(form, "AssetReconciliationNewPanel");
+                // The tab groups the captures by their match group, whose group row is drawn from its value (1: a new asset).
+                Assert.True(panel.ReconciliationGrid.ActiveView.IsGroupRow(-1));
+                Assert.Equal(1, Convert.ToInt32(panel.ReconciliationGrid.ActiveView.GetRowCellValue(-1, "MatchGroupId")));
                 Choose(panel, "BarCodeDeviceId", newCapture, "Add to Inventory");
                 Assert.Equal(asset, Convert.ToInt32(Db.Scalar("SELECT \"WS_NUM\" FROM \"ASSET_TAG_CAPTURE_LOG\" WHERE \"ID\" = @p0", knownCapture)));
                 form.ActiveTabIndex = 1;

@@ -952,13 +952,16 @@ namespace BrariVan.Business.Inventory
             return PersistentObject.Load<AssetTagLink>(dbSession, captureLogId);
         }
 
-        /// Links the captured bar-code tags to the assets whose identifier is the tag.
+        /// Links the captured bar-code tags to the assets whose identifier is the tag, and gives every capture
+        /// its match group (ConflictMatchState): a conflict when another pending capture has the same tag.
         public void MatchBarCodeAssets(int? technicianId)
         {
             using (DBSession dbSession = OpenSession())
             {
                 dbSession.Execute("UPDATE \"ASSET_TAG_CAPTURE_LOG\" l SET \"WS_NUM\" = w.\"WS_NUM\", \"AssetTypeId\" = w.\"ASSETTYPEID\" " +
                                   "FROM \"WORKSTAT\" w WHERE l.\"WS_NUM\" IS NULL AND w.\"IDENTIFIER\" = l.\"ASSET_TAG\"");
+                dbSession.Execute("UPDATE \"ASSET_TAG_CAPTURE_LOG\" l SET \"MatchGroupId\" = CASE WHEN EXISTS (SELECT 1 FROM \"ASSET_TAG_CAPTURE_LOG\" o " +
+                                  "WHERE o.\"ASSET_TAG\" = l.\"ASSET_TAG\" AND o.\"ID\" <> l.\"ID\" AND o.\"ACTION\" = 0) THEN @p0 ELSE @p1 END", 2, 1);
             }
         }
 
