@@ -259,6 +259,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                     Assert.Empty(refused);
                     module.CheckDeleteRights(session, new IdCollection { id }, out allowed, out refused);
                     Assert.Equal(new[] { id }, allowed.ToArray());
+
+                    // The preview's report of a Workstation, which has no entry of its own: the Default entry's.
+                    Assert.Equal("IN_Inv.rpt", InventoryModule.GetReportKeyFromAssetType(module.Service.GetAssetTypeInfo(session, 7)));
                 }
             });
         }
@@ -290,6 +293,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
 
             // An unparsable setting keeps the default type.
             var addIn = new InventoryAddIn();
+            string shipped = System.IO.File.ReadAllText(addIn.SettingsFile);
             System.IO.File.WriteAllText(addIn.SettingsFile, "<section name=\"InventoryAddIn\"><parameter name=\"NewAssetByIdentifierAssetType\" value=\"abc\"/></section>");
             try
             {
@@ -297,7 +301,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             }
             finally
             {
-                System.IO.File.Delete(addIn.SettingsFile);
+                System.IO.File.WriteAllText(addIn.SettingsFile, shipped);
             }
             Assert.Equal(7, addIn.NewAssetByIdentifierAssetType);
         }
