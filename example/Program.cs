@@ -4,6 +4,7 @@ using BrariVan.Application.Framework.AOM;
 using BrariVan.Application.Framework.WinForms;
 using BrariVan.Application.TechnicianClient.AddIn.Administration;
 using BrariVan.Application.TechnicianClient.AddIn.Inventory;
+using BrariVan.Application.TechnicianClient.AddIn.SoftwareLicenseManagement;
 
 namespace BrariVan.TechnicianClient.Example
 {
@@ -23,8 +24,8 @@ namespace BrariVan.TechnicianClient.Example
     }
 
     /// <summary>
-    /// Signs in the technician of the settings, registers and initializes the Inventory add-in as
-    /// the host does, and builds its explorer.
+    /// Signs in the technician of the settings, registers and initializes the host's software-licensing
+    /// add-in and the Inventory add-in as the host does, and builds its explorer.
     /// </summary>
     public static class TechnicianClientHost
     {
@@ -33,6 +34,9 @@ namespace BrariVan.TechnicianClient.Example
             // The technician of the settings signs in.
             TechnicianSession technician = TDE.Session;
             AdministrationAddIn administration = AdministrationAddIn.Instance;
+            SoftwareLicensingAddIn softwareLicensing = new SoftwareLicensingAddIn();
+            TDE.AddIns.Add(SoftwareLicensingAddIn.Key, softwareLicensing);
+            softwareLicensing.Initialize();
 
             InventoryAddIn inventory = new InventoryAddIn();
             TDE.AddIns.Add(InventoryAddIn.Key, inventory);

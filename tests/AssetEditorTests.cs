@@ -189,7 +189,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             }
         }
 
-        // B5: Software > Programs, a program's context menu "Managed": the program's categorization is stored.
+        // B5: Software > Programs, a program's context menu "Associate with Title" (shows its title) and "Managed" (its categorization is stored).
         [Fact]
         public void AnInstalledProgramIsCategorisedFromTheSoftwarePage()
         {
@@ -198,7 +198,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Db.Execute("INSERT INTO \"WSPROGRAM\" (\"WS_NUM\", \"InstalledProgramId\") VALUES (@p0, @p1)", id, program);
             int other = Convert.ToInt32(Db.Scalar("INSERT INTO \"PROGRAM\" (\"NAME\", \"SoftwareTypeCodeId\") VALUES (@p0, 0) RETURNING \"InstalledProgramId\"", Db.Unique("tb-other")));
             Db.Execute("INSERT INTO \"WSPROGRAM\" (\"WS_NUM\", \"InstalledProgramId\") VALUES (@p0, @p1)", id, other);
+            string titleName = Db.Unique("tb-title");
+            int title = Convert.ToInt32(Db.Scalar("INSERT INTO \"SOFTWARETITLE\" (\"NAME\") VALUES (@p0) RETURNING \"TitleID\"", titleName));
             AssetDetailWindow editor = Open(id);
+            AnswerTitle(title);
             try
             {
                 Guarded(() =>
@@ -210,6 +213,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                     BrariVanGridView view = Ui.Find<BrariVanGrid>(page).ActiveView;
                     view.FocusedRowHandle = Enumerable.Range(0, view.DataRowCount)
                         .First(h => view.GetDataRow(h) != null && Convert.ToInt32(view.GetDataRow(h)["InstalledProgramId"]) == program);
+                    // Behind the SoftwareLicenseManagement licence, which shows "Associate with Title": the program joins the picked title.
+                    ToolStripItem associate = PanelMenuItem(page, "gridAssociateMenuItem");
+                    associate.Visible = true;
+                    associate.PerformClick();
+                    Assert.Equal(titleName, view.GetDataRow(view.FocusedRowHandle)["SoftwareTitleName"]);
                     PanelMenuItem(page, "gridManagedMenuItem").PerformClick();
                 });
                 Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT \"SoftwareTypeCodeId\" FROM \"PROGRAM\" WHERE \"InstalledProgramId\" = @p0", program)));
@@ -223,7 +231,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
         }
 
         // B6 (behind the SoftwareLicenseManagement licence): the Titles page lists the asset's software titles
-        // and their licence state; assigning/revoking is the software-licensing add-in's (not rebuilt).
+        // and their licence state; Assign and Revoke License change it, Open Title shows the title.
         [Fact]
         public void TheTitlesPageListsTheAssetsSoftwareTitles()
         {
@@ -235,19 +243,28 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Db.Execute("INSERT INTO \"WSPROGRAM\" (\"WS_NUM\", \"InstalledProgramId\") VALUES (@p0, @p1)", id, program);
             AssetDetailWindow editor = Open(id);
             Form host = null;
+            string opened = null;
+            Ui.Answer(f => f.Name == "SoftwareTitleDialog", f => { opened = f.Text; Ui.Click(f, "Close"); });
             try
             {
-                System.Data.DataRow[] rows = Guarded(() =>
+                Guarded(() =>
                 {
                     host = new Form();
-                    host.Controls.Add(new SoftwareTitlesPanel(editor) { Dock = DockStyle.Fill });
+                    var page = new SoftwareTitlesPanel(editor) { Dock = DockStyle.Fill };
+                    host.Controls.Add(page);
                     host.Show();
                     BrariVanGridView view = Ui.Find<BrariVanGrid>(host).ActiveView;
-                    return Enumerable.Range(0, view.DataRowCount).Select(h => view.GetDataRow(h)).Where(r => r != null).ToArray();
+                    System.Data.DataRow row = Assert.Single(Enumerable.Range(0, view.DataRowCount).Select(h => view.GetDataRow(h)), r => r != null);
+                    Assert.Equal(name, row["SoftwareTitleName"]);
+                    Assert.Equal(false, row["IsLicensed"]);
+                    Ui.Click(host, "Assign License");
+                    Assert.Equal(true, view.GetDataRow(0)["IsLicensed"]);
+                    Assert.NotNull(Db.Scalar("SELECT 1 FROM \"SoftwareTitleLicense\" WHERE \"TitleID\" = @p0 AND \"WS_NUM\" = @p1", title, id));
+                    Ui.Click(host, "Revoke License");
+                    Assert.Equal(false, view.GetDataRow(0)["IsLicensed"]);
+                    PanelMenuItem(page, "openTitleMenuItem").PerformClick();
                 });
-                System.Data.DataRow row = Assert.Single(rows);
-                Assert.Equal(name, row["SoftwareTitleName"]);
-                Assert.Equal(false, row["IsLicensed"]);
+                Assert.Equal(name, opened);
             }
             finally
             {
@@ -456,6 +473,17 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             BrariVanTreeList tree = Ui.Find<BrariVanTreeList>(Ui.Find<HardwarePanel>(editor));
             TreeListColumn valueColumn = tree.Columns.First(c => c.Name == "descriptionTreeListColumn");
             return Ui.Nodes(tree).Single(n => Equals(n.GetValue(valueColumn), value));
+        }
+
+        /// <summary>Picks the title in the software-licensing add-in's title lookup that opens next.</summary>
+        internal static void AnswerTitle(int title)
+        {
+            Assert.NotNull(Ui.Explorer); // the program runs before the answer is registered
+            Ui.Answer(f => f.Name == "SelectSoftwareTitleDialog", f =>
+            {
+                Ui.Find<ListBox>(f).SelectedValue = title;
+                Ui.Click(f, "OK");
+            });
         }
 
         /// <summary>An item of a panel's context menu (shown by a right click on the panel).</summary>

@@ -119,36 +119,61 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Assert.Null(Db.Scalar("SELECT \"PRODUCT_ID\" FROM \"PRODUCT\" WHERE \"PRODUCT\" = @p0", name));
         }
 
-        // D5: an Alert file is changed to Managed from the grid's context menu.
+        // D5 (and G3 AssociateFileWithTitle): an Alert file is associated with a title and changed to Managed from the grid's context menu.
         [Fact]
         public void InstalledFilesPanelChangesTheStateOfAFile()
         {
             string name = Db.Unique("td-file") + ".exe";
             object id = Db.Scalar("INSERT INTO \"SOFTWARE\" (\"NAME\", \"SoftwareTypeCodeId\") VALUES (@p0, 3) RETURNING \"SoftwareId\"", name);
+            object title = Db.Scalar("INSERT INTO \"SOFTWARETITLE\" (\"NAME\") VALUES (@p0) RETURNING \"TitleID\"", name);
+            AssetEditorTests.AnswerTitle((int)title);
             ConsolePanel("InstalledFilesBaseDataPanel", panel =>
             {
                 BrariVanGrid grid = Ui.Find<BrariVanGrid>(panel);
                 ShowView(grid, "vSoftwareAlertFiles");
                 Select(grid, "SoftwareId", id);
+                AssociateWithTitle(panel, "AssociateFileWithTitle");
+                Select(grid, "SoftwareId", id);
                 ClickMenu(panel, "gridManagedMenuItem");
             });
             Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT \"SoftwareTypeCodeId\" FROM \"SOFTWARE\" WHERE \"SoftwareId\" = @p0", id)));
+            Assert.NotNull(Db.Scalar("SELECT 1 FROM \"SoftwareTitleFile\" WHERE \"TitleID\" = @p0 AND \"SoftwareId\" = @p1", title, id));
         }
 
-        // D6: an Alert program is changed to Excluded from the grid's context menu.
+        // D6 (and G3 AssociateProgramWithTitle): an Alert program is associated with a title and changed to Excluded from the grid's context menu.
         [Fact]
         public void InstalledProgramsPanelChangesTheStateOfAProgram()
         {
             string name = Db.Unique("td-program");
             object id = Db.Scalar("INSERT INTO \"PROGRAM\" (\"NAME\", \"SoftwareTypeCodeId\") VALUES (@p0, 3) RETURNING \"InstalledProgramId\"", name);
+            object title = Db.Scalar("INSERT INTO \"SOFTWARETITLE\" (\"NAME\") VALUES (@p0) RETURNING \"TitleID\"", name);
+            AssetEditorTests.AnswerTitle((int)title);
             ConsolePanel("InstalledProgramsBaseDataPanel", panel =>
             {
                 BrariVanGrid grid = Ui.Find<BrariVanGrid>(panel);
                 ShowView(grid, "vProgramAlertPrograms");
                 Select(grid, "Id", id);
+                AssociateWithTitle(panel, "AssociateProgramWithTitle");
+                Select(grid, "Id", id);
                 ClickMenu(panel, "gridExcludedMenuItem");
             });
             Assert.Equal(2, Convert.ToInt32(Db.Scalar("SELECT \"SoftwareTypeCodeId\" FROM \"PROGRAM\" WHERE \"InstalledProgramId\" = @p0", id)));
+            Assert.NotNull(Db.Scalar("SELECT 1 FROM \"SoftwareTitleProgram\" WHERE \"TitleID\" = @p0 AND \"InstalledProgramId\" = @p1", title, id));
+        }
+
+        /// "Associate with Title" from the grid's context menu, behind the SoftwareLicenseManagement licence that shows the module's command.
+        private static void AssociateWithTitle(Control panel, string command)
+        {
+            ApplicationCommand associate = InventoryAddIn.Instance.InventoryModule.Commands[command];
+            associate.Visible = true;
+            try
+            {
+                ClickMenu(panel, "gridAssociateMenuItem");
+            }
+            finally
+            {
+                associate.Visible = false;
+            }
         }
 
         // E1: the wizard's audit page schedules an audit of the picked computer (a recorded request).

@@ -349,6 +349,13 @@ CREATE TABLE "SoftwareTitleProgram" (
     PRIMARY KEY ("TitleID", "InstalledProgramId")
 );
 
+-- The assets a software title's licence is assigned to.
+CREATE TABLE "SoftwareTitleLicense" (
+    "TitleID" integer NOT NULL REFERENCES "SOFTWARETITLE" ("TitleID") ON DELETE CASCADE,
+    "WS_NUM" integer NOT NULL REFERENCES "WORKSTAT" ("WS_NUM") ON DELETE CASCADE,
+    PRIMARY KEY ("TitleID", "WS_NUM")
+);
+
 -- Devices found by network scans (discovery) and bar-code tag captures.
 CREATE TABLE "SCANNED_DEVICE" (
     "SCANNED_DEVICE_ID" serial PRIMARY KEY,

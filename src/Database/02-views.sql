@@ -215,18 +215,18 @@ SELECT * FROM "vWorkstationProgramAll" WHERE "ProgramTypeCodeId" = 2;
 CREATE VIEW "vWorkStatProgUnidentProgs" AS
 SELECT * FROM "vWorkstationProgramAll" WHERE "ProgramTypeCodeId" = 0;
 
--- The software catalogs (base data), by categorization.
+-- The software catalogs (base data), by categorization; "Name" is the software title the base data panels name.
 CREATE VIEW "vSoftwareAll" AS
 SELECT s."SoftwareId",
        s."SoftwareTypeCodeId" AS "SoftwareType",
-       s."NAME" AS "Name",
+       s."NAME" AS "FileName",
        s."VERSION" AS "Version",
        s."VENDOR" AS "Vendor",
        s."SIZE" AS "FileSize",
        s."PRODUCTNAME" AS "ProductName",
        s."PRODUCTVERSION" AS "ProductVersion",
        (SELECT string_agg(t."NAME", ', ' ORDER BY t."NAME") FROM "SoftwareTitleFile" tf JOIN "SOFTWARETITLE" t ON t."TitleID" = tf."TitleID"
-        WHERE tf."SoftwareId" = s."SoftwareId") AS "SoftwareTitleName",
+        WHERE tf."SoftwareId" = s."SoftwareId") AS "Name",
        (SELECT count(*) FROM "WSSOFTWARE" ws WHERE ws."SoftwareId" = s."SoftwareId" AND ws."WorkstationSoftwareStatCodeId" <> 6)::integer AS "InstalledCount",
        EXISTS (SELECT 1 FROM "WSSOFTWARE" ws WHERE ws."SoftwareId" = s."SoftwareId" AND NOT ws."Authorized" AND ws."WorkstationSoftwareStatCodeId" <> 6) AS "HasUnauthorized"
 FROM "SOFTWARE" s;
@@ -249,11 +249,11 @@ SELECT * FROM "vSoftwareAll" WHERE "SoftwareType" = 0;
 CREATE VIEW "vProgramAll" AS
 SELECT p."InstalledProgramId" AS "Id",
        p."SoftwareTypeCodeId" AS "ProgramType",
-       p."NAME" AS "Name",
+       p."NAME" AS "ProgramName",
        p."VERSION" AS "Version",
        p."PUBLISHER" AS "Publisher",
        (SELECT string_agg(t."NAME", ', ' ORDER BY t."NAME") FROM "SoftwareTitleProgram" tp JOIN "SOFTWARETITLE" t ON t."TitleID" = tp."TitleID"
-        WHERE tp."InstalledProgramId" = p."InstalledProgramId") AS "SoftwareTitleName",
+        WHERE tp."InstalledProgramId" = p."InstalledProgramId") AS "Name",
        (SELECT count(*) FROM "WSPROGRAM" wp WHERE wp."InstalledProgramId" = p."InstalledProgramId" AND wp."WorkstationSoftwareStatCodeId" <> 6)::integer AS "InstalledCount",
        EXISTS (SELECT 1 FROM "WSPROGRAM" wp WHERE wp."InstalledProgramId" = p."InstalledProgramId" AND NOT wp."Authorized" AND wp."WorkstationSoftwareStatCodeId" <> 6) AS "HasUnauthorized"
 FROM "PROGRAM" p;
@@ -301,20 +301,20 @@ FROM "WSPROGRAM" wp
 JOIN "WORKSTAT" w ON w."WS_NUM" = wp."WS_NUM"
 LEFT JOIN "IN_AssetType" t ON t."AssetTypeId" = w."ASSETTYPEID";
 
--- Software titles of an asset: licensed when every installation of the title's files and programs
--- on the asset is authorized.
+-- Software titles of an asset (its installations of the title's files and programs): licensed when the
+-- title's licence is assigned to the asset.
 CREATE VIEW "vAsset$SoftwareTitle" AS
 SELECT x."WS_NUM",
        x."TitleID",
        t."NAME" AS "SoftwareTitleName",
        t."NAME" AS "Name",
        count(*)::integer AS "InstallationCount",
-       bool_and(x."Authorized") AS "IsLicensed"
-FROM (SELECT ws."WS_NUM", tf."TitleID", ws."Authorized"
+       EXISTS (SELECT 1 FROM "SoftwareTitleLicense" l WHERE l."TitleID" = x."TitleID" AND l."WS_NUM" = x."WS_NUM") AS "IsLicensed"
+FROM (SELECT ws."WS_NUM", tf."TitleID"
       FROM "WSSOFTWARE" ws JOIN "SoftwareTitleFile" tf ON tf."SoftwareId" = ws."SoftwareId"
       WHERE ws."WorkstationSoftwareStatCodeId" <> 6
       UNION ALL
-      SELECT wp."WS_NUM", tp."TitleID", wp."Authorized"
+      SELECT wp."WS_NUM", tp."TitleID"
       FROM "WSPROGRAM" wp JOIN "SoftwareTitleProgram" tp ON tp."InstalledProgramId" = wp."InstalledProgramId"
       WHERE wp."WorkstationSoftwareStatCodeId" <> 6) x
 JOIN "SOFTWARETITLE" t ON t."TitleID" = x."TitleID"

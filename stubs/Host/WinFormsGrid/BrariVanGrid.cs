@@ -380,6 +380,12 @@ namespace BrariVan.Application.Framework.WinForms
 
         public void RefreshData(object objectSource)
         {
+            // One id of a row (the panels give it as an int?, whatever their key) reads the view again.
+            if (objectSource is int && _objectSource == null)
+            {
+                RefreshData(true);
+                return;
+            }
             var ids = objectSource as IEnumerable<int>;
             if (ids != null && _objectSource == null)
             {
