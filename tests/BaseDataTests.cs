@@ -259,6 +259,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
         [Fact]
         public void ModuleApiStoresAssetImagesAndChecksRights()
         {
+            Assert.NotNull(Ui.Explorer);
             InventoryModule module = InventoryAddIn.Instance.InventoryModule;
             int id = Db.NewAsset(Db.Unique("td-img"));
             Run(() =>
