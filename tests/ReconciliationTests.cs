@@ -185,6 +185,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             string identifier = Db.Unique("tr-bcid");
             int asset = Db.NewAsset(identifier);
             int newCapture = NewCapture(tag, 7);
+            // A second new one: the New tab's rows (group row first) are more than its grid shows while it loads.
+            NewCapture(Db.Unique("tr-tag"), 7);
             int knownCapture = NewCapture(identifier, null);
 
             // More captures than licensed devices: the window warns first.
@@ -283,7 +285,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
         }
 
         /// Runs the explorer command that opens the reconciliation window and works in it; a failure
-        /// inside the window closes it and is rethrown here.
+        /// inside the window closes it and is rethrown here, as is an error of the message loop.
         private static void Reconcile(string command, Action<AssetReconciliation> inWindow)
         {
             Exception failure = null;
@@ -299,7 +301,19 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                     form.Close();
                 }
             });
-            Ui.Run(() => Explorer.ExplorerCommands[command].Execute(null));
+            Ui.Run(() =>
+            {
+                System.Threading.ThreadExceptionEventHandler unhandled = (s, e) => failure = failure ?? e.Exception;
+                System.Windows.Forms.Application.ThreadException += unhandled;
+                try
+                {
+                    Explorer.ExplorerCommands[command].Execute(null);
+                }
+                finally
+                {
+                    System.Windows.Forms.Application.ThreadException -= unhandled;
+                }
+            });
             if (failure != null)
             {
                 throw new Exception("In the reconciliation window: " + failure.Message, failure);

@@ -73,6 +73,23 @@ namespace DevExpress.XtraGrid
             MainView.RefreshData();
         }
 
+        // Focuses the cell as the CurrentCell setter does. While no whole row shows (not laid out yet)
+        // it does not scroll to it: Mono's grid would scroll by rows it does not show, failing below
+        // the second row and scrolling the first out of view.
+        internal void FocusCell(DataGridViewCell cell)
+        {
+            if (DisplayedRowCount(false) > 0)
+            {
+                CurrentCell = cell;
+            }
+            else if (SetCurrentCellAddressCore(cell.ColumnIndex, cell.RowIndex, true, false, false))
+            {
+                ClearSelection();
+                SetSelectedRowCore(cell.RowIndex, true);
+                Invalidate();
+            }
+        }
+
         // Mono's grid binds itself anew when it gets its handle or a binding context, and so drops its
         // current cell but keeps its selection; the view holds the rows, so the focus stays.
         protected override void OnHandleCreated(EventArgs e)
@@ -368,7 +385,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     _selectionChangedWhileMoving = false;
                     try
                     {
-                        GridControl.CurrentCell = GridControl.Rows[index].Cells[first.Index];
+                        GridControl.FocusCell(GridControl.Rows[index].Cells[first.Index]);
                     }
                     catch (InvalidOperationException)
                     {
