@@ -308,8 +308,18 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             var listed = new List<int>();
             var ticked = new List<object>();
             int transferColumns = 0;
+            bool headerText = false;
             Ui.Answer<DeleteAssetDialog>(d =>
             {
+                // The first row, the selected group row of an asset, shows its text in the selection's colour.
+                DataGridView grid = Ui.Find<BrariVanGrid>(d).ActiveView.GridControl;
+                System.Drawing.Rectangle row = grid.GetRowDisplayRectangle(0, false);
+                using (var picture = new System.Drawing.Bitmap(grid.Width, grid.Height))
+                {
+                    grid.DrawToBitmap(picture, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
+                    headerText = Enumerable.Range(row.Left, grid.Columns.Cast<DataGridViewColumn>().Sum(c => c.Width)).Any(x => Enumerable.Range(row.Top, row.Height)
+                        .Any(y => picture.GetPixel(x, y).ToArgb() == grid.DefaultCellStyle.SelectionForeColor.ToArgb()));
+                }
                 // Each asset is listed once, the one without items too; Select All ticks only the real item.
                 Ui.Click(d, "Select All");
                 var view = Ui.Find<BrariVanGrid>(d).ActiveView;
@@ -333,6 +343,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             OutcomeSummary refused = outcomes.Single(o => o.Name.EndsWith(" - " + locked));
             Assert.Equal(Outcome.Failed, refused.Outcome);
             Assert.Equal(Reason.Busy, refused.Reason);
+            Assert.True(headerText, "the first group row is blank");
             Assert.Equal(1, transferColumns);
             Assert.Equal(new[] { free, locked }.OrderBy(a => a), listed.OrderBy(a => a));
             Assert.Equal(true, ticked[listed.IndexOf(free)]);

@@ -1495,8 +1495,9 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 _groupFont = new Font(GridControl.Font, FontStyle.Bold);
             }
+            // Mono's row style here has no colours (an empty one draws nothing): the grid's selection text colour.
             TextRenderer.DrawText(e.Graphics, glyph + GetGroupText(group), _groupFont, bounds,
-                selected ? e.InheritedRowStyle.SelectionForeColor : SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+                selected ? GridControl.DefaultCellStyle.SelectionForeColor : SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
         }
 
         private void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
