@@ -64,6 +64,12 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             });
         }
 
+        /// <summary>Presses a shortcut key in the browse grid, as a user does.</summary>
+        private static List<string> Press(Keys key)
+        {
+            return Guarded(() => Assert.True(Ui.Press(Ui.Find<DevExpress.XtraGrid.GridControl>(Grid), key), key + " was not taken"));
+        }
+
         /// <summary>
         /// Runs a step and answers (OK/Yes) any message box not otherwise answered; returns their
         /// texts, and the names of the forms of the refused types, which it closes.
@@ -234,7 +240,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Db.Execute("UPDATE \"WORKSTAT\" SET \"USER_ID\" = @p0 WHERE \"WS_NUM\" = @p1", user, a);
             Select(a);
 
-            Assert.Empty(RunCommand("EmailAssetUser"));
+            Assert.Empty(Press(Keys.Control | Keys.Shift | Keys.M));
 
             Assert.Equal(1L, Db.Scalar("SELECT count(*) FROM \"SentEmail\" WHERE \"ToAddresses\" LIKE @p0", "%" + email + "%"));
         }
@@ -346,7 +352,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             int a = Db.NewAsset(Db.Unique("ta2-a19"));
             Select(a);
 
-            Assert.Empty(RunCommand("AuditWorkstations"));
+            Assert.Empty(Press(Keys.Control | Keys.Shift | Keys.A));
 
             object batch = Db.Scalar("SELECT \"AUDITNOWBATCHID\" FROM \"AUDITQUEUE\" WHERE \"WS_NUM\" = @p0", a);
             Assert.Equal("Audit", Db.Scalar("SELECT \"Kind\" FROM \"ServiceRequest\" WHERE \"Id\" = @p0", batch));
@@ -380,6 +386,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Ui.Answer<MergeStatusDialog>(d => Db.Execute("UPDATE \"ServiceRequest\" SET \"State\" = 'Completed', \"FilesMerged\" = 1 WHERE \"Kind\" = 'Merge' AND \"Id\" > @p0", last));
             Assert.Empty(RunCommand("MergeAuditData", new MergeAuditDataCommandEventArgs(true)));
             Assert.Equal(1L, Db.Scalar("SELECT count(*) FROM \"ServiceRequest\" WHERE \"Kind\" = 'Merge' AND \"State\" = 'Completed' AND \"Id\" > @p0", last));
+
         }
 
         [Fact]

@@ -50,9 +50,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Assert.NotNull(Ui.Explorer);
         }
 
-        /// Runs the explorer's command as its menu item does; an error it shows (an unanswered
-        /// message box or an exception dialog) is closed and fails the step.
-        private static void Command(string name)
+        /// Runs the explorer's command as its menu item does, or by its shortcut key pressed in the
+        /// grid; an error it shows (an unanswered message box or an exception dialog) is closed and fails the step.
+        private static void Command(string name, Keys shortcut = Keys.None)
         {
             var shown = new List<string>();
             var seen = new Dictionary<Form, DateTime>();
@@ -79,7 +79,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 timer.Start();
                 try
                 {
-                    Explorer.ExplorerCommands[name].Execute(null);
+                    if (shortcut == Keys.None)
+                    {
+                        Explorer.ExplorerCommands[name].Execute(null);
+                    }
+                    else
+                    {
+                        Assert.True(Ui.Press(Ui.Find<DevExpress.XtraGrid.GridControl>((Control)Explorer.BrowseGrid), shortcut), shortcut + " ran no " + name);
+                    }
                 }
                 finally
                 {
@@ -251,7 +258,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 Ui.Click(d, "OK");
             });
 
-            Command("NewAsset");
+            Command("NewAsset", Keys.Control | Keys.K);
 
             AssetDetailWindow editor = Ui.Run(() => TDE.Editors.OfType<AssetDetailWindow>().Single(w => w.Asset.IsNew));
             Assert.Equal(7, Ui.Run(() => editor.Asset.Type.Id));
@@ -334,7 +341,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 Ui.Click(d, "OK");
             });
 
-            Command("DeleteAsset");
+            Command("DeleteAsset", Keys.Delete);
 
             Assert.Equal(0L, Db.Scalar("SELECT count(*) FROM \"WORKSTAT\" WHERE \"WS_NUM\" = @p0", free));
             Assert.Equal(1L, Db.Scalar("SELECT count(*) FROM \"WORKSTAT\" WHERE \"WS_NUM\" = @p0", locked));
@@ -394,7 +401,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 Ui.Click(d, "OK");
             });
 
-            Command("RetireAsset");
+            Command("RetireAsset", Keys.Control | Keys.R);
 
             Assert.Equal(1, Db.Scalar("SELECT \"WORKSTATIONSTATEID\" FROM \"WORKSTAT\" WHERE \"WS_NUM\" = @p0", id));
             Assert.NotNull(Db.Scalar("SELECT \"STATEDATE\" FROM \"WORKSTAT\" WHERE \"WS_NUM\" = @p0", id));

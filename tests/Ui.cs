@@ -151,6 +151,16 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             }
         }
 
+        /// <summary>
+        /// Presses the key (modifiers included) in the control as the message loop hands on a key
+        /// press, the form's shortcuts first; says whether the form took it.
+        /// </summary>
+        public static bool Press(Control control, Keys key)
+        {
+            System.Windows.Forms.Message press = System.Windows.Forms.Message.Create(control.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)(int)key, IntPtr.Zero);
+            return control.PreProcessMessage(ref press);
+        }
+
         public static T Find<T>(Control parent, Func<T, bool> which = null) where T : Control
         {
             foreach (Control child in parent.Controls)

@@ -459,6 +459,14 @@ namespace BrariVan.Application.Framework.AOM
                     try
                     {
                         menuItem.ShortcutKeys = value;
+                        // Mono's WinForms takes up a shortcut only as its item joins a menu: the item joins again.
+                        ToolStrip menu = menuItem.Owner;
+                        if (menu != null)
+                        {
+                            int index = menu.Items.IndexOf(menuItem);
+                            menu.Items.Remove(menuItem);
+                            menu.Items.Insert(index, menuItem);
+                        }
                     }
                     catch (ArgumentException)
                     {
