@@ -115,6 +115,32 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 System.Data.DataRow row = Db.Query("SELECT * FROM \"WorkstationComponent\" WHERE \"WorkstationComponentId\" = @p0", value).Rows[0];
                 Assert.Equal("corrected", row["ComponentValue"]);
                 Assert.Equal(true, row["IsSticky"]);
+
+                // The view menu: a view made under a name of mine is stored and listed, the name is
+                // refused for a second one, and Edit view renames the view.
+                HardwarePanel hardware = Ui.Run(() => Page<HardwarePanel>(editor));
+                string view = Db.Unique("tb-view");
+                bool refused = false;
+                AnswerView(view, d => { });
+                Guarded(() => PanelMenuItem(hardware, "createViewToolStripMenuItem").PerformClick());
+                Assert.Contains(view, Guarded(() =>
+                {
+                    Ui.Find<Button>(Named<Control>(hardware, "viewButtonEdit")).PerformClick();
+                    ToolStrip menu = PanelMenuItem(hardware, "createViewToolStripMenuItem").Owner;
+                    menu.Hide();
+                    return menu.Items.Cast<ToolStripItem>().Select(i => i.Text).ToList();
+                }));
+                AnswerView(view, d =>
+                {
+                    refused = d.Visible;
+                    Ui.Click(d, "Cancel");
+                });
+                Guarded(() => PanelMenuItem(hardware, "createViewToolStripMenuItem").PerformClick());
+                AnswerView(view + "-renamed", d => { });
+                Guarded(() => PanelMenuItem(hardware, "editViewToolStripMenuItem").PerformClick());
+                Assert.True(refused);
+                Assert.Equal(view + "-renamed", Db.Scalar("SELECT string_agg(\"NAME\", ',') FROM \"GRIDVIEW\" WHERE \"NAME\" LIKE @p0", view + "%"));
+                Assert.Equal(view + "-renamed", Ui.Run(() => Named<Control>(hardware, "viewButtonEdit").Text));
             }
             finally
             {
@@ -483,6 +509,18 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             {
                 Ui.Find<ListBox>(f).SelectedValue = title;
                 Ui.Click(f, "OK");
+            });
+        }
+
+        /// <summary>Answers the next hardware view dialog: types the name, picks Extended, clicks OK, then does the rest.</summary>
+        private static void AnswerView(string name, Action<HardwareViewDialog> then)
+        {
+            Ui.Answer<HardwareViewDialog>(d =>
+            {
+                Named<BrariVanLabeledTextBox>(d, "viewNameTextBox").TextBox.Text = name;
+                Ui.Find<ComboBox>(Named<Control>(d, "viewTypeComboBox")).SelectedIndex = 1;
+                Ui.Click(d, "OK");
+                then(d);
             });
         }
 

@@ -65,16 +65,14 @@ namespace BrariVan.Application.Framework.AOM
 
     public class SaveAsEventArgs : EventArgs
     {
-        public SaveAsEventArgs(string name, object input)
+        // The name typed, for a thing of the given type (which no handler asks for).
+        public SaveAsEventArgs(string input, object type)
         {
-            Name = name;
             Input = input;
             IsValid = true;
         }
 
-        public string Name { get; private set; }
-
-        public dynamic Input { get; private set; }
+        public string Input { get; private set; }
 
         public bool IsValid { get; set; }
     }
