@@ -66,11 +66,12 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Assert.Null(Db.Scalar("SELECT \"ID\" FROM \"NETWORK\" WHERE \"NAME\" = @p0", name));
         }
 
-        // D3: New product type, then delete it.
+        // D3: New product type, Open it, then delete it; a system-owned type does not open.
         [Fact]
         public void ProductTypesPanelCreatesAndDeletesAType()
         {
             string name = Db.Unique("td-ptype");
+            object system = Db.Scalar("INSERT INTO \"PRODTYPE\" (\"NAME\", \"ISSYSTEMOWNED\") VALUES (@p0, true) RETURNING \"ID\"", Db.Unique("td-system"));
             ConsolePanel("ProductTypeBaseDataPanel", panel =>
             {
                 Answer<ProductTypeDialog>(d =>
@@ -82,6 +83,21 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             });
             object id = Db.Scalar("SELECT \"ID\" FROM \"PRODTYPE\" WHERE \"NAME\" = @p0", name);
             Assert.NotNull(id);
+            var opened = new System.Collections.Generic.List<string>();
+            ConsolePanel("ProductTypeBaseDataPanel", panel =>
+            {
+                foreach (object type in new[] { id, system })
+                {
+                    Answer<ProductTypeDialog>(d =>
+                    {
+                        opened.Add(Ui.Find<BrariVanLabeledTextBox>(d, c => c.Name == "productTypeTextBox").Text);
+                        Ui.Click(d, "Cancel");
+                    });
+                    Select(Ui.Find<BrariVanGrid>(panel), "ID", type);
+                    ClickTool(panel, "openButton");
+                }
+            });
+            Assert.Equal(new[] { name }, opened);
             DeleteRow("ProductTypeBaseDataPanel", "ID", id);
             Assert.Null(Db.Scalar("SELECT \"ID\" FROM \"PRODTYPE\" WHERE \"NAME\" = @p0", name));
         }

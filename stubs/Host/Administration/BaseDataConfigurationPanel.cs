@@ -132,6 +132,17 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             {
                 command.Data = id.Value;
             }
+            // As the host does, the command gets the row's id and runs only when it is enabled for it.
+            PropertyInfo entityId = command.GetType().GetProperty("EntityId");
+            if (entityId != null)
+            {
+                entityId.SetValue(command, id.Value);
+            }
+            command.ValidateCommandState();
+            if (!command.Enabled)
+            {
+                return;
+            }
             var args = new CommandExecutionEventArgs(command.Name);
             command.Execute(this, args);
             _grid.RefreshData(id.Value);
