@@ -387,6 +387,28 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Assert.Empty(RunCommand("MergeAuditData", new MergeAuditDataCommandEventArgs(true)));
             Assert.Equal(1L, Db.Scalar("SELECT count(*) FROM \"ServiceRequest\" WHERE \"Kind\" = 'Merge' AND \"State\" = 'Completed' AND \"Id\" > @p0", last));
 
+            // Stop while a file merges: the merge is cancelled, the dialog stays open with the final
+            // counts, and a second click on the same button closes it.
+            last = MaxId("ServiceRequest", "Id");
+            string counts = null;
+            Ui.Answer<MergeStatusDialog>(d =>
+            {
+                Db.Execute("UPDATE \"ServiceRequest\" SET \"State\" = 'Running', \"CurrentFile\" = 'ta2.xml', \"FilesLeft\" = 2, \"FilesMerged\" = 1 WHERE \"Kind\" = 'Merge' AND \"Id\" > @p0", last);
+                Button button = (Button)Named(d, "cancelButton");
+                Control label = Named(d, "filesMergedCountLabel");
+                When(() => button.Enabled, () =>
+                {
+                    button.PerformClick();
+                    When(() => label.Text.StartsWith("Merged:"), () =>
+                    {
+                        counts = d.Visible ? label.Text : "closed";
+                        button.PerformClick();
+                    });
+                });
+            });
+            Assert.Empty(RunCommand("MergeAuditData"));
+            Assert.Equal("Merged: 1  Skipped: 0  Failed: 0", counts);
+            Assert.Equal("Cancelled", Db.Scalar("SELECT \"State\" FROM \"ServiceRequest\" WHERE \"Kind\" = 'Merge' AND \"Id\" > @p0", last));
         }
 
         [Fact]

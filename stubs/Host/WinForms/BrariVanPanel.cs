@@ -369,6 +369,9 @@ namespace BrariVan.Application.Framework.WinForms
                 if (form.CancelButton == null)
                 {
                     form.CancelButton = _cancelButton;
+                    // WinForms gives the form's cancel button the Cancel result, which every click would then
+                    // give the form; it gives the bar's CancelResult instead (None: the handler alone decides).
+                    _cancelButton.DialogResult = CancelResult;
                 }
             }
         }
