@@ -414,10 +414,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 Ui.Answer<DeletedTrackedItemsDialog>(d =>
                 {
                     Ui.Find<BrariVanGrid>(d).ActiveView.FocusedRowHandle = 0;
-                    ContextItem(Ui.Find<DeletedTrackedItemsPanel>(d), "restoreToolStripMenuItem").PerformClick();
+                    PanelMenuItem(Ui.Find<DeletedTrackedItemsPanel>(d), "restoreToolStripMenuItem").PerformClick();
                     Ui.Click(d, "OK");
                 });
-                Guarded(() => ContextItem(Page<TrackedItemsPanel>(editor), "viewDeletedItemsToolStripMenuItem").PerformClick());
+                Guarded(() => PanelMenuItem(Page<TrackedItemsPanel>(editor), "viewDeletedItemsToolStripMenuItem").PerformClick());
                 Guarded(() => Save(editor));
                 Assert.Equal(false, Db.Scalar(deleted, id));
             }
@@ -616,12 +616,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 }
             }
             throw new InvalidOperationException("No item " + name + " on " + parent.Name);
-        }
-
-        /// <summary>The item of that name in the context menu of a control of the panel, as a right-click shows it.</summary>
-        private static ToolStripItem ContextItem(Control panel, string name)
-        {
-            return Ui.AllControls(panel).Where(c => c.ContextMenuStrip != null).Select(c => Find(c.ContextMenuStrip.Items, name)).First(i => i != null);
         }
 
         private static ToolStripItem Find(ToolStripItemCollection items, string name)
