@@ -642,8 +642,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
         }
 
         /// <summary>
-        /// Runs the step on the UI thread; a message box it shows (an error) is closed and makes the step fail,
-        /// as does an error of the message loop (which the host reports).
+        /// Runs the step on the UI thread; a message box it shows (an error) is closed and makes the step fail.
         /// </summary>
         private static T Guarded<T>(Func<T> step, Action<Form> answer = null)
         {
@@ -652,8 +651,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             {
                 Form[] before = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray();
                 Timer timer = new Timer { Interval = 200 };
-                System.Threading.ThreadExceptionEventHandler unhandled = (s, e) => shown.Add("unhandled: " + e.Exception);
-                System.Windows.Forms.Application.ThreadException += unhandled;
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form box in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray())
@@ -686,7 +683,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 }
                 finally
                 {
-                    System.Windows.Forms.Application.ThreadException -= unhandled;
                     timer.Stop();
                     timer.Dispose();
                 }

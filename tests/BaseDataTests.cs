@@ -350,9 +350,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
 
         // ---- helpers ----
 
-        private static bool _watching;
-        private static volatile bool _running;
-
         private static readonly System.Collections.Generic.List<string> Problems = new System.Collections.Generic.List<string>();
 
         /// <summary>Answers the next form of type T; a failing answer closes the form and fails the step.</summary>
@@ -452,35 +449,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                     }
                 }
             };
-            Ui.Run(() =>
-            {
-                if (!_watching)
-                {
-                    _watching = true;
-                    // As the host does: an error in the message loop is reported, not a reason to end the program.
-                    System.Windows.Forms.Application.ThreadException += (s, e) =>
-                    {
-                        if (!_running)
-                        {
-                            Console.WriteLine("Unhandled on the UI thread: " + e.Exception);
-                            return;
-                        }
-                        lock (Problems)
-                        {
-                            Problems.Add("unhandled: " + e.Exception);
-                        }
-                    };
-                }
-                timer.Start();
-            });
+            Ui.Run(() => timer.Start());
             try
             {
-                _running = true;
                 Ui.Run(step);
             }
             finally
             {
-                _running = false;
                 Ui.Run(() => { timer.Stop(); timer.Dispose(); });
             }
             lock (Problems)

@@ -285,7 +285,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
         }
 
         /// Runs the explorer command that opens the reconciliation window and works in it; a failure
-        /// inside the window closes it and is rethrown here, as is an error of the message loop.
+        /// inside the window closes it and is rethrown here.
         private static void Reconcile(string command, Action<AssetReconciliation> inWindow)
         {
             Exception failure = null;
@@ -301,19 +301,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                     form.Close();
                 }
             });
-            Ui.Run(() =>
-            {
-                System.Threading.ThreadExceptionEventHandler unhandled = (s, e) => failure = failure ?? e.Exception;
-                System.Windows.Forms.Application.ThreadException += unhandled;
-                try
-                {
-                    Explorer.ExplorerCommands[command].Execute(null);
-                }
-                finally
-                {
-                    System.Windows.Forms.Application.ThreadException -= unhandled;
-                }
-            });
+            Ui.Run(() => Explorer.ExplorerCommands[command].Execute(null));
             if (failure != null)
             {
                 throw new Exception("In the reconciliation window: " + failure.Message, failure);

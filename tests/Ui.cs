@@ -23,6 +23,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
         private static Thread _thread;
         private static Form _explorer;
         private static SynchronizationContext _context;
+        private static Exception _unhandled;
         private static readonly System.Collections.Generic.List<System.Windows.Forms.Timer> Pending = new System.Collections.Generic.List<System.Windows.Forms.Timer>();
 
         /// <summary>The explorer of the running program.</summary>
@@ -35,7 +36,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             }
         }
 
-        /// <summary>Runs a step on the UI thread and waits for it; its exception is rethrown here.</summary>
+        /// <summary>
+        /// Runs a step on the UI thread and waits for it; its exception, or the first error of the
+        /// message loop while it runs (which the host only reports), is rethrown here.
+        /// </summary>
         public static void Run(Action step)
         {
             Start();
@@ -46,7 +50,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 {
                     try
                     {
+                        _unhandled = null;
                         step();
+                        failure = _unhandled;
                     }
                     catch (Exception e)
                     {
@@ -267,7 +273,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                     _thread = new Thread(() =>
                     {
                         // As the host does: an error in the message loop is reported, and the program goes on.
-                        System.Windows.Forms.Application.ThreadException += (s, e) => Console.WriteLine("Unhandled on the UI thread: " + e.Exception);
+                        System.Windows.Forms.Application.ThreadException += (s, e) =>
+                        {
+                            Console.WriteLine("Unhandled on the UI thread: " + e.Exception);
+                            _unhandled = _unhandled ?? e.Exception;
+                        };
                         try
                         {
                             _explorer = TechnicianClientHost.Start();
