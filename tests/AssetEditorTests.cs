@@ -122,14 +122,15 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 string view = Db.Unique("tb-view");
                 bool refused = false;
                 AnswerView(view, d => { });
-                Guarded(() => PanelMenuItem(hardware, "createViewToolStripMenuItem").PerformClick());
-                Assert.Contains(view, Guarded(() =>
+                Func<HardwarePanel, List<string>> listed = panel => Guarded(() =>
                 {
-                    Ui.Find<Button>(Named<Control>(hardware, "viewButtonEdit")).PerformClick();
-                    ToolStrip menu = PanelMenuItem(hardware, "createViewToolStripMenuItem").Owner;
+                    Ui.Find<Button>(Named<Control>(panel, "viewButtonEdit")).PerformClick();
+                    ToolStrip menu = PanelMenuItem(panel, "createViewToolStripMenuItem").Owner;
                     menu.Hide();
                     return menu.Items.Cast<ToolStripItem>().Select(i => i.Text).ToList();
-                }));
+                });
+                Guarded(() => PanelMenuItem(hardware, "createViewToolStripMenuItem").PerformClick());
+                Assert.Contains(view, listed(hardware));
                 AnswerView(view, d =>
                 {
                     refused = d.Visible;
@@ -141,6 +142,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 Assert.True(refused);
                 Assert.Equal(view + "-renamed", Db.Scalar("SELECT string_agg(\"NAME\", ',') FROM \"GRIDVIEW\" WHERE \"NAME\" LIKE @p0", view + "%"));
                 Assert.Equal(view + "-renamed", Ui.Run(() => Named<Control>(hardware, "viewButtonEdit").Text));
+
+                // Opened again, the asset's view menu still lists the view.
+                Close(editor);
+                editor = Open(id);
+                Assert.Contains(view + "-renamed", listed(Ui.Run(() => Page<HardwarePanel>(editor))));
             }
             finally
             {

@@ -51,13 +51,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             return UserInfoCollection.Load(dbSession, true);
         }
 
-        // The saved views of a grid of that type: the technician's own and the shared ones (no technician).
+        // The saved views of a grid, whatever their TYPE (viewType names the kind of grid asked for):
+        // the technician's own and the shared ones (no technician).
         public GridViewCollection FindGridViews(DBSession dbSession, string gridKey, string viewType, int? technicianId)
         {
             var views = new GridViewCollection();
             views.AddRange(technicianId.HasValue
-                ? PersistentObject.LoadWhere<GridView>(dbSession, "\"GRIDKEY\" = @p0 AND \"TYPE\" = @p1 AND (\"TECHNICIAN_ID\" = @p2 OR \"TECHNICIAN_ID\" IS NULL)", gridKey, viewType, technicianId.Value)
-                : PersistentObject.LoadWhere<GridView>(dbSession, "\"GRIDKEY\" = @p0 AND \"TYPE\" = @p1", gridKey, viewType));
+                ? PersistentObject.LoadWhere<GridView>(dbSession, "\"GRIDKEY\" = @p0 AND (\"TECHNICIAN_ID\" = @p1 OR \"TECHNICIAN_ID\" IS NULL)", gridKey, technicianId.Value)
+                : PersistentObject.LoadWhere<GridView>(dbSession, "\"GRIDKEY\" = @p0", gridKey));
             return views;
         }
 
