@@ -51,7 +51,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             return UserInfoCollection.Load(dbSession, true);
         }
 
-        // The saved views of a grid, whatever their TYPE (viewType names the kind of grid asked for):
+        // The saved views of a grid, whatever their TYPE (viewType does not narrow them):
         // the technician's own and the shared ones (no technician).
         public GridViewCollection FindGridViews(DBSession dbSession, string gridKey, string viewType, int? technicianId)
         {
