@@ -132,7 +132,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
       private void dialogButtonBar1_AcceptButtonClick( object sender, EventArgs e )
       {
-         if( this.assetTypeTreeList.FocusedNode != null )
+         if( this.assetTypeTreeList.FocusedNode != null && dialogButtonBar1.AcceptButton.Enabled )
          {
             // The Tag holds the AssetType set in BuildTreeNode; "as" yields null rather than
             // throwing if the tag is of another type.
