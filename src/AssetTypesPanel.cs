@@ -360,6 +360,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 // just made in the UI.
                 UpdateAssetTypesList(dragNode, targetNode, this._parentAssetTypes);
             }
+            else
+            {
+                e.Effect = DragDropEffects.None;
+            }
         }
 
         /// <summary>
@@ -849,11 +853,12 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             }
 
             // Try to limit hits when this function gets called.
-            if (dragNode.ParentNode == targetNode || dragNode.Level == (int)AssetAdditionType.Root ||
+            if (dragNode == targetNode ||
+                dragNode.ParentNode == targetNode || dragNode.Level == (int)AssetAdditionType.Root ||
                 // Ensure the roots are the same 
                 !RootNodesAreEqual(dragNode, targetNode))
             {
-                // Rejected cases: dropping onto the current parent (a no-op), moving a root node,
+                // Rejected cases: dropping onto itself, dropping onto the current parent (a no-op), moving a root node,
                 // or moving a node into another root's branch.
                 return false;
             }
