@@ -38,7 +38,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             string applicationDirectory = ( string )Registry.GetValue(
                 ConfigurationConstants.BrariVanRootHKLMRegistryKey,
                 ConfigurationConstants.BrariVanPathRegistryValueName,
-                string.Empty );
+                string.Empty ) ?? string.Empty;
 
             string auditAppPath = Path.Combine( applicationDirectory, "Audit.exe" );
             // Audit.exe is looked for in the install folder first and then in the deployment share
