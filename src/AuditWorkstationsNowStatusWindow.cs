@@ -401,10 +401,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 AuditStatus status = (AuditStatus)System.Enum.ToObject(typeof(AuditStatus), statusId);
 
                 if (status == AuditStatus.Requested ||
-                    status != AuditStatus.Attempted ||
-                    status != AuditStatus.Scheduled ||
-                    status != AuditStatus.Started ||
-                    status != AuditStatus.Waiting)
+                    status == AuditStatus.Attempted ||
+                    status == AuditStatus.Scheduled ||
+                    status == AuditStatus.Started ||
+                    status == AuditStatus.Waiting)
                 {
                     // AUDITQUEID is the key field of the view. RefreshData reloads only the rows
                     // with these keys.
@@ -551,10 +551,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             {
                 _auditProgress = serviceManagement.RequestAuditProgress(_auditNowBatchId);
 
-                // The loop exits only when the request has succeeded or the window has set
-                // _stopWaiting. Any other state, including Failed, keeps polling every
+                // The loop exits only when the request has succeeded or failed, or the window has set
+                // _stopWaiting. Any other state keeps polling every
                 // _waitIntervalMillSeconds.
-                while (!_stopWaiting && _auditProgress.RequestState != RequestState.Succeeded)
+                while (!_stopWaiting && _auditProgress.RequestState != RequestState.Succeeded && _auditProgress.RequestState != RequestState.Failed)
                 {
                     // Send another request to get the AuditProgress
                     SystemUtility.Sleep(_waitIntervalMillSeconds);
