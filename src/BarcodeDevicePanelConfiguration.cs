@@ -250,11 +250,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         public override void ShowMissingAssetPreviewReport(BrariVanGrid grid, int rowHandle)
         {
             int assetId;
-            // Even for a missing asset, the ID is taken from the device asset column rather than
-            // AssetIdColumnFieldName, so a row with no integer there shows no report.
-            if (grid.GetRowCellValue(rowHandle, DeviceAssetIdColumnFieldName).Value is int)
+            // For a missing asset, the ID is taken from AssetIdColumnFieldName, so a row with no
+            // integer there shows no report.
+            if (grid.GetRowCellValue(rowHandle, AssetIdColumnFieldName).Value is int)
             {
-                assetId = (int)grid.GetRowCellValue(rowHandle, DeviceAssetIdColumnFieldName);
+                assetId = (int)grid.GetRowCellValue(rowHandle, AssetIdColumnFieldName);
             }
             else
             {
@@ -284,11 +284,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         public override void ShowIgnoredAssetPreviewReport(BrariVanGrid grid, int rowHandle)
         {
             int assetId;
-            // Like the missing asset preview, this reads the device asset column, not the asset ID
-            // column used when ignoring or restoring the asset.
-            if (grid.GetRowCellValue(rowHandle, DeviceAssetIdColumnFieldName).Value is int)
+            // Like the missing asset preview, this reads the asset ID column used when ignoring or
+            // restoring the asset.
+            if (grid.GetRowCellValue(rowHandle, AssetIdColumnFieldName).Value is int)
             {
-                assetId = (int)grid.GetRowCellValue(rowHandle, DeviceAssetIdColumnFieldName);
+                assetId = (int)grid.GetRowCellValue(rowHandle, AssetIdColumnFieldName);
             }
             else
             {
