@@ -660,7 +660,17 @@ namespace DevExpress.XtraGrid.Views.Base
         // Removes the data rows of the selected rows from the data source.
         public void DeleteSelectedRows()
         {
-            List<object> records = GetSelectedRows().Where(IsDataRow).Select(h => _records[_order[h]]).ToList();
+            DeleteRows(GetSelectedRows());
+        }
+
+        public void DeleteRow(int rowHandle)
+        {
+            DeleteRows(new[] { rowHandle });
+        }
+
+        private void DeleteRows(IEnumerable<int> rowHandles)
+        {
+            List<object> records = rowHandles.Where(IsDataRow).Select(h => _records[_order[h]]).ToList();
             IList list = (_dataSource as IListSource)?.GetList() ?? _dataSource as IList;
             BeginUpdate();
             try

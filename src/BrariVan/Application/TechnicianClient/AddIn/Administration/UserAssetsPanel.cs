@@ -228,9 +228,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                     asset.User = null;
                     InventoryAddIn.Instance.InventoryModule.Service.PersistAsset(dbSession, asset);
 
-                    // This deletes whatever rows are selected in the grid, so it relies on the
-                    // selection still being the row whose ID was read.
-                    assetsGrid.ActiveView.DeleteSelectedRows();
+                    // This deletes only the focused row, the row whose ID was read.
+                    assetsGrid.ActiveView.DeleteRow(assetsGrid.ActiveView.FocusedRowHandle);
 
                     _isDirty = true;
                     SetControlsEnabledState();
@@ -389,7 +388,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         /// </summary>
         public void Save(DBSession dbSession)
         {
-            if (this.ParentBrariVanForm.ReadOnly && _isAuthorizedToEditAssets)
+            if (!this.ParentBrariVanForm.ReadOnly && _isAuthorizedToEditAssets)
             {
                 // We do not save an asset/user relationship one at a time. This
                 // is in order to keep the user interface more responsive, as well
