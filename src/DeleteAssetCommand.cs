@@ -75,9 +75,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 // every access.
                 if(_asset == null)
                 {
-                    // The cast below assumes any active editor window is an AssetDetailWindow;
-                    // another editor type would throw InvalidCastException.
-                    if (TDE.ActiveWindow is IEditor)
+                    // The cast below runs only when the active editor is an AssetDetailWindow;
+                    // another editor type leaves the asset null.
+                    if (TDE.ActiveWindow is IEditor && TDE.ActiveEditor is AssetDetailWindow)
                     {
                         _asset = ((AssetDetailWindow) TDE.ActiveEditor).Asset;
                     }
