@@ -1772,6 +1772,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 }
                 pvThis.UnStickyValue();
                 UpdateChangeStatus(treeList.FocusedNode, pvThis);
+
+                if (ParentBrariVanForm != null)
+                {
+                    ParentBrariVanForm.IsDirty = true;
+                }
             }
         }
 
