@@ -150,7 +150,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         public bool EditView()
         {
             bool result = false;
-            if (_activeView.Type != ViewType.Default)
+            if (ActiveView.Type != ViewType.Default)
             {
                 using (var dlg = new HardwareViewDialog(_activeView, AssetType.Id))
                 {
@@ -158,8 +158,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                     result = (dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK);
                     try
                     {
-                        // Runs whether or not the dialog returned OK.
-                        DoUpdateView(dlg.View);
+                        // Runs only when the dialog returned OK.
+                        if (result)
+                        {
+                            DoUpdateView(dlg.View);
+                        }
                     }
                     catch (Exception ex)
                     {
@@ -196,7 +199,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         public bool DeleteView()
         {
             bool result = false;
-            if (_activeView.Type != ViewType.Default)
+            if (ActiveView.Type != ViewType.Default)
             {
                 // An unsaved view has no stored row, so deletion reports success without touching
                 // the database or the collection.
