@@ -153,7 +153,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         /// </summary>
         private void BindAsset()
         {
-            if(!_assetTypeInfos.Contains(_asset.Type))
+            if(_asset.Type != null && !_assetTypeInfos.Contains(_asset.Type))
             {
                 string TypeName = BuildAssetTypeName(_asset.Type);
                 // This overwrites the asset type's LocalizedName with its full path, so the name
@@ -228,7 +228,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         /// </summary>
         public static string BuildAssetTypeName(AssetTypeInfo assetTypeInfo)
         {
-            return BuildAssetTypeName(AdministrationAddIn.Instance.DataCache.AssetTypes.FindAssetTypeById(assetTypeInfo.Id).Parent, assetTypeInfo.LocalizedName);
+            var assetType = AdministrationAddIn.Instance.DataCache.AssetTypes.FindAssetTypeById(assetTypeInfo.Id);
+            return BuildAssetTypeName(assetType == null ? null : assetType.Parent, assetTypeInfo.LocalizedName);
         }
 
         private void ConfigureAssetTypeCombo()
