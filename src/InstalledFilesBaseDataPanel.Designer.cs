@@ -246,7 +246,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory {
 			metadataLinkableContainer2.Id = 271;
 			metadataLinkableContainer2.ThisComponent = this.gridOpenFileMenuItem;
 			metadataLinkableContainer3.ComponentName = null;
-			metadataLinkableContainer3.Id = 2;
+			metadataLinkableContainer3.Id = 273;
 			metadataLinkableContainer3.ThisComponent = this.gridAlertMenuItem;
 			metadataLinkableContainer4.ComponentName = null;
 			metadataLinkableContainer4.Id = 274;
