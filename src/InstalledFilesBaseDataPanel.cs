@@ -115,13 +115,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory {
 		/// Clean up any resources being used.
 		/// </summary>
 		//------------------------------------------------------------------
-		public new void Dispose() {
+		protected override void Dispose(bool disposing) {
 			// Call base Dispose.
-			base.Dispose();
+			base.Dispose(disposing);
 
 			// Observers are disposed after the base Dispose. The field is null if
 			// PreBindPanelToData never ran.
-			if (_commandObservers != null)
+			if (disposing && _commandObservers != null)
 				_commandObservers.Dispose();
 		}
 		#endregion
@@ -564,10 +564,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory {
 					_changeStateToUnidentifiedCommand.Enabled = (codeId != (Int32)SoftwareCategorization.Unidentified);
 					_changeStateToAlertCommand.Enabled = (codeId != (Int32)SoftwareCategorization.Alert);
 				}
+				else {
+					// With more than one row selected, all four state commands are enabled.
+					_changeStateToManagedCommand.Enabled = true;
+					_changeStateToExcludedCommand.Enabled = true;
+					_changeStateToUnidentifiedCommand.Enabled = true;
+					_changeStateToAlertCommand.Enabled = true;
+				}
 
-				// With more than one row selected, the four state commands keep whatever Enabled
-				// values they had from the last update, because only the single-row branch sets
-				// them here.
 				changeButton.Enabled = true;
 				_associateFileWithTitleCommand.Enabled = !this.IsSoftwareFileAlreadyAssociatedWithTitle();
 			}
