@@ -82,7 +82,15 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         public new void Dispose()
         {
             base.Dispose();
-            this._commandObservers.Dispose();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+            if (disposing && this._commandObservers != null)
+            {
+                this._commandObservers.Dispose();
+            }
         }
 
         protected override void PreBindPanelToData()
@@ -433,8 +441,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
         /// <summary>
         /// Edit is enabled only for exactly one selected row. A state command is disabled only when
-        /// the single selected program is already in that state. With several rows selected, the
-        /// four state commands keep whatever Enabled values they had before.
+        /// the single selected program is already in that state. With several rows selected, all
+        /// four state commands are enabled.
         /// </summary>
         private void SetControlsEnabledAndDisabled()
         {
@@ -452,6 +460,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                     this._changeStateToExcludedCommand.Enabled = type != (int)SoftwareCategorization.Excluded;
                     this._changeStateToUnidentifiedCommand.Enabled = type != (int)SoftwareCategorization.Unidentified;
                     this._changeStateToAlertCommand.Enabled = type != (int)SoftwareCategorization.Alert;
+                }
+                else
+                {
+                    this._changeStateToManagedCommand.Enabled = true;
+                    this._changeStateToExcludedCommand.Enabled = true;
+                    this._changeStateToUnidentifiedCommand.Enabled = true;
+                    this._changeStateToAlertCommand.Enabled = true;
                 }
                 this.changeButton.Enabled = true;
                 this._associateProgramWithTitleCommand.Enabled = !IsProgramAlreadyAssociatedWithTitle();
@@ -712,7 +727,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             gridOpenProgramMetadata.Id = 271;
             gridOpenProgramMetadata.ThisComponent = this.gridOpenProgramMenuItem;
             gridAlertMetadata.ComponentName = null;
-            gridAlertMetadata.Id = 2;
+            gridAlertMetadata.Id = 273;
             gridAlertMetadata.ThisComponent = this.gridAlertMenuItem;
             gridExcludedMetadata.ComponentName = null;
             gridExcludedMetadata.Id = 274;
