@@ -1089,14 +1089,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 // image for whichever one is first in FileAttachments. The bytes must decode as an
                 // image or Image.FromStream throws.
                 byte[] extantImageBytes = inventory.GetFileAttachment(asset, asset.FileAttachments[0].Name);
-                // The stream is disposed before the caller uses the image. GDI+ images loaded from
-                // a stream may need that stream to stay open, so the returned image can fail later
-                // when drawn or saved.
-                using (MemoryStream ms = new MemoryStream(extantImageBytes, 0, extantImageBytes.Length))
-                {
-                    Image image = Image.FromStream(ms, true);
-                    return image;
-                }
+                // The stream is left open for the lifetime of the image, because GDI+ images loaded
+                // from a stream may need that stream to stay open when drawn or saved.
+                MemoryStream ms = new MemoryStream(extantImageBytes, 0, extantImageBytes.Length);
+                Image image = Image.FromStream(ms, true);
+                return image;
             }
         }
         
