@@ -135,6 +135,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
             foreach (var ipAddress in _ipAddressConfigurator.IPAddressCollection)
             {
+                listViewItem = null;
+
                 //determine if the address is a single ip adress or an IP range
                 if (ipAddress.SingleIP != null)
                 {
