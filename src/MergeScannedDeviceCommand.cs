@@ -97,7 +97,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                             }
                         }
 						else
+						{
 							InventoryAddIn.Instance.InventoryModule.NotifyUserOfAssetsLockedByOtherUsers( _dbSession, newAsset );
+							if ( asset != null )
+								InventoryAddIn.Instance.InventoryModule.Unlock( _dbSession, asset );
+						}
                         break;
                     }
             }
