@@ -101,7 +101,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
             // After a user stop the service still needs time to wind down, so keep polling until
             // it reports Completed or Cancelled before showing the final counts.
-            while (_progress.RequestState != RequestState.Completed && _progress.RequestState != RequestState.Cancelled)
+            while (_trackingId != -1 && _progress.RequestState != RequestState.Completed && _progress.RequestState != RequestState.Cancelled)
             {
                 SystemUtility.Sleep(_waitIntervalMilliSeconds);
                 System.Windows.Forms.Application.DoEvents();
