@@ -58,7 +58,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             }
 
             // Reached when the parent prompt returned true without choosing one, e.g. when the
-            // sender is not an asset detail window.
+            // asset's type is missing from the cache.
             if (_parent == null)
             {
                 throw new BrariVan.Application.Framework.AOM.CommandException(InventoryModuleErrorCode.NoParentAssetType);
@@ -132,6 +132,12 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             {
                 // Just return whatever the dialog returns if this is not coming from 
                 // the asset details window.
+                AssetTypeSelectionDialog selectionDialog = new AssetTypeSelectionDialog(null);
+                DialogResult selectionResult = selectionDialog.ShowDialog();
+                selectionDialog.Dispose();
+                if (selectionResult != DialogResult.OK)
+                    return false;
+                _parent = selectionDialog.AssetType;
                 return true;
             }
 
