@@ -289,9 +289,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
 		private void okBrariVanButton_Click(object sender, System.EventArgs e)
 		{
-			// Only the confirmation text is trimmed, so a password with trailing spaces never
-			// matches its confirmation.
-			if(_passwordBrariVanTextBox.Text.Equals(_confirmPasswordBrariVanTextBox.Text.Trim(), StringComparison.InvariantCulture))
+			// The password and its confirmation are compared exactly as typed.
+			if(_passwordBrariVanTextBox.Text.Equals(_confirmPasswordBrariVanTextBox.Text, StringComparison.InvariantCulture))
 			{
 				LoginName = _userNameBrariVanTextBox.Text;
 				// The caller receives only the encrypted password; the user name is returned as
