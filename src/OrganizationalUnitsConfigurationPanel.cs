@@ -216,7 +216,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                     foreach (OrganizationUnitsDialog.OrgUnit ou in ous)
                     {
                         // If this tree item does not already exist then add it
-                        if (this._organizationUnitBrariVanListView.FindItemWithText(ou.NodePath) == null)
+                        if (this._organizationUnitBrariVanListView.FindItemWithText(ou.NodePath, false, 0, false) == null)
                         {
                             ListViewItem lvw = new ListViewItem(ou.NodePath);
 
