@@ -176,10 +176,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                     assetIds = this.GetAssetIds(AssetGrid.SelectedDataRows);
                     break;
                 case PurgeAuditHistoryScope.VisibleAssets:
-                    // Takes the whole table behind the active view's DataView, so this counts
-                    // every row of that table, not just rows the view filters in.
-                    DataTable dataTable =  ((DataView)AssetGrid.ActiveView.DataSource).Table;
-                    assetIds = this.GetAssetIds(dataTable.AsEnumerable());
+                    // Takes only the rows the active view's DataView filters in, not every row
+                    // of the table behind it.
+                    DataView dataView = (DataView)AssetGrid.ActiveView.DataSource;
+                    assetIds = this.GetAssetIds(dataView.Cast<DataRowView>().Select(rowView => rowView.Row));
                     break;
                 case PurgeAuditHistoryScope.AllAssets:
                     // Returns an empty collection on purpose; this scope never uses ids, because
