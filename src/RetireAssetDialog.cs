@@ -116,9 +116,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 						DateTime retireDate = this.retireDateTimePicker.DateTime.ToUniversalTime();
 						InventoryAddIn.Instance.InventoryModule.Service.RetireAssetsInBatch(dbSession,assetGrouping,retireDate,false,ref successfulDeletionOutcome,ref failedRetireOutcome);
 
-						// The whole slice is counted as succeeded even when some of it also lands
-						// in failedRetireOutcome.
-						succeededAssetIds.AddRange(assetGrouping);
+						// Only the assets the batch reports as retired are counted as succeeded.
+						succeededAssetIds.AddRange(successfulDeletionOutcome);
 						failedDeletionOutcome.AddRange(assetLockedByOtherUsers);
 						failedDeletionOutcome.AddRange(failedRetireOutcome);
 					}
