@@ -334,11 +334,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         public override void ShowMissingAssetPreviewReport(BrariVanGrid grid, int rowHandle)
         {
             Int32 assetId;
-            // Missing-asset rows use DeviceAssetId too, like the other previews. A row without an
+            // Missing-asset rows use AssetId, since no scanned device is linked. A row without an
             // Int32 in that column opens no report.
-            if (grid.GetRowCellValue(rowHandle, this.DeviceAssetIdColumnFieldName).Value is Int32)
+            if (grid.GetRowCellValue(rowHandle, this.AssetIdColumnFieldName).Value is Int32)
             {
-                assetId = (Int32)grid.GetRowCellValue(rowHandle, this.DeviceAssetIdColumnFieldName);
+                assetId = (Int32)grid.GetRowCellValue(rowHandle, this.AssetIdColumnFieldName);
             }
             else
             {
@@ -367,11 +367,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         public override void ShowIgnoredAssetPreviewReport(BrariVanGrid grid, int rowHandle)
         {
             Int32 assetId;
-            // For ignored assets the report also needs an Int32 in DeviceAssetId. Otherwise the
+            // For ignored assets the report needs an Int32 in AssetId. Otherwise the
             // method returns without showing anything.
-            if (grid.GetRowCellValue(rowHandle, this.DeviceAssetIdColumnFieldName).Value is Int32)
+            if (grid.GetRowCellValue(rowHandle, this.AssetIdColumnFieldName).Value is Int32)
             {
-                assetId = (Int32)grid.GetRowCellValue(rowHandle, this.DeviceAssetIdColumnFieldName);
+                assetId = (Int32)grid.GetRowCellValue(rowHandle, this.AssetIdColumnFieldName);
             }
             else
             {
