@@ -232,6 +232,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         private void OpenSelectedTitle()
         {
             ApplicationCommand cmd = TDE.Integration.OpenSoftwareTitleCommand;
+            if (cmd == null)
+            {
+                return;
+            }
             cmd.ArgumentList = new List<int>(1);
             cmd.ArgumentList.Add(SelectedTitleId);
 
