@@ -61,10 +61,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 // active window is not an editor.
                 if (_asset == null)
                 {
-                    if (TDE.ActiveWindow is IEditor)
+                    // Only an active AssetDetailWindow gives an asset; another editor type
+                    // leaves it null.
+                    if (TDE.ActiveWindow is IEditor && TDE.ActiveEditor is AssetDetailWindow)
                     {
-                        // Assumes an active IEditor is an AssetDetailWindow; any other editor type
-                        // makes this cast throw.
                         _asset = ((AssetDetailWindow)TDE.ActiveEditor).Asset;
                     }
                 }
