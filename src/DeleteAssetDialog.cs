@@ -713,7 +713,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                                                                                             false,
                                                                                             ref successfullyDeletedAssetIds,
                                                                                             ref notDeletedAssetIds);
-                        deletedAssetIds.AddRange(groupOfSelectedAssetsWithDeletePermissionBeingProcessed);
+                        deletedAssetIds.AddRange(successfullyDeletedAssetIds);
                         allAssetsNotDeleted.AddRange(groupOfAssetsLockedByOtherUsers);
                         // Assets the batch delete refused are reported as not deleted, with the
                         // title-locked reason.
@@ -760,7 +760,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         }
 
         /// <summary>
-        /// AssetsDeleted receives every id from the processed groups. The second event is raised
+        /// AssetsDeleted receives the ids the batch deleted. The second event is raised
         /// only when at least one item was transferred.
         /// </summary>
         private void NotifyAddInOfChanges(DBSession dbSession, IdCollection deletedAssetIds, bool hasUpdatedUnassignedEquipment)
