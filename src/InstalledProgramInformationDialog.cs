@@ -308,6 +308,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 		private void softwareTitleTextBox_HyperLinkDoubleClick(object sender, System.EventArgs e)
 		{
 			var opencommand = TDE.Integration.OpenSoftwareTitleCommand;
+			if (opencommand == null)
+			{
+				return;
+			}
 			// If no title was found, this passes -1.
 			opencommand.ArgumentList = new List<int>(1) { _titleId };
 			opencommand.Execute(this);
