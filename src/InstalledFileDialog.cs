@@ -335,6 +335,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 		private void softwareTitleTextBox_HyperLinkDoubleClick(object sender, EventArgs e)
 		{
 			ApplicationCommand openCommand = TDE.Integration.OpenSoftwareTitleCommand;
+			if (openCommand == null)
+			{
+				return;
+			}
 			openCommand.ArgumentList = new List<int>(1);
 			// This passes -1 when no title was found for the file.
 			openCommand.ArgumentList.Add(_titleId);
