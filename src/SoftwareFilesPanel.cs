@@ -1020,7 +1020,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             metadataLinkableContainer3.Id = 272;
             metadataLinkableContainer3.ThisComponent = this.gridShowAssetsMenuItem;
             metadataLinkableContainer4.ComponentName = null;
-            metadataLinkableContainer4.Id = 2;
+            metadataLinkableContainer4.Id = 273;
             metadataLinkableContainer4.ThisComponent = this.gridAlertMenuItem;
             metadataLinkableContainer5.ComponentName = null;
             metadataLinkableContainer5.Id = 274;
