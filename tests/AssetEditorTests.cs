@@ -143,6 +143,16 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 Assert.Equal(view + "-renamed", Db.Scalar("SELECT string_agg(\"NAME\", ',') FROM \"GRIDVIEW\" WHERE \"NAME\" LIKE @p0", view + "%"));
                 Assert.Equal(view + "-renamed", Ui.Run(() => Named<Control>(hardware, "viewButtonEdit").Text));
 
+                // Edit view with another type chosen and then Cancel leaves the stored view as it was.
+                object type = Db.Scalar("SELECT \"TYPE\" FROM \"GRIDVIEW\" WHERE \"NAME\" = @p0", view + "-renamed");
+                Ui.Answer<HardwareViewDialog>(d =>
+                {
+                    Ui.Find<ComboBox>(Named<Control>(d, "viewTypeComboBox")).SelectedIndex = 0;
+                    Ui.Click(d, "Cancel");
+                });
+                Guarded(() => PanelMenuItem(hardware, "editViewToolStripMenuItem").PerformClick());
+                Assert.Equal(type, Db.Scalar("SELECT \"TYPE\" FROM \"GRIDVIEW\" WHERE \"NAME\" = @p0", view + "-renamed"));
+
                 // Opened again, the asset's view menu still lists the view.
                 Close(editor);
                 editor = Open(id);

@@ -357,6 +357,12 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             object batch = Db.Scalar("SELECT \"AUDITNOWBATCHID\" FROM \"AUDITQUEUE\" WHERE \"WS_NUM\" = @p0", a);
             Assert.Equal("Audit", Db.Scalar("SELECT \"Kind\" FROM \"ServiceRequest\" WHERE \"Id\" = @p0", batch));
             AuditWorkstationsNowStatusWindow window = Ui.Run(() => System.Windows.Forms.Application.OpenForms.OfType<AuditWorkstationsNowStatusWindow>().Single());
+
+            // The audit server is not rebuilt: its outcome, a failed audit, is written here. A failed
+            // batch ends the follow-up, and from then on Escape closes the window.
+            Db.Execute("UPDATE \"AUDITQUEUE\" SET \"STATUS\" = 12 WHERE \"WS_NUM\" = @p0", a);
+            Control close = Ui.Run(() => Named(window, "closeFormButton"));
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => Ui.Run(() => window.CancelButton == close), TimeSpan.FromSeconds(20)));
             Ui.Run(() => window.Close());
         }
 
@@ -409,6 +415,21 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Assert.Empty(RunCommand("MergeAuditData"));
             Assert.Equal("Merged: 1  Skipped: 0  Failed: 0", counts);
             Assert.Equal("Cancelled", Db.Scalar("SELECT \"State\" FROM \"ServiceRequest\" WHERE \"Kind\" = 'Merge' AND \"Id\" > @p0", last));
+
+            // Closed while the stopped merge still winds down, the dialog stops following it.
+            last = MaxId("ServiceRequest", "Id");
+            Ui.Answer<MergeStatusDialog>(d =>
+            {
+                Db.Execute("UPDATE \"ServiceRequest\" SET \"State\" = 'Running', \"CurrentFile\" = 'ta2.xml', \"FilesLeft\" = 1 WHERE \"Kind\" = 'Merge' AND \"Id\" > @p0", last);
+                Button button = (Button)Named(d, "cancelButton");
+                When(() => button.Enabled, () =>
+                {
+                    button.PerformClick();
+                    Db.Execute("UPDATE \"ServiceRequest\" SET \"State\" = 'Running' WHERE \"Kind\" = 'Merge' AND \"Id\" > @p0", last);
+                    When(() => true, button.PerformClick);
+                });
+            });
+            Assert.Empty(RunCommand("MergeAuditData"));
         }
 
         [Fact]
