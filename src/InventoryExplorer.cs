@@ -146,14 +146,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             if (doAdd)
             {
                 RegisterMenuItem(fileMenu, "File.OpenAsset",
-                                 1882, Resources.Open_16x16, "OpenAsset",
+                                 InventoryMenuBarKeys.OpenAssetId, Resources.Open_16x16, "OpenAsset",
                                  openAssetMenuItem_Click, Keys.Control | Keys.O, 1);
                 fileMenu.AddSeparator("PrintAssetSeparator", 2);
                 RegisterMenuItem(fileMenu, "File.PrintDefault",
-                                 523, Resources.asset_detail_print, "PrintAsset",
+                                 InventoryMenuBarKeys.PrintDefaultId, Resources.asset_detail_print, "PrintAsset",
                                  printAssetMenuItem_Click, Keys.Control | Keys.P, 3);
                 RegisterMenuItem(fileMenu, "File.PrintReport",
-                                 3852, Resources.printerreport_16, "SelectReport",
+                                 InventoryMenuBarKeys.PrintReportId, Resources.printerreport_16, "SelectReport",
                                  selectReportMenuItem_Click, Keys.None, 4);
             }
             else
@@ -177,21 +177,21 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             if (doAdd)
             {
                 RegisterMenuItem(toolEditMenu, "Edit.CopyAsset",
-                                 525, Resources.asset_copy, "CopyAsset",
+                                 InventoryMenuBarKeys.CopyAssetId, Resources.asset_copy, "CopyAsset",
                                  copyAssetMenuItem_Click, Keys.Control | Keys.C);
                 toolEditMenu.AddSeparator("DeleteAssetSeparator");
                 RegisterMenuItem(toolEditMenu, "Edit.DeleteAsset",
-                                 526, Resources.asset_detail_delete, "DeleteAsset",
+                                 InventoryMenuBarKeys.DeleteAssetId, Resources.asset_detail_delete, "DeleteAsset",
                                  InventoryEditMenu_DeleteAssetClicked, Keys.Delete);
                 RegisterMenuItem(toolEditMenu, "Edit.RetireAsset",
-                                 8506, Resources.Recycle_16x16, "RetireAsset",
+                                 InventoryMenuBarKeys.RetireAssetId, Resources.Recycle_16x16, "RetireAsset",
                                  InventoryEditMenu_RetireAssetClicked, Keys.Control | Keys.R);
                 toolEditMenu.AddSeparator("TakeControlSeparator");
                 RegisterMenuItem(toolEditMenu, "Edit.TakeControl",
-                                 555, Resources.asset_detail_takecontrol, "TakeRemoteControl",
+                                 InventoryMenuBarKeys.TakeControlId, Resources.asset_detail_takecontrol, "TakeRemoteControl",
                                  takeControlMenuItem_Click, Keys.Control | Keys.Shift | Keys.T);
                 RegisterMenuItem(toolEditMenu, "Edit.EmailUser",
-                                 559, Resources.asset_detail_emailuser, "EmailAssetUser",
+                                 InventoryMenuBarKeys.EmailUserId, Resources.asset_detail_emailuser, "EmailAssetUser",
                                  emailUserMenuItem_Click, Keys.Control | Keys.Shift | Keys.M);
 
                 // The separator and the scheduled audit item are kept in fields so that
@@ -199,7 +199,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 // time the menu opens.
                 _scheduledAuditEligibleToolStripSeparator = toolEditMenu.AddSeparator("EligibleForScheduledAuditSeparator");
                 _scheduledAuditEligibleMenuItem = RegisterMenuItem(toolEditMenu, "Edit.EligibleForScheduledAudit",
-                          6719, null, "ToggleScheduledAuditEligible",
+                          InventoryMenuBarKeys.EligibleForScheduledAuditId, null, "ToggleScheduledAuditEligible",
                           eligibleForScheduledAuditMenuItem_Click);
 
                 // The separator's visibility is set from the item's visibility as it stands right
@@ -209,25 +209,25 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 // Enable and Disable are children of the scheduled audit item, not of the Edit
                 // menu, and unregistration passes the same parent.
                 _enableScheduledAuditEligibleMenuItem = RegisterMenuItem(_scheduledAuditEligibleMenuItem, "Edit.EligibleForScheduledAudit.EnableScheduledAuditEligible",
-                                 6721, null, "ToggleScheduledAuditEligible",
+                                 InventoryMenuBarKeys.EnableScheduledAuditEligibleId, null, "ToggleScheduledAuditEligible",
                                  enableScheduledAuditEligibleMenuItem_Click);
 
                 _disableScheduledAuditEligibleMenuItem = RegisterMenuItem(_scheduledAuditEligibleMenuItem, "Edit.EligibleForScheduledAudit.DisableScheduledAuditEligible",
-                                6722, null, "ToggleScheduledAuditEligible",
+                                InventoryMenuBarKeys.DisableScheduledAuditEligibleId, null, "ToggleScheduledAuditEligible",
                                 disableScheduledAuditEligibleMenuItem_Click);
                 
                 toolEditMenu.AddSeparator("ChangeAssociatedUserSeparator");
                 RegisterMenuItem(toolEditMenu, "Edit.ChangeAssociatedUser",
-                                 561, Resources.changeuser_16_16x16,
+                                 InventoryMenuBarKeys.ChangeAssociatedUserId, Resources.changeuser_16_16x16,
                                  "ChangeAssetUser", changeAssociatedUserMenuItem_Click);
                 RegisterMenuItem(toolEditMenu, "Edit.ChangeAssociatedDepartment",
-                                 562, Resources.changedepartment_16_16x16,
+                                 InventoryMenuBarKeys.ChangeAssociatedDepartmentId, Resources.changedepartment_16_16x16,
                                  "ChangeAssetDepartment", changeAssociatedDepartmentMenuItem_Click);
                 RegisterMenuItem(toolEditMenu, "Edit.ChangeAssociatedLocation",
-                                 563, Resources.changelocation_16_16x16,
+                                 InventoryMenuBarKeys.ChangeAssociatedLocationId, Resources.changelocation_16_16x16,
                                  "ChangeAssetLocation", changeAssociatedLocationMenuItem_Click);             
                 RegisterMenuItem(toolEditMenu, "Edit.ChangeAssetType",
-                                 6446, Resources.ChangeAssetType,
+                                 InventoryMenuBarKeys.ChangeAssetTypeId, Resources.ChangeAssetType,
                                  "ChangeAssetType", changeAssetTypeMenuItem_Click);
                 
                 ((BrariVanToolStripMenuItem)toolEditMenu.WindowsTag).DropDownOpened += Explorer_EditDropDownOpened;
@@ -291,10 +291,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                     _enableScheduledAuditEligibleMenuItem.Visible = true;
                     _disableScheduledAuditEligibleMenuItem.Visible = true;
                     ((BrariVanToolStripMenuItem) _scheduledAuditEligibleMenuItem.WindowsTag).Checked = false;
-                    // The parent item takes the text and metadata registered under 6720 when
-                    // several rows are selected and 6719 when exactly one is, so its caption
-                    // matches the mode it is in.
-                    parentForm.ApplyMetadata((ToolStripMenuItem) _scheduledAuditEligibleMenuItem.WindowsTag, 6720);
+                    // The parent item takes the text and metadata of the multi-select id when
+                    // several rows are selected and of the single-row id when exactly one is, so
+                    // its caption matches the mode it is in.
+                    parentForm.ApplyMetadata((ToolStripMenuItem) _scheduledAuditEligibleMenuItem.WindowsTag, InventoryMenuBarKeys.EligibleForScheduledAuditMultiSelectId);
                 }
                 else if (grid.SelectedDataRowCount == 1)
                 {
@@ -313,7 +313,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                     // Disable sub-items are hidden.
                     _enableScheduledAuditEligibleMenuItem.Visible = false;
                     _disableScheduledAuditEligibleMenuItem.Visible = false;
-                    parentForm.ApplyMetadata((ToolStripMenuItem) _scheduledAuditEligibleMenuItem.WindowsTag, 6719);
+                    parentForm.ApplyMetadata((ToolStripMenuItem) _scheduledAuditEligibleMenuItem.WindowsTag, InventoryMenuBarKeys.EligibleForScheduledAuditId);
                 }
             }
         }
@@ -371,35 +371,35 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                     var license = licensing.GetLicense();
                     if (license.IsDemo)
                     {
-                        RegisterMenuItem(toolMenu, "Tools.AuditAndMerge", 6701,
+                        RegisterMenuItem(toolMenu, "Tools.AuditAndMerge", InventoryMenuBarKeys.AuditAndMergeId,
                             Resources.AuditAndMerge, "AuditAndMergeCommand", AuditAndMergeMenuItem_Click);
                     }
                 }
                 RegisterMenuItem(toolMenu, "Tools.MergeAuditData",
-                                 564, Resources.audit_mergeauditdata, "MergeAuditData",
+                                 InventoryMenuBarKeys.MergeAuditDataId, Resources.audit_mergeauditdata, "MergeAuditData",
                                  mergeAuditDataMenuItem_Click);
                 RegisterMenuItem(toolMenu, "Tools.AuditWorkstations",
-                                 565, Resources.AuditWorkstations_16x16, "AuditWorkstations",
+                                 InventoryMenuBarKeys.AuditWorkstationsId, Resources.AuditWorkstations_16x16, "AuditWorkstations",
                                  auditWorkstationsMenuItem_Click, Keys.Control | Keys.Shift | Keys.A);
                 // This item carries an Edit key but sits in the Tools menu. Removal must use the
                 // same Tools menu and the same key.
                 RegisterMenuItem(toolMenu, "Edit.PurgeAuditHistory",
-                                 9200, Resources.PurgeHistory_16x16, "PurgeAuditHistory",
+                                 InventoryMenuBarKeys.PurgeAuditHistoryId, Resources.PurgeHistory_16x16, "PurgeAuditHistory",
                                  InventoryEditMenu_PurgeAuditHistoryClicked);
                 RegisterMenuItem(toolMenu, "Tools.ConfigureDiscovery",
-                                 4882, Resources.configurediscovery_16, "ConfigureDiscoveryCommand",
+                                 InventoryMenuBarKeys.ConfigureDiscoveryId, Resources.configurediscovery_16, "ConfigureDiscoveryCommand",
                                  configureDiscoveryMenuItem_Click);
                 RegisterMenuItem(toolMenu, "Tools.DiscoverAssetsNow",
-                                 4883, Resources.discoverassests_16, "DiscoverAssetsNowCommand",
+                                 InventoryMenuBarKeys.DiscoveredAssetsNowId, Resources.discoverassests_16, "DiscoverAssetsNowCommand",
                                  discoverAssetsNowMenuItem_Click);
                 RegisterMenuItem(toolMenu, "Tools.ManageDiscoveredAssets",
-                                 566, Resources.inventory_managediscoveredassets, "ManageDiscoveredAssets",
+                                 InventoryMenuBarKeys.ManageDiscoveredAssetsId, Resources.inventory_managediscoveredassets, "ManageDiscoveredAssets",
                                  manageDiscoveredAssetsMenuItem_Click);
                 RegisterMenuItem(toolMenu, "Tools.ManageBarcodeAssets",
-                                 4859, Resources.inventory_managebarcodedassets, "ManageBarcodeAssets",
+                                 InventoryMenuBarKeys.ManageBarcodeAssetsId, Resources.inventory_managebarcodedassets, "ManageBarcodeAssets",
                                  manageBarcodeAssetsMenuItem_Click);
                 toolMenu.AddSeparator("SearchSeparator");
-                RegisterMenuItem(toolMenu, "Tools.Search", 536,
+                RegisterMenuItem(toolMenu, "Tools.Search", InventoryMenuBarKeys.SearchAssetsId,
                     Resources.search_16x16, "SearchAssets",
                     searchAssetsMenuItem_Click, Keys.Control | Keys.F);
             }
