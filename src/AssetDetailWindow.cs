@@ -1159,8 +1159,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             bool emailSent = (bool) applicationCommand.Result;
             if (emailSent)
             {
-                string saveMessage = InventoryAddIn.Instance.Localizer.GetLabelLocalized(EmailMessageSentStatusbarMessageId);
-                ShowStatus(saveMessage);
+                string emailSentMessage = InventoryAddIn.Instance.Localizer.GetLabelLocalized(EmailMessageSentStatusbarMessageId);
+                ShowStatus(emailSentMessage);
             }
 		}
 

@@ -52,24 +52,24 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         /// <summary>
         /// Creates a new instance of the AssetTypeDialog form class.
         /// </summary>
-        /// <param name="AssetType">The BOM object that represents the AssetType.</param>
+        /// <param name="assetType">The BOM object that represents the AssetType.</param>
         /// <param name="parentAssetType">The BOM object that represents the parent AssetType for the new AssetType.</param>
         /// <param name="editableObjectChangeType">The change type supported by the form. One of <see cref="EditableObjectChangeType.Add"/>, 
         /// <see cref="EditableObjectChangeType.Edit"/></param>
-        public AssetTypeDialog(AssetType AssetType, AssetType parentAssetType, EditableObjectChangeType editableObjectChangeType) : base(AssetType, editableObjectChangeType)
+        public AssetTypeDialog(AssetType assetType, AssetType parentAssetType, EditableObjectChangeType editableObjectChangeType) : base(assetType, editableObjectChangeType)
         {
             //
             // The InitializeComponent() call is required for Windows Forms designer support.
             //
             InitializeComponent();
 
-            _assetType = AssetType;
+            _assetType = assetType;
             _parentAssetType = parentAssetType;
 
-            bool isReadOnlyMode = (TDE.Security.IsAdministrator() || (editableObjectChangeType == EditableObjectChangeType.Edit));
+            bool canEdit = (TDE.Security.IsAdministrator() || (editableObjectChangeType == EditableObjectChangeType.Edit));
             // The dialog is editable only for an administrator or in Edit mode, and a deleted
             // asset type is always read-only.
-            ReadOnly = (!isReadOnlyMode || _assetType.IsDeleted);
+            ReadOnly = (!canEdit || _assetType.IsDeleted);
         }
 
         #endregion

@@ -559,10 +559,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         private TreeListNode AddTreeNode(TreeList treeList, TreeListNode parentNode, AssetType assetType)
         {
             string nodeText = GetFormattedNodeText(parentNode, assetType.Name);
-            TreeListNode t = treeList.AppendNode(new object[] { nodeText }, parentNode);
+            TreeListNode node = treeList.AppendNode(new object[] { nodeText }, parentNode);
             // The Tag holds the asset type Id. GetAssetTypeForNode, the image cache key and the
             // KeyDown guard all rely on it.
-            t.Tag = assetType.Id;
+            node.Tag = assetType.Id;
 
             string unformattedStringForColumn = string.Empty;
             // System types store a localized display name. This hidden column is the text the
@@ -576,24 +576,24 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 unformattedStringForColumn = assetType.Name;
             }
 
-            t.SetValue(UnformattedNameColumnAbsoluteIndex, unformattedStringForColumn);
+            node.SetValue(UnformattedNameColumnAbsoluteIndex, unformattedStringForColumn);
 
-            UpdateImageList(assetType, t);
+            UpdateImageList(assetType, node);
 
             // Recurse if possible
             if (assetType.AssetTypes.Count != ZeroChildren)
             {
                 // Child nodes are appended only when the type has children, so a leaf never shows
                 // an expand button.
-                t.HasChildren = true;
-                t.Expanded = false;
+                node.HasChildren = true;
+                node.Expanded = false;
                 foreach(AssetType kid in assetType.AssetTypes)
                 {
-                    AddTreeNode(treeList, t, kid);
+                    AddTreeNode(treeList, node, kid);
                 }
             }
 
-            return t;
+            return node;
         }
 
         private void UpdateImageList(AssetType assetType, TreeListNode node)
@@ -1027,32 +1027,32 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             TreeListNode selectedNode = this.treeList.Selection[FirstSelectedNodeIndex];
 
             // A null selection yields a null type here, and the method then does nothing.
-            AssetType modNode = GetAssetTypeForNode(selectedNode, this._parentAssetTypes);
-            AssetTypeInfo modifiedNode = null;
+            AssetType selectedAssetType = GetAssetTypeForNode(selectedNode, this._parentAssetTypes);
+            AssetTypeInfo modifiedInfo = null;
 
-            if (modNode != null)
+            if (selectedAssetType != null)
             {
                 OpenAssetTypeCommand command
                     = new OpenAssetTypeCommand(InventoryAddIn.Instance.InventoryModule);
                 // The type is detached while the edit dialog works on it and attached again
                 // afterwards, whether or not anything was modified.
-                DetachAssetTypeFromSession(modNode, this._dbSession);
-                command.Data = modNode;
+                DetachAssetTypeFromSession(selectedAssetType, this._dbSession);
+                command.Data = selectedAssetType;
                 command.Execute(this);
-                modifiedNode = command.ModifiedInfoObject;
-                if (modifiedNode != null)
+                modifiedInfo = command.ModifiedInfoObject;
+                if (modifiedInfo != null)
                 {
                     string oldColumnString = selectedNode.GetDisplayText(
                         UnformattedNameColumnAbsoluteIndex);
 
                     string newColumnString = string.Empty;
-                    if (modNode.IsSystemType)
+                    if (selectedAssetType.IsSystemType)
                     {
-                        newColumnString = modNode.LocalizedName;
+                        newColumnString = selectedAssetType.LocalizedName;
                     }
                     else
                     {
-                        newColumnString = modNode.Name;
+                        newColumnString = selectedAssetType.Name;
                     }
 
                     // Only the hidden column is rewritten. The visible text follows it through
@@ -1064,9 +1064,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
                     // The icon is refreshed through UpdateImageList, which replaces the cached
                     // image in place under the type's Id.
-                    UpdateImageList(modNode, selectedNode);
+                    UpdateImageList(selectedAssetType, selectedNode);
                 }
-                AttachAssetTypeToSession(modNode, this._dbSession);
+                AttachAssetTypeToSession(selectedAssetType, this._dbSession);
             }
         }
 
@@ -1087,11 +1087,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
             int nodeLevel = selectedNode.Level;
 
-            AssetType dNode = GetAssetTypeForNode(selectedNode, this._parentAssetTypes);
+            AssetType assetTypeToDelete = GetAssetTypeForNode(selectedNode, this._parentAssetTypes);
 
             // Root nodes can never be deleted, even by the Delete key. The level is checked here
             // as well as in the button and menu states.
-            if (dNode != null &&
+            if (assetTypeToDelete != null &&
                 (nodeLevel == (int)AssetAdditionType.Level1 ||
                 nodeLevel == (int)AssetAdditionType.Level2) &&
                 IsDeleteConfirmedByUser(
@@ -1101,22 +1101,22 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 {
                     // The type is removed from its parent and from the root collection before the
                     // service delete, so the cached model no longer holds it.
-                    if (dNode.Parent != null)
+                    if (assetTypeToDelete.Parent != null)
                     {
-                        dNode.Parent.AssetTypes.Remove(dNode);
+                        assetTypeToDelete.Parent.AssetTypes.Remove(assetTypeToDelete);
                     }
 
-                    this._parentAssetTypes.Remove(dNode);
+                    this._parentAssetTypes.Remove(assetTypeToDelete);
 
                     InventoryAddIn.Instance.InventoryModule.Service
-                        .DeleteAssetType(this._dbSession, dNode);
+                        .DeleteAssetType(this._dbSession, assetTypeToDelete);
 
                     // The database is saved before the change event is raised, so listeners see
                     // state that is already persisted.
                     this._dbSession.SaveChanges();
 
                     AssetTypeChangeEventArgs args
-                        = new AssetTypeChangeEventArgs(dNode, EditableObjectChangeType.Delete);
+                        = new AssetTypeChangeEventArgs(assetTypeToDelete, EditableObjectChangeType.Delete);
                     InventoryAddIn.Instance.InventoryModule.Events.AssetTypeChanged(this, args);
 
                     // The tree node is removed last; if anything before this throws, the node
