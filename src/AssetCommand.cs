@@ -497,7 +497,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
 					foreach (AssetInfo info in infos)
 					{
-						OutcomeSummary busyInfo = null;
+						OutcomeSummary outcome = null;
 
 						string assetName = GetAssetName(info);
 
@@ -507,12 +507,12 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 						{
 							if (assetsNotChangedByOtherReason[i].Contains(info.Id))
 							{
-								busyInfo = new OutcomeSummary(assetName, Outcome.Failed, Reason.Other, otherReasonDescriptions[i]);
+								outcome = new OutcomeSummary(assetName, Outcome.Failed, Reason.Other, otherReasonDescriptions[i]);
 								break;
 							}
 						}
 
-						if (busyInfo == null)
+						if (outcome == null)
 						{
 							if (assetsNotChanged.Contains(info.Id))
 							{
@@ -521,15 +521,15 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 								Reason failureReason = (info.LockedBy == null) ? Reason.CouldNotLock : Reason.Busy;
 								string lockUser		= (failureReason == Reason.Busy) ? info.LockedBy : string.Empty;
 
-								busyInfo = new OutcomeSummary(assetName, Outcome.Failed, failureReason, lockUser);
+								outcome = new OutcomeSummary(assetName, Outcome.Failed, failureReason, lockUser);
 							}
 							else
 							{
-								busyInfo = new OutcomeSummary(assetName, Outcome.Success, Reason.Successful, string.Empty);
+								outcome = new OutcomeSummary(assetName, Outcome.Success, Reason.Successful, string.Empty);
 							}
 						}
 
-						rows.Add(busyInfo);
+						rows.Add(outcome);
 					}
 
 					ActionOutcomeDialog dialog = new ActionOutcomeDialog(actionDescription, rows, "ActionOutcomeDialog.OutcomeSummary", "OutcomeSummary");
@@ -571,7 +571,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
 					foreach (AssetInfo info in infos)
 					{
-						OutcomeSummary busyInfo = null;
+						OutcomeSummary outcome = null;
 						string assetName = GetAssetName(info);
 
 						if (assetsNotChanged.Contains(info.Id))
@@ -590,14 +590,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 								lockUser		= (failureReason == Reason.Busy) ? info.LockedBy : string.Empty;
 							}
 							
-							busyInfo = new OutcomeSummary(assetName, Outcome.Failed, failureReason, lockUser);
+							outcome = new OutcomeSummary(assetName, Outcome.Failed, failureReason, lockUser);
 						}
 						else
 						{
-							busyInfo = new OutcomeSummary(assetName, Outcome.Success, Reason.Successful, string.Empty);
+							outcome = new OutcomeSummary(assetName, Outcome.Success, Reason.Successful, string.Empty);
 						}
 
-						rows.Add(busyInfo);
+						rows.Add(outcome);
 					}
 
 					ActionOutcomeDialog dialog = new ActionOutcomeDialog(actionDescription, rows, "ActionOutcomeDialog.OutcomeSummary", "OutcomeSummary");

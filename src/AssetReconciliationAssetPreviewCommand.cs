@@ -36,7 +36,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory {
             // The cast throws InvalidCastException when args is not an
             // AssetReconciliationReportCommandEventArgs, and that failure is then reported under
             // the ErrorCode above.
-            AssetReconciliationReportCommandEventArgs errorArgs = (AssetReconciliationReportCommandEventArgs)args;
+            AssetReconciliationReportCommandEventArgs reportArgs = (AssetReconciliationReportCommandEventArgs)args;
         }        
     
         #endregion

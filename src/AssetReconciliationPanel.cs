@@ -387,10 +387,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 			{
 				// 0 means probable matches and 1 means unchanged. Any other value is shown as
 				// changed.
-				int e1 = Convert.ToInt32(info.EditValue);
-				if (e1 == 0)
+				int matchGroup = Convert.ToInt32(info.EditValue);
+				if (matchGroup == 0)
 					info.GroupText = this._probableMatchesGroupCaption;
-				else if (e1 == 1)
+				else if (matchGroup == 1)
 					info.GroupText = this._unchangedGroupCaption;
 				else
 					info.GroupText = this._changedGroupCaption;
@@ -703,30 +703,30 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 		/// becomes "10.1.2.*". At most two leading zeros are removed per octet, so "000" becomes
 		/// "0". Any value that does not split into exactly three parts is returned unchanged.
 		/// </summary>
-		private string TrimLeadingZerosOffOctets(string p)
+		private string TrimLeadingZerosOffOctets(string classCAddress)
 		{
-			string[] octets = p.Split(new char[] { '.' });
-			string[] tStrings = new string[] { "", "", "" };
+			string[] octets = classCAddress.Split(new char[] { '.' });
+			string[] trimmedOctets = new string[] { "", "", "" };
 			if (octets.Length != 3)
-				return p;
+				return classCAddress;
 
 			int i = 0;
-			string tryString;
-			foreach (string t in octets)
+			string trimmedOctet;
+			foreach (string octet in octets)
 			{
-				tryString = t;
+				trimmedOctet = octet;
 				// Only the first two characters are checked, which matches keys padded to three
 				// digits per octet.
-				if (tryString[0] == '0')
+				if (trimmedOctet[0] == '0')
 				{
-					tryString = t.Substring(1);
-					if (tryString[0] == '0')
-						tryString = tryString.Substring(1);
+					trimmedOctet = octet.Substring(1);
+					if (trimmedOctet[0] == '0')
+						trimmedOctet = trimmedOctet.Substring(1);
 				}
-				tStrings[i] = tryString;
+				trimmedOctets[i] = trimmedOctet;
 				i++;
 			}
-			string returnValue = tStrings[0] + "." + tStrings[1] + "." + tStrings[2] + ".*";
+			string returnValue = trimmedOctets[0] + "." + trimmedOctets[1] + "." + trimmedOctets[2] + ".*";
 			return returnValue;
 		}
 

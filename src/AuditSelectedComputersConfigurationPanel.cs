@@ -96,40 +96,40 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 // Batch size is DeleteAssetsGroupingSize, capped at the total so a short list is
                 // fetched in one call; with zero ids the loop below never runs and SourceList
                 // stays null.
-                int returnLimit = (computerAssetIds.Count > InventoryAddIn.Instance.DeleteAssetsGroupingSize) ?
+                int batchSize = (computerAssetIds.Count > InventoryAddIn.Instance.DeleteAssetsGroupingSize) ?
                     InventoryAddIn.Instance.DeleteAssetsGroupingSize : computerAssetIds.Count;
-                int increment = 0;
-                int prevIncrement = 0;
-                while (increment < computerAssetIds.Count)
+                int batchEnd = 0;
+                int batchStart = 0;
+                while (batchEnd < computerAssetIds.Count)
                 {
                     // Advance the window end by one batch and clamp it to the count, e.g. 250 ids
                     // with batches of 100 fetch ranges 0-99, 100-199, then 200-249.
-                    increment += returnLimit;
-                    increment = (increment > computerAssetIds.Count) ? computerAssetIds.Count : increment;
+                    batchEnd += batchSize;
+                    batchEnd = (batchEnd > computerAssetIds.Count) ? computerAssetIds.Count : batchEnd;
 
                     //create a collection of id's that will get returned in the asset info collection    
                     AssetInfoIdCollection assetInfoIdCollection = new AssetInfoIdCollection();
-                    for (int index = prevIncrement; index < increment; index++)
+                    for (int index = batchStart; index < batchEnd; index++)
                     {
-                        //Start at the index and stop when we hit the returnLimit
+                        //Start at batchStart and stop when we hit batchEnd
                         assetInfoIdCollection.Add((int)computerAssetIds[index]);
                     }
                     // The next batch starts where this one ended, so no id is fetched twice or
                     // skipped.
-                    prevIncrement = increment;
+                    batchStart = batchEnd;
                     //get back asset infos
-                    AssetInfoCollection assetInfosToDelete = InventoryAddIn.Instance.InventoryModule.Service.GetAssetInfos(connection,assetInfoIdCollection);
+                    AssetInfoCollection computerAssetInfos = InventoryAddIn.Instance.InventoryModule.Service.GetAssetInfos(connection,assetInfoIdCollection);
 
                     //build up the source list
                     if (computersListPickerControl.SourceList == null)
                     {
                         // The first batch becomes the source list itself; later batches are
                         // appended to it rather than replacing it.
-                        computersListPickerControl.SourceList = assetInfosToDelete;
+                        computersListPickerControl.SourceList = computerAssetInfos;
                     }
                     else
                     {
-                        ListUtility.ConcatenateLists(computersListPickerControl.SourceList, assetInfosToDelete);
+                        ListUtility.ConcatenateLists(computersListPickerControl.SourceList, computerAssetInfos);
                     }
                 }
                 #endregion
