@@ -62,12 +62,12 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory {
             // Handlers are added each time columns are configured; configuring the same view twice
             // would run each handler twice.
             this.ignoreGrid.ActiveView.CellValueChanging += new CellValueChangedEventHandler(this.ActiveView_CellValueChanging);
-            this.ignoreGrid.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.scannedDeviceGrid_SelectionChanged);
+            this.ignoreGrid.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.ignoreGrid_SelectionChanged);
             // Need additional GridView events because the grid is grouped and some actions need to be taken when the group is selected, not just when rows within the group are selected
             gridView.CustomDrawGroupRow += new RowObjectCustomDrawEventHandler(this.gridView_CustomDrawGroupRow);
         }
         
-        private void scannedDeviceGrid_SelectionChanged(object sender, SelectionChangedEventArgs e) {
+        private void ignoreGrid_SelectionChanged(object sender, SelectionChangedEventArgs e) {
             this.SetControlsEnabledAndDisabled();
         }
         

@@ -63,7 +63,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory {
             gridView.OptionsCustomization.AllowGroup = false;
 
             this.ignoreGrid.ActiveView.CellValueChanging += new CellValueChangedEventHandler(this.ActiveView_CellValueChanging);
-            this.ignoreGrid.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.scannedDeviceGrid_SelectionChanged);
+            this.ignoreGrid.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.ignoreGrid_SelectionChanged);
 
             // Need additional GridView events because the grid is grouped and some actions need to be taken when the group is selected,
             // not just when rows within the group are selected
@@ -72,7 +72,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory {
 
         }
         
-        private void scannedDeviceGrid_SelectionChanged(object sender, SelectionChangedEventArgs e) {
+        private void ignoreGrid_SelectionChanged(object sender, SelectionChangedEventArgs e) {
             this.SetControlsEnabledAndDisabled();
         }
         
