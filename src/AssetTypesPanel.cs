@@ -430,7 +430,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         {
             // Only root nodes (level 0) are bold. Every other node gets a regular font explicitly,
             // so a reused appearance cannot stay bold.
-            if (e.Node.Level == 0)
+            if (e.Node.Level == (int)AssetAdditionType.Root)
             {
                 e.Appearance.Font = new System.Drawing.Font(e.Appearance.Font.Name,
                     e.Appearance.Font.Size, FontStyle.Bold);
@@ -674,7 +674,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                         retVal = type;
                         break;
                     }
-                    else if (type.AssetTypes.Count != 0)
+                    else if (type.AssetTypes.Count != ZeroChildren)
                     {
                         // When a branch returns null, the search goes on with the next sibling. It
                         // stops as soon as a match is found.
