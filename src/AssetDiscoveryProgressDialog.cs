@@ -236,8 +236,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         return true;
       }
 
-      string heading = ((Administration.AdministrationAddIn)Administration.AdministrationAddIn.Instance).Localizer.GetLabelLocalized(3227);
-      string message = ((Administration.AdministrationAddIn)Administration.AdministrationAddIn.Instance).Localizer.GetLabelLocalized(3228);
+      string heading = Administration.AdministrationAddIn.Instance.Localizer.GetLabelLocalized(3227);
+      string message = Administration.AdministrationAddIn.Instance.Localizer.GetLabelLocalized(3228);
 
       DialogResult result = TDE.ShowDialog(message, heading, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 

@@ -35,8 +35,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
     /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
     void AssetMergeProgressDialog_Load(object sender, System.EventArgs e)
     {
-      this._brariVanLabelWait.Text = ((Administration.AdministrationAddIn)Administration.AdministrationAddIn.Instance).Localizer.GetLabelLocalized(6028, "Updating Inventory, please wait...");
-      this.Text = ((Administration.AdministrationAddIn)Administration.AdministrationAddIn.Instance).Localizer.GetLabelLocalized(6029, "Save Progress");
+      this._brariVanLabelWait.Text = Administration.AdministrationAddIn.Instance.Localizer.GetLabelLocalized(6028, "Updating Inventory, please wait...");
+      this.Text = Administration.AdministrationAddIn.Instance.Localizer.GetLabelLocalized(6029, "Save Progress");
     }
 
     /// <summary>

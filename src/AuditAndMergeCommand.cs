@@ -78,7 +78,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 // The browse grid is refreshed only when one exists, so the merged data shows up.
                 if ( TDE.ActiveExplorer.BrowseGrid != null )
                 {
-                    (( BrariVanGrid ) ( object )( TDE.ActiveExplorer.BrowseGrid )).RefreshData( true );
+                    (( BrariVanGrid )( TDE.ActiveExplorer.BrowseGrid )).RefreshData( true );
                 }
             }           
         }
