@@ -707,8 +707,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 {
                     using (dbSession = dbSession.Connect())
                     {
-                        AssetType assetType = InventoryAddIn.Instance.InventoryModule.Service.Convert(dbSession, Asset.Type);
-                        return assetType;
+                        return InventoryAddIn.Instance.InventoryModule.Service.Convert(dbSession, Asset.Type);
                     }
                 }
                 finally

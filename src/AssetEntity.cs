@@ -18,11 +18,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory {
             // Get the opened window's asset
             Asset asset = (Asset)this.BomObject;
 
-            // Create new window
-            IEditor assetDetailWindow = new AssetDetailWindow(asset, this.ChangeType);
-
-            // Return the new window
-            return assetDetailWindow;
+            // Create and return the new window
+            return new AssetDetailWindow(asset, this.ChangeType);
         }
 
         /// <summary>

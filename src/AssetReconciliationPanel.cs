@@ -726,8 +726,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 				trimmedOctets[i] = trimmedOctet;
 				i++;
 			}
-			string returnValue = trimmedOctets[0] + "." + trimmedOctets[1] + "." + trimmedOctets[2] + ".*";
-			return returnValue;
+			return trimmedOctets[0] + "." + trimmedOctets[1] + "." + trimmedOctets[2] + ".*";
 		}
 
 		/// <summary>

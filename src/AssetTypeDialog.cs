@@ -213,8 +213,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 // assume Image is set.
                 if (assetType.Image == null)
                 {
-                    Image newImage = new Image();
-                    assetType.Image = newImage;
+                    assetType.Image = new Image();
                 }
 
                 assetType.Image.ImageData = byteArray;
@@ -321,8 +320,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
         private void selectButton_Click(object sender, EventArgs e)
         {
-            string hardCodedFilterString = IconFilterText;
-            openFileDialog.Filter = hardCodedFilterString;
+            openFileDialog.Filter = IconFilterText;
 
             // Any result other than Cancel is treated as a chosen file.
             if (openFileDialog.ShowDialog() != DialogResult.Cancel)

@@ -51,8 +51,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                     parent = parent.Parent;
                 }
 
-                string indentedValue = new string(' ', depth * 4) + arg.ToString();
-                return indentedValue;
+                return new string(' ', depth * 4) + arg.ToString();
             }
             // A null argument formats as an empty string.
             return string.Empty;

@@ -46,8 +46,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 {
                     // Every view definition declares WS_NUM as its primary key field, so this
                     // column is present whichever view is active.
-                    Int32 wsNum = (Int32)brariVanDataRow["WS_NUM"];
-                    return wsNum;
+                    return (Int32)brariVanDataRow["WS_NUM"];
                 }
                 else
                 {
