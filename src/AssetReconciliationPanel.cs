@@ -486,7 +486,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 		/// </summary>
 		protected void ConfigureActionEditor(RepositoryItemGridLookUpEdit editor, GridColumn column, GridView gridView, ScannedDeviceActionCollection actions)
 		{
-			if (column == null) // Defect #3590 - Cannot open the reconciliation screen if there is no column.
+			if (column == null) // Skip a missing column so the reconciliation screen still opens.
 				return;
 
 			column.OptionsColumn.AllowEdit = true;
@@ -544,7 +544,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 			editor.View.BestFitMaxRowCount = -1;
 			editor.View.BestFitColumns();
 
-			// defect #13054
+			// Let the popup be resized, with a simple border and no footer.
 			editor.PopupSizeable = true;
 			editor.PopupBorderStyle = DevExpress.XtraEditors.Controls.PopupBorderStyles.Simple;
 			editor.ShowFooter = false;
