@@ -102,7 +102,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                             dbSession.Close();
                         }
 
-                        var statusMessageFormat = InventoryAddIn.Instance.Localizer.GetLabelLocalized(563);
+                        var statusMessageFormat = InventoryAddIn.Instance.Localizer.GetLabelLocalized(InventoryMenuBarKeys.ChangeAssociatedLocationId);
 
                         // Outcomes are reported against the whole active selection, so failures
                         // are shown as a subset of it.

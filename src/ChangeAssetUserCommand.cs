@@ -108,7 +108,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                             dbSession.Close();
                         }
 
-                        var statusMessageFormat = InventoryAddIn.Instance.Localizer.GetLabelLocalized(561);
+                        var statusMessageFormat = InventoryAddIn.Instance.Localizer.GetLabelLocalized(InventoryMenuBarKeys.ChangeAssociatedUserId);
 
                         // Failures are shown against the whole active selection.
                         ShowOutcomes(String.Format("{0}", statusMessageFormat), SelectedActiveAssetIds, failedAssets);

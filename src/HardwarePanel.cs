@@ -1127,7 +1127,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                     {
                         if (HardwareTransferedToTrackedItem != null)
                         {
-                            string transferStatusBarMsg = InventoryAddIn.Instance.Localizer.GetLabelLocalized(826);
+                            string transferStatusBarMsg = InventoryAddIn.Instance.Localizer.GetLabelLocalized(TransferredHardwareToTrackedItemsStatusbarId);
                             ShowStatus(transferStatusBarMsg);
                             HardwareTransferedToTrackedItem(this, new EventArgs());
                         }
@@ -1729,7 +1729,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                                         TransferHardwareToTrackedItem(dbSession, Asset, promotedAsset, pv, false);
                                         dbSession.SaveChanges();
                                         InventoryAddIn.Instance.InventoryModule.OpenAsset(promotedAsset.Id);
-                                        string promotedHardwareStatusbarMsg = InventoryAddIn.Instance.Localizer.GetLabelLocalized(825);
+                                        string promotedHardwareStatusbarMsg = InventoryAddIn.Instance.Localizer.GetLabelLocalized(PromotedHardwareStatusbarId);
                                         ShowStatus(promotedHardwareStatusbarMsg);
                                     }
                                 }
