@@ -68,12 +68,12 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         /// <summary>
         /// Create a new delete asset dialog that opens a new database connection and closes it on the dialog's close.
         /// </summary>
-        /// <param name="SelectedAssetIds">The ids of the selected assets to be deleted.</param>
-        public DeleteAssetDialog(IdCollection SelectedAssetIds)
+        /// <param name="selectedAssetIds">The ids of the selected assets to be deleted.</param>
+        public DeleteAssetDialog(IdCollection selectedAssetIds)
         {
             InitializeComponent();
 
-            _selectedAssetIds = SelectedAssetIds;
+            _selectedAssetIds = selectedAssetIds;
             _selectedAssetIds.Remove(999999);
 
             _dbSession = DBSession.OpenNew(TDE.Credentials);
@@ -86,13 +86,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         /// <summary>
         /// Create a new delete asset dialog that uses the given database connection and does not close it on the dialog's close.
         /// </summary>
-        /// <param name="SelectedAssetIds">The ids of the selected assets to be deleted.</param>
+        /// <param name="selectedAssetIds">The ids of the selected assets to be deleted.</param>
         /// <param name="dbSession">The database connection to use.</param>
-        public DeleteAssetDialog(IdCollection SelectedAssetIds, DBSession dbSession)
+        public DeleteAssetDialog(IdCollection selectedAssetIds, DBSession dbSession)
         {
             InitializeComponent();
 
-            _selectedAssetIds = SelectedAssetIds;
+            _selectedAssetIds = selectedAssetIds;
             _selectedAssetIds.Remove(999999);
 
             _dbSession = dbSession;

@@ -86,9 +86,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             {
                 // No newline goes after the last piece, so a trailing delimiter leaves an empty
                 // last piece and keeps exactly one trailing newline.
-                var addWindowsNewLine = lineIndex != linesInFile.Length - 1 ? Environment.NewLine : string.Empty;
+                var lineSeparator = lineIndex != linesInFile.Length - 1 ? Environment.NewLine : string.Empty;
 
-                formatedFileContent = formatedFileContent + linesInFile[lineIndex].Replace(UnixNewLine, Environment.NewLine) + addWindowsNewLine;
+                formatedFileContent = formatedFileContent + linesInFile[lineIndex].Replace(UnixNewLine, Environment.NewLine) + lineSeparator;
             }
 
             e.Value = formatedFileContent;

@@ -1333,9 +1333,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             return string.IsNullOrEmpty(errorMessage);
         }
 
-        private void UpdateChangeStatus(TreeListNode editNode, PropertyValue nodeData)
+        private void UpdateChangeStatus(TreeListNode editNode, PropertyValue propertyValue)
         {
-            editNode.SetValue(statusTreeListColumn, ChangeStatusToString(nodeData.ChangeStatus));
+            editNode.SetValue(statusTreeListColumn, ChangeStatusToString(propertyValue.ChangeStatus));
 
             TreeListNode parentNode = editNode.ParentNode;
             // Each ancestor's status is recomputed from its own category item or category, because

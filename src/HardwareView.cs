@@ -48,8 +48,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 {
                     using (session = session.Connect())
                     {
-                        AssetTypeInfo assetTypeNameResult = InventoryAddIn.Instance.InventoryModule.Service.GetAssetTypeInfo(session, assetTypeId);
-                        _key = assetTypeNameResult.Name + HardwareViewKey;
+                        AssetTypeInfo assetTypeInfo = InventoryAddIn.Instance.InventoryModule.Service.GetAssetTypeInfo(session, assetTypeId);
+                        _key = assetTypeInfo.Name + HardwareViewKey;
                     }
                 }
                 catch (Exception ex)

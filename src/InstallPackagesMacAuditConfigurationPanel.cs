@@ -94,11 +94,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             _oldUsername = _auditPasConfiguration.InstallUserName;
             _oldPassword = _auditPasConfiguration.InstallPassword;
  
-            adminMacPasswordTextbox.TextBox.TextChanged += AuditScanCriteriaPanelChanged;
-            adminMacUserNameTextbox.TextBox.TextChanged += AuditScanCriteriaPanelChanged;
+            adminMacPasswordTextbox.TextBox.TextChanged += InstallCredentialsChanged;
+            adminMacUserNameTextbox.TextBox.TextChanged += InstallCredentialsChanged;
         }
 
-        private void AuditScanCriteriaPanelChanged(object sender, EventArgs e)
+        private void InstallCredentialsChanged(object sender, EventArgs e)
         {
             DoPanelChanged(ConfigurationPanelChangeType.Add);
         }

@@ -318,13 +318,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 			{
 				using (DBSession connect = this.DBSession.Connect())
 				{
-					IdCollection assetIdDic = new IdCollection();
-					assetIdDic.Add(assetId);
-					AssetPermissionCollection result1 = InventoryAddIn.Instance.InventoryModule.Service.GetAssetPermissions(connect, assetIdDic);
+					IdCollection assetIds = new IdCollection();
+					assetIds.Add(assetId);
+					AssetPermissionCollection permissions = InventoryAddIn.Instance.InventoryModule.Service.GetAssetPermissions(connect, assetIds);
 					// An asset with no permission row counts as viewable. The answer is cached per
 					// asset id for the life of the dialog, so a change in rights made while the
 					// dialog is open is not picked up.
-					_assetViewPermissions[assetId] = result1.Count > 0 ? result1[0].CanBeViewed : true;
+					_assetViewPermissions[assetId] = permissions.Count > 0 ? permissions[0].CanBeViewed : true;
 				}
 			}
 			result = _assetViewPermissions[assetId];

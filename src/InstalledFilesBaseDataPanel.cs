@@ -423,12 +423,12 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory {
 
 		//------------------------------------------------------------------
 		/// <summary>
-		/// Gets the installed software ids from the rows sent in.
+		/// Gets the installed software for the row sent in.
 		/// </summary>
 		/// <param name="row">The row.</param>
 		/// <returns></returns>
 		//------------------------------------------------------------------
-		private InstalledSoftware GetInstalledSoftwareIdsFromRows(BrariVanDataRow row) {
+		private InstalledSoftware GetInstalledSoftwareFromRow(BrariVanDataRow row) {
 			InstalledSoftware installedSoftware = null;
 			
 			DBSession db = DBSession.OpenNew(TDE.Credentials);

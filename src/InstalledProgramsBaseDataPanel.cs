@@ -376,7 +376,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             return programIds;
         }
 
-        private InstalledSoftware GetInstalledSoftwareIdsFromRows(BrariVanDataRow row)
+        private InstalledSoftware GetInstalledSoftwareFromRow(BrariVanDataRow row)
         {
             InstalledSoftware installedProgram = null;
             DBSession session = DBSession.OpenNew(TDE.Credentials);
