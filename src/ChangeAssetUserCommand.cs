@@ -83,9 +83,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                         User selectedUser;
                         try
                         {
-                            // Assigning to dbSession as well lets the finally block close the
-                            // connected session.
-                            using (var connectedDbSession = dbSession = dbSession.Connect())
+                            // Assigning to dbSession lets the finally block close the connected
+                            // session.
+                            using (dbSession = dbSession.Connect())
                             {
                                 // Edit rights are checked before the batch so that assets the user
                                 // may not edit are never touched.

@@ -55,12 +55,12 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 try
                 {
                     Asset asset;
-                    using (var connectedDbSession = dbSession = dbSession.Connect())
+                    using (dbSession = dbSession.Connect())
                     {
                         // Loads the asset with a lock request; WasLocked reports whether the lock
                         // was obtained.
                         asset = addin.InventoryModule.Service.GetAsset(dbSession, SelectedAssetIds[0], true);
-                        if (((LockableLazyPersistentObject)asset).WasLocked == false)
+                        if (asset.WasLocked == false)
                         {
                             TDE.ShowDialog("Unable to lock asset.  Copy aborted.", TDE.ProductName);
                             // Returning inside the using still closes the session through the

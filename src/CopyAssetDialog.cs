@@ -117,11 +117,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             {
                 // The control's decimal value is bounded to 1 to 100, so the int cast cannot
                 // overflow or drop a fraction.
-                var copyAmmount = numberOfcopiesUpDown.Value;
-                var copyItems = copyBrarivanItemsCheckBox.Checked;
-
-                NumberOfCopies = (int)copyAmmount;
-                CopyItems = copyItems;
+                NumberOfCopies = (int)numberOfcopiesUpDown.Value;
+                CopyItems = copyBrarivanItemsCheckBox.Checked;
 
                 return true;
             }

@@ -52,14 +52,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         {
             // The descriptor uses the same title id and small icon as the constructor, so the
             // panel list and the panel header agree.
-            ConfigurationPanelDescriptor descriptor =
-                new ConfigurationPanelDescriptor(
+            return new ConfigurationPanelDescriptor(
                 InventoryConfigurationPanelFactory.Instance,
                 "FileCapturesConfigurationPanel",
                 _panelTitleMetaId,
                 Resources._41___pc_files_small_icon);
-
-            return descriptor;
         }
 
         protected override void PreBindPanelToData()

@@ -306,7 +306,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
 		private bool HasViewRightsToSelectedAsset(int assetId)
 		{
-			bool result = true;
 			// The cache is created on first use and then reused, so each asset costs at most one
 			// permission query.
 			if (_assetViewPermissions == null)
@@ -327,8 +326,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 					_assetViewPermissions[assetId] = permissions.Count > 0 ? permissions[0].CanBeViewed : true;
 				}
 			}
-			result = _assetViewPermissions[assetId];
-			return result;
+			return _assetViewPermissions[assetId];
 		}
 
 

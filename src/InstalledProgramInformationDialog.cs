@@ -274,7 +274,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
 		private bool HasViewRightsToSelectedAsset(int assetId)
 		{
-			var permission = true;
 			// Rights are cached per asset for the life of the dialog, so repeated selection
 			// changes query the service once per asset. Changes to rights made while the dialog is
 			// open are not seen.
@@ -301,8 +300,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 					dbSession.Close();
 				}
 			}
-			permission = _assetViewPermissions[assetId];
-			return permission;
+			return _assetViewPermissions[assetId];
 		}
 
 		private void softwareTitleTextBox_HyperLinkDoubleClick(object sender, System.EventArgs e)

@@ -138,7 +138,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             // separators: the view type, a localized label and the display type. If any part
             // changes, SelectViewByName no longer finds the view.
             string viewFilterComboBoxInitialView = ViewType.Machine.ToString()
-                + InventoryAddIn.Instance.Localizer.GetLabelLocalized((int)ApprovedSupportedViewNameId)
+                + InventoryAddIn.Instance.Localizer.GetLabelLocalized(ApprovedSupportedViewNameId)
                     + ViewDisplayType.Catalog.ToString();
             viewFilterComboBox.SelectViewByName(viewFilterComboBoxInitialView);
 

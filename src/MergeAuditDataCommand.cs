@@ -68,7 +68,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 // is reloaded to show them.
                 if (hasMergedAuditFiles && TDE.ActiveExplorer != null && TDE.ActiveExplorer.BrowseGrid != null)
                 {
-                    ((BrariVanGrid)(object)(TDE.ActiveExplorer.BrowseGrid)).RefreshData(true);
+                    ((BrariVanGrid)(TDE.ActiveExplorer.BrowseGrid)).RefreshData(true);
                 }
             }
         }
