@@ -683,14 +683,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             {
                 AssetInfoIdCollection assetInfoIds = new AssetInfoIdCollection();
                 assetInfoIds.AddRange(lockedByOthers);
-                AssetInfoCollection tmpCollection = Service.GetAssetInfos(dbSession,assetInfoIds);
+                AssetInfoCollection lockedAssetInfos = Service.GetAssetInfos(dbSession,assetInfoIds);
                 
                 // The message is the asset name, then a localized label, then the lock holder,
                 // joined with no added spaces. Any spacing must come from label 727.
                 string beingUsed = InventoryAddIn.Instance.Localizer.GetLabelLocalized(727);
                
                 string msg;
-                foreach(AssetInfo assetInfo in tmpCollection)
+                foreach(AssetInfo assetInfo in lockedAssetInfos)
                 {
                     msg = assetInfo.Name + beingUsed + assetInfo.LockedBy;
                     msges.Add(msg);

@@ -632,11 +632,11 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         /// </summary>
         private void OpenConfigPanel(string panelName)
         {
-            var configPanel = AdministrationAddIn.Instance.AdministrationModule.Commands["DisplayAdministrationConsole"] as BrariVan.Application.TechnicianClient.AddIn.Administration.DisplayAdministrationConsole;
-            if (configPanel != null)
+            var administrationConsoleCommand = AdministrationAddIn.Instance.AdministrationModule.Commands["DisplayAdministrationConsole"] as BrariVan.Application.TechnicianClient.AddIn.Administration.DisplayAdministrationConsole;
+            if (administrationConsoleCommand != null)
             {
-                configPanel.PanelToOpenName = panelName;
-                configPanel.Execute(null);
+                administrationConsoleCommand.PanelToOpenName = panelName;
+                administrationConsoleCommand.Execute(null);
             }
         }
 

@@ -345,13 +345,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             }
             else
             {
-                foreach (ListViewItem key in _ipAddressBrariVanListView.Items)
+                foreach (ListViewItem item in _ipAddressBrariVanListView.Items)
                 {
                     //find the ip range witin the list view
-                    if (key.Text.Trim().Equals(ipAddressValues.Trim(), StringComparison.InvariantCultureIgnoreCase))
+                    if (item.Text.Trim().Equals(ipAddressValues.Trim(), StringComparison.InvariantCultureIgnoreCase))
                     {
                         //select the found item
-                        key.Selected = true;
+                        item.Selected = true;
 
                         duplicateIPAddressExists = true;
                         break;

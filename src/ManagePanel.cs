@@ -112,16 +112,16 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             assetBindingSource.DataSource = (Asset)_parentBrariVanForm.EditableObject;
 
             UserDefinedFieldsDictionary udfs = ((Asset)_parentBrariVanForm.EditableObject).UserDefinedFields;
-            MappedFieldHelperCollection udf1 = udfs[UserDefinedFieldType.Asset];
+            MappedFieldHelperCollection assetUdfs = udfs[UserDefinedFieldType.Asset];
 
             // The six binding sources take slots 0 to 5 in order, so the asset field collection
             // must hold at least six entries or this indexing throws.
-            udf1BindingSource.DataSource = udf1[0];
-            udf2BindingSource.DataSource = udf1[1];
-            udf3BindingSource.DataSource = udf1[2];
-            udf4BindingSource.DataSource = udf1[3];
-            udf5BindingSource.DataSource = udf1[4];
-            udf6BindingSource.DataSource = udf1[5];
+            udf1BindingSource.DataSource = assetUdfs[0];
+            udf2BindingSource.DataSource = assetUdfs[1];
+            udf3BindingSource.DataSource = assetUdfs[2];
+            udf4BindingSource.DataSource = assetUdfs[3];
+            udf5BindingSource.DataSource = assetUdfs[4];
+            udf6BindingSource.DataSource = assetUdfs[5];
         }
 
         protected override void PostBindPanelToData()

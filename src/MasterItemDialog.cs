@@ -46,10 +46,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             _product = product;
 
             // Check if InventoryAddIn was null.
-            bool setReadOnly = (TDE.Security.IsAdministrator() || editableObjectChangeType == EditableObjectChangeType.Cloning ) && (null != TDE.Integration.InventoryAddIn);
+            bool isEditable = (TDE.Security.IsAdministrator() || editableObjectChangeType == EditableObjectChangeType.Cloning ) && (null != TDE.Integration.InventoryAddIn);
             // The dialog is editable only when the user is an administrator or the product is
             // being cloned, and the inventory add-in is present; otherwise it is read-only.
-            ReadOnly = !setReadOnly;
+            ReadOnly = !isEditable;
         }
 
         #endregion

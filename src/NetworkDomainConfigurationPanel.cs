@@ -124,24 +124,24 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         /// </summary>
         private string GetDomains(ListViewItem listViewItem)
         {
-            string buff = null;
+            string domainEntry = null;
             if (listViewItem.Text.Length > 0)
             {
-                buff = listViewItem.Text.Trim();
+                domainEntry = listViewItem.Text.Trim();
                 // Starts at 1 because sub-item 0 is the domain text already taken from Text.
                 for (int i = 1; i < listViewItem.SubItems.Count; ++i)
                 {
-                    string tmp = listViewItem.SubItems[i].Text.Trim();
+                    string fieldText = listViewItem.SubItems[i].Text.Trim();
                     // A value holding a comma is quoted so the comma is not read as a field
                     // separator in the joined string.
-                    if (tmp.Contains(commaStr))
+                    if (fieldText.Contains(commaStr))
                     {
-                        tmp = StringUtility.ToAnsiQuotedString(tmp);
+                        fieldText = StringUtility.ToAnsiQuotedString(fieldText);
                     }
-                    buff += "," + tmp;
+                    domainEntry += "," + fieldText;
                 }
             }
-            return buff;
+            return domainEntry;
         }
 
         public void Cancel()

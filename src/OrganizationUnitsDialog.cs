@@ -85,8 +85,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 					// even if selected.
 					if (node.ParentNode != null)
 					{
-						string temp = node.GetValue(ValueColumnIndex) != null ? node.GetValue(ValueColumnIndex).ToString() : string.Empty;
-						retVal.Add(new OrgUnit(GetFullPath(node, PathSeparator), temp));
+						string unitFullPath = node.GetValue(ValueColumnIndex) != null ? node.GetValue(ValueColumnIndex).ToString() : string.Empty;
+						retVal.Add(new OrgUnit(GetFullPath(node, PathSeparator), unitFullPath));
 					}
 				}
 

@@ -35,8 +35,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             this._productType = productType;
             // Non-administrators may still create a new product type, but any existing one opens
             // read-only for them.
-            bool security = Security.IsAdministrator() || editableObjectChangeType == EditableObjectChangeType.CreateNew;
-            this.ReadOnly = !security;
+            bool canEdit = Security.IsAdministrator() || editableObjectChangeType == EditableObjectChangeType.CreateNew;
+            this.ReadOnly = !canEdit;
         }
 
         protected override BrariVan.Framework.ErrorHandling.ErrorCode SaveErrorCode

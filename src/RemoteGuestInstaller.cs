@@ -228,14 +228,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
         private void DeleteFileFromTemp(string filename)
         {
-            string fso = Path.Combine(Path.GetTempPath(), filename);
+            string filePath = Path.Combine(Path.GetTempPath(), filename);
             try
             {
-                File.Delete(fso);
+                File.Delete(filePath);
             }
             catch (Exception e)
             {
-                Log.Error(e, "Failed to delete file: " + fso);
+                Log.Error(e, "Failed to delete file: " + filePath);
             }
         }
         #endregion

@@ -285,9 +285,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
                                 using (InstalledFileDialog softwareDialog = new InstalledFileDialog(currentFile, EditableObjectChangeType.Update))
                                 {
-                                    DialogResult command = softwareDialog.ShowDialog();
+                                    DialogResult dialogResult = softwareDialog.ShowDialog();
 
-                                    if (command == DialogResult.OK)
+                                    if (dialogResult == DialogResult.OK)
                                     {
                                         // The grid is reloaded only when the dialog was confirmed.
                                         // A cancel leaves it as is.

@@ -138,13 +138,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
       if (viewFilterComboBox != null)
       {
         viewFilterComboBox.DisplayMember = SoftwareViewTableNameDisplayMemberName;
-        SoftwareViewTableName type = SoftwareViewTableName.FindSoftwareProgramsViewTableName(SoftwarePanelSettings
+        SoftwareViewTableName lastActiveView = SoftwareViewTableName.FindSoftwareProgramsViewTableName(SoftwarePanelSettings
           .Default.LastActiveProgramView);
         viewFilterComboBox.DataSource = SoftwareViewTableName.SoftwareProgramsFilterViewList;
 
-        if (type != null)
+        if (lastActiveView != null)
         {
-          viewFilterComboBox.SelectedItem = type;
+          viewFilterComboBox.SelectedItem = lastActiveView;
         }
       }
     }
@@ -227,27 +227,27 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
     private void gridShowAssetsMenuItem_Click(object sender, EventArgs e)
     {
-      ShowAssetsWithFile();
+      ShowAssetsWithProgram();
     }
 
     private void gridAlertMenuItem_Click(object sender, EventArgs e)
     {
-      ChangeFileState(softwareProgramsGrid.SelectedDataRows, SoftwareCategorization.Alert);
+      ChangeProgramState(softwareProgramsGrid.SelectedDataRows, SoftwareCategorization.Alert);
     }
 
     private void gridExcludedMenuItem_Click(object sender, EventArgs e)
     {
-      ChangeFileState(softwareProgramsGrid.SelectedDataRows, SoftwareCategorization.Excluded);
+      ChangeProgramState(softwareProgramsGrid.SelectedDataRows, SoftwareCategorization.Excluded);
     }
 
     private void gridManagedMenuItem_Click(object sender, EventArgs e)
     {
-      ChangeFileState(softwareProgramsGrid.SelectedDataRows, SoftwareCategorization.Managed);
+      ChangeProgramState(softwareProgramsGrid.SelectedDataRows, SoftwareCategorization.Managed);
     }
 
     private void gridUnidentifiedMenuItem_Click(object sender, EventArgs e)
     {
-      ChangeFileState(softwareProgramsGrid.SelectedDataRows, SoftwareCategorization.Unidentified);
+      ChangeProgramState(softwareProgramsGrid.SelectedDataRows, SoftwareCategorization.Unidentified);
     }
 
     private void gridAssociateMenuItem_Click(object sender, EventArgs e)
@@ -273,8 +273,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
       {
         if (softwareProgramsGrid.SelectedDataRow.Table.Columns.Contains(SoftwareTitleFieldName))
         {
-          String assetName = softwareProgramsGrid.SelectedDataRow[SoftwareTitleFieldName].AsString;
-          return !string.IsNullOrEmpty(assetName);
+          String titleName = softwareProgramsGrid.SelectedDataRow[SoftwareTitleFieldName].AsString;
+          return !string.IsNullOrEmpty(titleName);
         }
         return false;
       }
@@ -428,7 +428,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
       }
     }
 
-    private void ShowAssetsWithFile()
+    private void ShowAssetsWithProgram()
     {
       if (softwareProgramsGrid.IsDataRowActive)
       {
@@ -499,8 +499,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
       }
     }
 
-    private void ChangeFileState(BrariVanDataRow[] selectedRows,
-                                 SoftwareCategorization softwareCategorization)
+    private void ChangeProgramState(BrariVanDataRow[] selectedRows,
+                                    SoftwareCategorization softwareCategorization)
     {
       if (selectedRows.Length > 0)
       {

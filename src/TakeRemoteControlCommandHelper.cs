@@ -450,15 +450,15 @@ ScriptEnd
                 // If the package cannot be fetched or is empty, an exception is thrown. It is not
                 // caught here, so it propagates out of PerformPush after the finally block runs.
                 RetrievePushPackage();
-                string process = null;
+                string pushExecutable = null;
                 string paramsList = null;
 
-                BuildPushCommandLine(out process, out paramsList);
+                BuildPushCommandLine(out pushExecutable, out paramsList);
                 string reportedError = null;
                 // Short-circuit evaluation means CheckLog runs only when the installer exited with
                 // code 1. If it did not, reportedError stays null and the generic error message is
                 // shown.
-                _pushSucceeded = ExecutePush(process, paramsList) && CheckLog(out reportedError);
+                _pushSucceeded = ExecutePush(pushExecutable, paramsList) && CheckLog(out reportedError);
 
                 if (_pushSucceeded)
                 {
@@ -652,14 +652,14 @@ ScriptEnd
                 using (session = session.Connect())
                 {
                     ApplicationServiceInstallationCollection installedVersions = InventoryAddIn.Instance.InventoryModule.Service.GetAllApplicationServiceInstallations(session, AssetToControl.Id);
-                    foreach (ApplicationServiceInstallation version in installedVersions)
+                    foreach (ApplicationServiceInstallation installation in installedVersions)
                     {
                         // Only the first RemoteGuest installation is compared against the
                         // configured version.
-                        if (version.Version.Service == ApplicationService.RemoteGuest)
+                        if (installation.Version.Service == ApplicationService.RemoteGuest)
                         {
-                            retValue = RemoteControlVersion.Equals(version.Version.Version);
-                            CommonLog.Info("DB Version for asset {0}: {1}. Need: {2}.", AssetToControl.Name, version.Version.Version, RemoteControlVersion);
+                            retValue = RemoteControlVersion.Equals(installation.Version.Version);
+                            CommonLog.Info("DB Version for asset {0}: {1}. Need: {2}.", AssetToControl.Name, installation.Version.Version, RemoteControlVersion);
                             break;
                         }
                     }
@@ -715,11 +715,11 @@ ScriptEnd
 
                     ApplicationServiceInstallationCollection allInstalledVersions = InventoryAddIn.Instance.InventoryModule.Service.GetAllApplicationServiceInstallations(session, AssetToControl.Id);
                     bool bFound = false;
-                    foreach (ApplicationServiceInstallation version2 in allInstalledVersions)
+                    foreach (ApplicationServiceInstallation existingInstallation in allInstalledVersions)
                     {
-                        if (version2.Version.Service == ApplicationService.RemoteGuest)
+                        if (existingInstallation.Version.Service == ApplicationService.RemoteGuest)
                         {
-                            version2.Version = version;
+                            existingInstallation.Version = version;
                             bFound = true;
                             CommonLog.Info("Updating version record for asset '{0}'.", AssetToControl.Name);
                             break;

@@ -184,13 +184,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                         session.Close();
                     }
 
-                    String toLabelTrimmed = InventoryAddIn.Instance.Localizer.GetLabelLocalized(OutcomeActionMetadataId);
-                    String nonComputerAssetsLabelTrimmed = InventoryAddIn.Instance.Localizer.GetLabelLocalized(NonComputerAssetsMetadataId);
-                    String[] operationNotSupportedMessages = new String[] { nonComputerAssetsLabelTrimmed };
+                    String outcomeActionLabel = InventoryAddIn.Instance.Localizer.GetLabelLocalized(OutcomeActionMetadataId);
+                    String nonComputerAssetsLabel = InventoryAddIn.Instance.Localizer.GetLabelLocalized(NonComputerAssetsMetadataId);
+                    String[] operationNotSupportedMessages = new String[] { nonComputerAssetsLabel };
                     IdCollection[] operationNotSupportedIds = new IdCollection[] { nonComputerAssetIds };
                     // Non-computer assets are reported under their own heading as an unsupported
                     // operation, apart from successes and failures.
-                    ShowOutcomes(String.Format("{0}",toLabelTrimmed), activeAssetIds, successfullyProcessedIds,operationNotSupportedMessages, operationNotSupportedIds);
+                    ShowOutcomes(String.Format("{0}",outcomeActionLabel), activeAssetIds, successfullyProcessedIds,operationNotSupportedMessages, operationNotSupportedIds);
 
                     // Raised for every active selected asset, including those not changed, so
                     // listeners refresh the whole selection.

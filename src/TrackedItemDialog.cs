@@ -549,7 +549,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
 		private PurchaseOrderInfoCollection GetPONumbers()
 		{
-			var persistenceinformation = new PurchaseOrderInfoCollection();
+			var purchaseOrderInfos = new PurchaseOrderInfoCollection();
 
 			// If purchase orders cannot be loaded, the empty collection created above is returned
 			// and the PO control is disabled.
@@ -559,7 +559,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 				{
 					using (Purchasing purchasing = PurchasingFactory.GetInstance(TDE.Credentials))
 					{
-						persistenceinformation = purchasing.GetAllPurchaseOrderInfos(dbSession);
+						purchaseOrderInfos = purchasing.GetAllPurchaseOrderInfos(dbSession);
 					}
 				}
 			}
@@ -569,7 +569,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 				poSearchControl.Enabled = false;
 			}
 
-			return persistenceinformation;
+			return purchaseOrderInfos;
 		}
 
 		public override void Persist()

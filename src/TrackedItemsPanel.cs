@@ -829,22 +829,22 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         }
         protected virtual void ShowItemsDeletedStatus(ItemCollection selectedItems)
         {
-            string labelText = InventoryAddIn.Instance.Localizer.GetLabelLocalized(DeleteSingleItemStatusbarId);
-            string labelText2 = InventoryAddIn.Instance.Localizer.GetLabelLocalized(DeleteMultipleItemsStatusbarId);
+            string singleItemLabel = InventoryAddIn.Instance.Localizer.GetLabelLocalized(DeleteSingleItemStatusbarId);
+            string multipleItemsLabel = InventoryAddIn.Instance.Localizer.GetLabelLocalized(DeleteMultipleItemsStatusbarId);
             // No status is shown when nothing was selected or when either label lookup returns
             // null.
-            if (selectedItems == null || selectedItems.Count == 0 || labelText == null || labelText2 == null)
+            if (selectedItems == null || selectedItems.Count == 0 || singleItemLabel == null || multipleItemsLabel == null)
                 return;
             string localizedString;
             if (selectedItems.Count == 1)
             {
-                localizedString = labelText;
+                localizedString = singleItemLabel;
             }
             else
             {
                 // The multiple-items label takes the count as format item {0}; for example, 3
                 // selected items gives that label with 3 filled in.
-                localizedString = string.Format(labelText2, selectedItems.Count);
+                localizedString = string.Format(multipleItemsLabel, selectedItems.Count);
             }
             ShowStatus(localizedString);
         }
