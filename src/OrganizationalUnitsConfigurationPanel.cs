@@ -180,13 +180,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 // for the UserNameIndex, PasswordIndex and OrganizationalUnitFullPathIndex
                 // constants. Reordering those SubItems.Add calls would write the fields into the
                 // wrong slots.
-                String passwordValue = listViewItem.SubItems[2].Text.Trim();
+                String passwordValue = listViewItem.SubItems[PasswordIndex].Text.Trim();
                 // Encode any ','s in the 3rd item, may happen due to the complexity of the passwords
                 passwordValue = passwordValue.Contains(commaStr) ? StringUtility.ToAnsiQuotedString(passwordValue) : passwordValue;
 
                 // This is the data layout, all items must be in this order for data to be returned correctly
-                organizationalUnits = String.Format("{0},{1},{2},\"\"{3}\"\"", ouValue, listViewItem.SubItems[1].Text.Trim(),
-                    passwordValue, listViewItem.SubItems[3].Text.Trim().Replace("\"\"", ""));
+                organizationalUnits = String.Format("{0},{1},{2},\"\"{3}\"\"", ouValue, listViewItem.SubItems[UserNameIndex].Text.Trim(),
+                    passwordValue, listViewItem.SubItems[OrganizationalUnitFullPathIndex].Text.Trim().Replace("\"\"", ""));
             }
             return organizationalUnits;
         }

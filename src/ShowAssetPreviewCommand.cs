@@ -52,7 +52,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 				// Table names are matched by position to the semicolon-separated queries: with
 				// AssetDefaultQueryCount = 4, index 0 names the first query's result and index 3
 				// the fourth.
-				_assetTables				= new string[4];
+				_assetTables				= new string[AssetDefaultQueryCount];
 				_assetTables[AssetDefaultQueryCount-4] = AssetPreviewTable1;
 				_assetTables[AssetDefaultQueryCount-3] = AssetPreviewTable2;
 				_assetTables[AssetDefaultQueryCount-2] = AssetPreviewTable3;
@@ -69,7 +69,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 				_nonPCAssetUnformattedQueryStrings.Append(DefaultNonPCAssetPreviewQueries);
 				// Index 0 names the non-PC header query and index 1 the component property query,
 				// following NonPCAssetDefaultQueryCount = 2.
-				_nonPCAssetTables				= new string[2];
+				_nonPCAssetTables				= new string[NonPCAssetDefaultQueryCount];
 				_nonPCAssetTables[NonPCAssetDefaultQueryCount-2] = NonPCAssetPreviewTable1;
 				_nonPCAssetTables[NonPCAssetDefaultQueryCount-1] = NonPCAssetPreviewTable2;
 				_nonPCAssetLocalizationStrings	= DefaultNonPCAssetPreviewNativeLabelNames;
