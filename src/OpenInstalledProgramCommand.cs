@@ -93,7 +93,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 					// unneeded scrollbar that is used to limit its size. 
 					if (dr == DialogResult.Cancel)
 					{
-						((CancelableEventArgs)args).Cancel = true;
+						args.Cancel = true;
 					}
 				}
 			}

@@ -144,7 +144,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 // is not updated.
                 if (selectedAssetIds.Count == 0)
                 {
-                    ((CancelableEventArgs)args).Cancel = true;
+                    args.Cancel = true;
                     return;
                 }
 
@@ -162,7 +162,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
                             if (dialogResult != DialogResult.OK)
                             {
-                                ((CancelableEventArgs)args).Cancel = true;
+                                args.Cancel = true;
                             }
                         }
                         finally
@@ -172,7 +172,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                     }
                     else
                     {
-                        ((CancelableEventArgs)args).Cancel = true;
+                        args.Cancel = true;
                     }
                 }
             }
