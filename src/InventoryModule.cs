@@ -602,8 +602,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             if (!IsVisible)
                 return null;
 
-            InventoryExplorer explorer = new InventoryExplorer( this, commandBars );
-            return explorer;
+            return new InventoryExplorer( this, commandBars );
         }
 
         /// <summary>
@@ -1092,8 +1091,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                 // The stream is left open for the lifetime of the image, because GDI+ images loaded
                 // from a stream may need that stream to stay open when drawn or saved.
                 MemoryStream ms = new MemoryStream(extantImageBytes, 0, extantImageBytes.Length);
-                Image image = Image.FromStream(ms, true);
-                return image;
+                return Image.FromStream(ms, true);
             }
         }
         

@@ -87,10 +87,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
         protected override void PreBindPanelToData()
         {
-            BrariVanLabeledTextBox lastAssetTagScanDateTextBox = lastAssetTagScanTextBox as BrariVanLabeledTextBox;
             // The designer creates the Text binding, so it exists by now. Attaching the handler
             // before binding means the first displayed value is already formatted.
-            lastAssetTagScanDateTextBox.DataBindings["Text"].Format += new ConvertEventHandler(lastAssetTagScan_Format);
+            lastAssetTagScanTextBox.DataBindings["Text"].Format += new ConvertEventHandler(lastAssetTagScan_Format);
 
             License l = TDE.Licensing.GetLicense();
             // The bar-code group is shown only when bar-code devices are licensed. This runs

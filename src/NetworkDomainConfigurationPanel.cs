@@ -9,7 +9,6 @@ using BrariVan.Application.Framework.WinForms;
 using BrariVan.Application.TechnicianClient.AddIn.Administration;
 using BrariVan.Application.TechnicianClient.AddIn.Inventory.Properties;
 using BrariVan.Utility.Common;
-using TT = BrariVan.Application.Framework.WinForms.TableLayoutOrganizer;
 
 namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 {
@@ -170,7 +169,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
                         // duplicates within one dialog batch are skipped too.
                         if (!CheckForDuplicateNetworkDomainNames(str))
                         {
-                            ListViewItem newItem = new ListViewItem(str.ToString());
+                            ListViewItem newItem = new ListViewItem(str);
                             // Every domain from one dialog gets the same login and password.
                             newItem.SubItems.Add(domainDlg.LoginName);
                             newItem.SubItems.Add(domainDlg.Password);

@@ -76,7 +76,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 
         private void DisplayNetworkDomains()
         {
-            using (WaitCursor traffic = new WaitCursor())
+            using (new WaitCursor())
             {
                 // The image list must be filled before items are added, because each item points
                 // at image 0.

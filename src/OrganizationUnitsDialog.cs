@@ -247,7 +247,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 		{
 			if(node != null)
 			{
-				string temp = GetFullPath(node, PathSeparator);
 				// A node that already has children was loaded before, so expanding or focusing it
 				// again does not call the service.
 				if(node.Nodes.Count == 0)

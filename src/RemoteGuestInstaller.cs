@@ -42,8 +42,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         {
             get
             {
-                bool shouldInstall = IsLicensed && !IsInstalledAndUpToDate && BootstrapperLocationUri != null;
-                return shouldInstall;
+                return IsLicensed && !IsInstalledAndUpToDate && BootstrapperLocationUri != null;
             }
         }
 
@@ -92,8 +91,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         {
             get
             {
-                string filename = String.Format(MsiFilenamePattern, Culture);
-                return filename;
+                return String.Format(MsiFilenamePattern, Culture);
             }
         }
 
@@ -101,8 +99,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         {
             get
             {
-                string filename = String.Format(MstFilenamePattern, Culture);
-                return filename;
+                return String.Format(MstFilenamePattern, Culture);
             }
         }
 
@@ -112,8 +109,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             {
                 string msiFilepath = Path.Combine(Path.GetTempPath(), MsiFilename);
                 string mstFilepath = Path.Combine(Path.GetTempPath(), MstFilename);
-                string msiArguments = String.Format(MsiArgumentsPattern, msiFilepath, mstFilepath);
-                return msiArguments;
+                return String.Format(MsiArgumentsPattern, msiFilepath, mstFilepath);
             }
         }
 

@@ -68,11 +68,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         {
             // Loaded before binding so BindPanelToData can assign it to the binding source; this
             // panel owns the instance and disposes it when the handle is destroyed.
-            AutomatedScheduleConfiguration scheduleConfiguration = BrariVan.Business.Inventory.Inventory.ConfigurationManager.GetAutomatedScheduleConfiguration(TDE.Credentials);
-
-            // Assign the returned configuration item to form level variable that will remain
-            // in existance while this form is active.
-            this._scheduleConfiguration = scheduleConfiguration;
+            this._scheduleConfiguration = BrariVan.Business.Inventory.Inventory.ConfigurationManager.GetAutomatedScheduleConfiguration(TDE.Credentials);
 
             // Unlicensed notification controls are hidden but still bound, so their stored values
             // pass through Save unchanged.

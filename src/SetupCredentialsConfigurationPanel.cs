@@ -122,7 +122,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
 			UserAuthentication objUserAuthentication = new UserAuthentication();
 
 			//to check whether the username contains domain details.
-			if ((_winUsernameBrariVanLabeledTextBox.Text.ToString()).Contains(_domainSeparatorStringkey))
+			if (_winUsernameBrariVanLabeledTextBox.Text.Contains(_domainSeparatorStringkey))
 			{
 				// Both fields are trimmed for the test only. The bound values keep any spaces the
 				// user typed.

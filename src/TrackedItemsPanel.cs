@@ -941,14 +941,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         /// <returns></returns>
         private Item GetSelectedItemFromGrid()
         {
-            Item selectedItem = null;
-
             // Assumes a selected row exists; callers check the selection first.
             TrackedItemRowData trackedItemRowData = (TrackedItemRowData)trackedItemsGrid.SelectedRow;
 
-            selectedItem = trackedItemRowData.Item;
-
-            return selectedItem;
+            return trackedItemRowData.Item;
         }
 
         /// <summary>
