@@ -24,7 +24,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         /// </summary>
         private const int NoTitleSelectedId = -1;
         /// <summary>
-        /// The ids from here to 27 are localizer label keys for the lock warning dialog, one title
+        /// The ids below are localizer label keys for the lock warning dialog, one title
         /// and one text each for revoke and assign.
         /// </summary>
         private const int SoftwareTitleLockedForRevokeDialogTitle = 4755;

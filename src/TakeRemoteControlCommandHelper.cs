@@ -204,7 +204,7 @@ ScriptEnd
                 return false;
             }
 
-            // BrariVan-9171: RomteControl can't take over Mac now. Just return true here since we want to display the message in upper layer.
+            // Remote control cannot take over a Mac; return true so the caller shows the message.
             if (AssetToControl.BaseOSType == BaseOSType.MAC)
             {
                 CommonLog.Warn("Asset '{0}' is a Mac box. Can't take remote control.", AssetToControl.Name);
