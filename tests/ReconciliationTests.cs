@@ -65,7 +65,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT \"STATE\" FROM \"SCANNED_DEVICE\" WHERE \"SCANNED_DEVICE_ID\" = @p0", ignoredId)));
         }
 
-        // A24 New panel: "Match to existing asset..." picks the asset in the search dialog (JOBS 3.13).
+        // A24 New panel: "Match to existing asset..." picks the asset in the search dialog.
         [Fact]
         public void ANewDeviceIsMatchedToTheAssetChosenInTheSearch()
         {
