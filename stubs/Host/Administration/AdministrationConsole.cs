@@ -265,8 +265,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
             }
             _currentPanel.Cancel();
             AcceptChanges(_currentPanel);
-            TreeNode node = _currentNode;
-            ShowPanel(node);
+            ShowPanel(_currentNode);
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
@@ -388,7 +387,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
         public const int ModuleRootTitleMetadataId = 1353;
         public const int BaseDataRootTitleMetadataId = 1354;
         public const int AutoLogDataTitleMetadataId = 1355;
-        private const int DescriptionMetadataId = 1356;
 
         private static readonly AdministrationConfigurationPanelFactory _instance = new AdministrationConfigurationPanelFactory();
 
@@ -412,7 +410,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Administration
                         configurationPanelDescriptor.Title,
                         -1,
                         configurationPanelDescriptor.Title,
-                        AdministrationAddIn.Instance.Localizer.GetLabelLocalized(DescriptionMetadataId, "Select a topic below."),
+                        AdministrationAddIn.Instance.Localizer.GetLabelLocalized(LocalizationTag.Description, "Select a topic below."),
                         null,
                         configurationPanelDescriptor.SmallIcon,
                         configurationPanelDescriptor.ChildConfigurationPanelDescriptors);

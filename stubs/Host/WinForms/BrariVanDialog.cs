@@ -136,7 +136,7 @@ namespace BrariVan.Application.Framework.WinForms
             {
                 foreach (ApplicationCommand command in this)
                 {
-                    if (string.Equals(Convert.ToString((object)command.Name), name, StringComparison.Ordinal))
+                    if (string.Equals(command.Name, name, StringComparison.Ordinal))
                     {
                         return command;
                     }

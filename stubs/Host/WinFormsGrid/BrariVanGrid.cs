@@ -233,10 +233,9 @@ namespace BrariVan.Application.Framework.WinForms
                 var items = new List<ToolStripItem>();
                 foreach (ViewDefinition definition in _viewDefinitions)
                 {
-                    ViewDefinition target = definition;
                     var item = new ToolStripMenuItem(definition.ViewName.Substring("System".Length));
-                    item.Checked = target == ActiveViewDefinition;
-                    item.Click += (sender, e) => ActiveViewDefinition = target;
+                    item.Checked = definition == ActiveViewDefinition;
+                    item.Click += (sender, e) => ActiveViewDefinition = definition;
                     items.Add(item);
                 }
                 return items.ToArray();
