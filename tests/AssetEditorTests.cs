@@ -27,7 +27,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Ui.Answer<AssetTypeSelectionDialog>(d =>
             {
                 BrariVanTreeList tree = Ui.Find<BrariVanTreeList>(d);
-                tree.FocusedNode = Ui.Nodes(tree).First(n => ((AssetType)n.Tag).Id == 7);
+                tree.FocusedNode = Ui.Nodes(tree).First(n => ((AssetType)n.Tag).Id == SystemAssetTypes.Workstation);
                 Ui.Click(d, "OK");
             });
             AssetDetailWindow editor = Guarded(() =>
@@ -207,7 +207,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 Ui.Answer<AssetTypeSelectionDialog>(d =>
                 {
                     BrariVanTreeList types = Ui.Find<BrariVanTreeList>(d);
-                    types.FocusedNode = Ui.Nodes(types).First(n => ((AssetType)n.Tag).Id == 4);
+                    types.FocusedNode = Ui.Nodes(types).First(n => ((AssetType)n.Tag).Id == SystemAssetTypes.Printer);
                     Ui.Click(d, "OK");
                 });
                 Guarded(() =>
@@ -218,7 +218,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 });
                 System.Data.DataTable promoted = Db.Query("SELECT \"WS_NUM\", \"ASSETTYPEID\" FROM \"WORKSTAT\" WHERE \"COMPNAME\" = @p0", component);
                 Assert.Equal(1, promoted.Rows.Count);
-                Assert.Equal(4, Convert.ToInt32(promoted.Rows[0]["ASSETTYPEID"]));
+                Assert.Equal(SystemAssetTypes.Printer, Convert.ToInt32(promoted.Rows[0]["ASSETTYPEID"]));
                 int promotedId = Convert.ToInt32(promoted.Rows[0]["WS_NUM"]);
                 Assert.Equal(1L, Convert.ToInt64(Db.Scalar("SELECT count(*) FROM \"ITEM\" WHERE \"WS_NUM\" = @p0", promotedId)));
                 AssetDetailWindow opened = Ui.Run(() => Editors().SingleOrDefault(w => w.Asset.Id == promotedId));
@@ -262,7 +262,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                     Assert.Equal(titleName, view.GetDataRow(view.FocusedRowHandle)["SoftwareTitleName"]);
                     PanelMenuItem(page, "gridManagedMenuItem").PerformClick();
                 });
-                Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT \"SoftwareTypeCodeId\" FROM \"PROGRAM\" WHERE \"InstalledProgramId\" = @p0", program)));
+                Assert.Equal((int)SoftwareCategorization.Managed, Convert.ToInt32(Db.Scalar("SELECT \"SoftwareTypeCodeId\" FROM \"PROGRAM\" WHERE \"InstalledProgramId\" = @p0", program)));
             }
             finally
             {

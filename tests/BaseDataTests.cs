@@ -24,7 +24,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             bool answered = false;
             ConsolePanel("AssetTypesPanel", panel =>
             {
-                FocusType(panel, 2);
+                FocusType(panel, SystemAssetTypes.Computer);
                 Answer<AssetTypeDialog>(d =>
                 {
                     answered = true;
@@ -152,7 +152,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 Select(grid, "SoftwareId", id);
                 ClickMenu(panel, "gridManagedMenuItem");
             });
-            Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT \"SoftwareTypeCodeId\" FROM \"SOFTWARE\" WHERE \"SoftwareId\" = @p0", id)));
+            Assert.Equal((int)SoftwareCategorization.Managed, Convert.ToInt32(Db.Scalar("SELECT \"SoftwareTypeCodeId\" FROM \"SOFTWARE\" WHERE \"SoftwareId\" = @p0", id)));
             Assert.NotNull(Db.Scalar("SELECT 1 FROM \"SoftwareTitleFile\" WHERE \"TitleID\" = @p0 AND \"SoftwareId\" = @p1", title, id));
         }
 
@@ -173,7 +173,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 Select(grid, "Id", id);
                 ClickMenu(panel, "gridExcludedMenuItem");
             });
-            Assert.Equal(2, Convert.ToInt32(Db.Scalar("SELECT \"SoftwareTypeCodeId\" FROM \"PROGRAM\" WHERE \"InstalledProgramId\" = @p0", id)));
+            Assert.Equal((int)SoftwareCategorization.Excluded, Convert.ToInt32(Db.Scalar("SELECT \"SoftwareTypeCodeId\" FROM \"PROGRAM\" WHERE \"InstalledProgramId\" = @p0", id)));
             Assert.NotNull(Db.Scalar("SELECT 1 FROM \"SoftwareTitleProgram\" WHERE \"TitleID\" = @p0 AND \"InstalledProgramId\" = @p1", title, id));
         }
 
@@ -303,7 +303,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                     Assert.Equal(new[] { id }, allowed.ToArray());
 
                     // The preview's report of a Workstation, which has no entry of its own: the Default entry's.
-                    Assert.Equal("IN_Inv.rpt", InventoryModule.GetReportKeyFromAssetType(module.Service.GetAssetTypeInfo(session, 7)));
+                    Assert.Equal("IN_Inv.rpt", InventoryModule.GetReportKeyFromAssetType(module.Service.GetAssetTypeInfo(session, SystemAssetTypes.Workstation)));
                 }
             });
         }
@@ -330,7 +330,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             }
             var rows = Db.Query("SELECT \"ASSETTYPEID\", \"USER_ID\" FROM \"WORKSTAT\" WHERE lower(\"IDENTIFIER\") = lower(@p0)", identifier);
             Assert.Equal(1, rows.Rows.Count);
-            Assert.Equal(7, Convert.ToInt32(rows.Rows[0][0]));
+            Assert.Equal(SystemAssetTypes.Workstation, Convert.ToInt32(rows.Rows[0][0]));
             Assert.Equal(user, Convert.ToInt32(rows.Rows[0][1]));
 
             // An unparsable setting keeps the default type.
@@ -345,7 +345,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             {
                 System.IO.File.WriteAllText(addIn.SettingsFile, shipped);
             }
-            Assert.Equal(7, addIn.NewAssetByIdentifierAssetType);
+            Assert.Equal(SystemAssetTypes.Workstation, addIn.NewAssetByIdentifierAssetType);
         }
 
         // ---- helpers ----

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using BrariVan.Core.BOM.Inventory;
 using BrariVan.Core.DataAccess;
 
 namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
@@ -23,7 +24,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
         }
 
         /// <summary>Adds an active asset (type 7, Workstation, unless given) and returns its id.</summary>
-        public static int NewAsset(string name, int assetTypeId = 7)
+        public static int NewAsset(string name, int assetTypeId = SystemAssetTypes.Workstation)
         {
             return Convert.ToInt32(Scalar(
                 "INSERT INTO \"WORKSTAT\" (\"COMPNAME\", \"IDENTIFIER\", \"ASSETTYPEID\") VALUES (@p0, @p0, @p1) RETURNING \"WS_NUM\"",

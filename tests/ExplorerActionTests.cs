@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BrariVan.Application.Framework.AOM;
 using BrariVan.Application.Framework.WinForms;
 using BrariVan.Application.TechnicianClient.AddIn.Administration;
+using BrariVan.Core.BOM.Inventory;
 using Xunit;
 
 namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
@@ -192,13 +193,13 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Ui.Answer<AssetTypeSelectionDialog>(d =>
             {
                 var tree = Ui.Find<DevExpress.XtraTreeList.TreeList>(d);
-                tree.FocusedNode = Ui.Nodes(tree).First(n => (n.Tag as BrariVan.Core.BOM.Inventory.AssetType)?.Id == 4);
+                tree.FocusedNode = Ui.Nodes(tree).First(n => (n.Tag as BrariVan.Core.BOM.Inventory.AssetType)?.Id == SystemAssetTypes.Printer);
                 Ui.Click(d, "OK");
             });
             List<string> messages = RunCommand("ChangeAssetType");
 
             Assert.Single(messages);
-            Assert.Equal(4, Db.Scalar("SELECT \"ASSETTYPEID\" FROM \"WORKSTAT\" WHERE \"WS_NUM\" = @p0", a));
+            Assert.Equal(SystemAssetTypes.Printer, Db.Scalar("SELECT \"ASSETTYPEID\" FROM \"WORKSTAT\" WHERE \"WS_NUM\" = @p0", a));
         }
 
         [Fact]
@@ -304,7 +305,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
         public void A17_ScheduledAuditEligibilityIsSetForTheSelectedComputersOnly()
         {
             int computer = Db.NewAsset(Db.Unique("ta2-a17c"));
-            int printer = Db.NewAsset(Db.Unique("ta2-a17p"), 4);
+            int printer = Db.NewAsset(Db.Unique("ta2-a17p"), SystemAssetTypes.Printer);
             Select(computer, printer);
 
             // Behind the ScheduleAudits licence check (refused by the stand-in): the command's work itself.

@@ -9,6 +9,7 @@ using BrariVan.Application.Framework.AOM;
 using BrariVan.Application.Framework.WinForms;
 using BrariVan.Application.Framework.WinForms.Common;
 using BrariVan.Core.BOM;
+using BrariVan.Core.BOM.Inventory;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList.Nodes;
 using Xunit;
@@ -184,7 +185,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             string computer = Db.Unique("ta1-preview-pc");
             string printer = Db.Unique("ta1-preview-printer");
             int computerId = Db.NewAsset(computer);
-            int printerId = Db.NewAsset(printer, 4);
+            int printerId = Db.NewAsset(printer, SystemAssetTypes.Printer);
             Func<string> preview = () => Ui.Run(() => Ui.Find<TextBox>(((BrariVanGrid)Explorer.BrowseGrid).HtmlRenderer).Text);
 
             Select(computerId);
@@ -254,14 +255,14 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Ui.Answer<AssetTypeSelectionDialog>(d =>
             {
                 var tree = Ui.Find<BrariVanTreeList>(d);
-                tree.FocusedNode = Ui.Nodes(tree).First(n => ((BrariVan.Core.BOM.Inventory.AssetType)n.Tag).Id == 7);
+                tree.FocusedNode = Ui.Nodes(tree).First(n => ((BrariVan.Core.BOM.Inventory.AssetType)n.Tag).Id == SystemAssetTypes.Workstation);
                 Ui.Click(d, "OK");
             });
 
             Command("NewAsset", Keys.Control | Keys.K);
 
             AssetDetailWindow editor = Ui.Run(() => TDE.Editors.OfType<AssetDetailWindow>().Single(w => w.Asset.IsNew));
-            Assert.Equal(7, Ui.Run(() => editor.Asset.Type.Id));
+            Assert.Equal(SystemAssetTypes.Workstation, Ui.Run(() => editor.Asset.Type.Id));
             Ui.Run(() =>
             {
                 Ui.Find<BrariVanLabeledTextBox>(editor, t => t.Name == "idTextBox").TextBox.Text = identifier;
@@ -403,10 +404,10 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
 
             Command("RetireAsset", Keys.Control | Keys.R);
 
-            Assert.Equal(1, Db.Scalar("SELECT \"WORKSTATIONSTATEID\" FROM \"WORKSTAT\" WHERE \"WS_NUM\" = @p0", id));
+            Assert.Equal(Asset.RetiredState, Db.Scalar("SELECT \"WORKSTATIONSTATEID\" FROM \"WORKSTAT\" WHERE \"WS_NUM\" = @p0", id));
             Assert.NotNull(Db.Scalar("SELECT \"STATEDATE\" FROM \"WORKSTAT\" WHERE \"WS_NUM\" = @p0", id));
             Assert.Equal(1L, Db.Scalar("SELECT count(*) FROM \"z$vAsset$AllRetiredAssets\" WHERE \"WS_NUM\" = @p0", id));
-            Assert.Equal(1, GridValue(id, "WorkStationStateId"));
+            Assert.Equal(Asset.RetiredState, GridValue(id, "WorkStationStateId"));
             Assert.Null(LockHolder(id));
         }
 

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using BrariVan.Application.Framework.WinForms;
 using BrariVan.Application.Framework.WinForms.Common;
 using BrariVan.Application.TechnicianClient.AddIn.Administration;
+using BrariVan.Core.BOM.Inventory;
 using Xunit;
 
 namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
@@ -34,8 +35,8 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
         {
             string added = Db.Unique("tr-add");
             string ignored = Db.Unique("tr-ign");
-            int addedId = NewDevice(added, 7, null);
-            int ignoredId = NewDevice(ignored, 7, null);
+            int addedId = NewDevice(added, SystemAssetTypes.Workstation, null);
+            int ignoredId = NewDevice(ignored, SystemAssetTypes.Workstation, null);
             int unidentifiedId = NewDevice(Db.Unique("tr-uid"), null, null);
 
             Reconcile("ManageDiscoveredAssets", form =>
@@ -44,7 +45,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                 Ui.Answer<AssetTypeSelectionDialog>(d =>
                 {
                     BrariVanTreeList tree = Ui.Find<BrariVanTreeList>(d);
-                    tree.FocusedNode = Ui.Nodes(tree).First(n => ((BrariVan.Core.BOM.Inventory.AssetType)n.Tag).Id == 4);
+                    tree.FocusedNode = Ui.Nodes(tree).First(n => ((BrariVan.Core.BOM.Inventory.AssetType)n.Tag).Id == SystemAssetTypes.Printer);
                     Ui.Click(d, "OK");
                 });
                 Choose(panel, "DeviceId", addedId, "Change Asset Type...");
@@ -60,7 +61,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
                                "JOIN \"WORKSTAT\" w ON w.\"WS_NUM\" = d.\"WS_NUM\" WHERE d.\"SCANNED_DEVICE_ID\" = @p0", addedId).Rows;
             Assert.Single(row);
             Assert.Equal(added, row[0]["COMPNAME"]);
-            Assert.Equal(4, Convert.ToInt32(row[0]["ASSETTYPEID"]));
+            Assert.Equal(SystemAssetTypes.Printer, Convert.ToInt32(row[0]["ASSETTYPEID"]));
             Assert.Equal(2, Convert.ToInt32(row[0]["STATE"]));
             Assert.Equal(1, Convert.ToInt32(Db.Scalar("SELECT \"STATE\" FROM \"SCANNED_DEVICE\" WHERE \"SCANNED_DEVICE_ID\" = @p0", ignoredId)));
         }
@@ -71,7 +72,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
         {
             string assetName = Db.Unique("tr-asset");
             int assetId = Db.NewAsset(assetName);
-            int deviceId = NewDevice(Db.Unique("tr-dev"), 7, null);
+            int deviceId = NewDevice(Db.Unique("tr-dev"), SystemAssetTypes.Workstation, null);
 
             Reconcile("ManageDiscoveredAssets", form =>
             {
@@ -94,9 +95,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             int third = Db.NewAsset(Db.Unique("tr-m3"));
             string otherName = Db.Unique("tr-m4");
             int other = Db.NewAsset(otherName);
-            int accepted = NewDevice(Db.Unique("tr-acc"), 7, first);
-            int moved = NewDevice(Db.Unique("tr-mov"), 7, second);
-            int unlinked = NewDevice(Db.Unique("tr-unl"), 7, third);
+            int accepted = NewDevice(Db.Unique("tr-acc"), SystemAssetTypes.Workstation, first);
+            int moved = NewDevice(Db.Unique("tr-mov"), SystemAssetTypes.Workstation, second);
+            int unlinked = NewDevice(Db.Unique("tr-unl"), SystemAssetTypes.Workstation, third);
 
             Reconcile("ManageDiscoveredAssets", form =>
             {
@@ -121,7 +122,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
         {
             int asset = Db.NewAsset(Db.Unique("tr-miss"));
             int removed = Db.NewAsset(Db.Unique("tr-rem"));
-            int device = NewDevice(Db.Unique("tr-igd"), 7, null);
+            int device = NewDevice(Db.Unique("tr-igd"), SystemAssetTypes.Workstation, null);
             Db.Execute("UPDATE \"SCANNED_DEVICE\" SET \"STATE\" = 1 WHERE \"SCANNED_DEVICE_ID\" = @p0", device);
             int seen = Db.NewAsset(Db.Unique("tr-seen"));
             int lastWeek = Db.NewAsset(Db.Unique("tr-week"));
@@ -184,9 +185,9 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             string tag = Db.Unique("tr-tag");
             string identifier = Db.Unique("tr-bcid");
             int asset = Db.NewAsset(identifier);
-            int newCapture = NewCapture(tag, 7);
+            int newCapture = NewCapture(tag, SystemAssetTypes.Workstation);
             // A second new one: the New tab's rows (group row first) are more than its grid shows while it loads.
-            NewCapture(Db.Unique("tr-tag"), 7);
+            NewCapture(Db.Unique("tr-tag"), SystemAssetTypes.Workstation);
             int knownCapture = NewCapture(identifier, null);
 
             // More captures than licensed devices: the window warns first.
@@ -206,7 +207,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
 
             var created = Db.Query("SELECT \"ACTION\", \"AssetTypeId\" FROM \"ASSET_TAG_CAPTURE_LOG\" WHERE \"ID\" = @p0", newCapture).Rows[0];
             Assert.Equal(1, Convert.ToInt32(created["ACTION"]));
-            Assert.Equal(7, Convert.ToInt32(created["AssetTypeId"]));
+            Assert.Equal(SystemAssetTypes.Workstation, Convert.ToInt32(created["AssetTypeId"]));
             var matched = Db.Query("SELECT \"ACTION\", \"WS_NUM\" FROM \"ASSET_TAG_CAPTURE_LOG\" WHERE \"ID\" = @p0", knownCapture).Rows[0];
             Assert.Equal(1, Convert.ToInt32(matched["ACTION"]));
             Assert.Equal(asset, Convert.ToInt32(matched["WS_NUM"]));
@@ -223,7 +224,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory.Tests
             Ui.Answer<AssetDiscoveryProgressDialog>(d =>
             {
                 // The discovery service's part: it finds a device and finishes the request.
-                NewDevice(name, 7, null);
+                NewDevice(name, SystemAssetTypes.Workstation, null);
                 Db.Execute("UPDATE \"ServiceRequest\" SET \"State\" = 'Finished' WHERE \"Kind\" = 'AssetDiscovery' AND \"Id\" > @p0", before);
             });
             Ui.Answer(f => f is AssetDiscoveryProgressDialog && Ui.Find<Button>(f, b => b.Text == "Cancel").Enabled, f => f.Close());
