@@ -525,7 +525,7 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
             MenuBarItem newAssetMenuItem = 
                 newMenuItem.Add( 
                     "File.New.Asset", 
-                    521, 
+                    InventoryMenuBarKeys.NewAssetId, 
                     Properties.Resources.asset_new );
             // Ctrl+K creates a new asset.
             newAssetMenuItem.ShortcutKeys = Keys.Control | Keys.K;
