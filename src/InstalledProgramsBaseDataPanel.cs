@@ -79,11 +79,6 @@ namespace BrariVan.Application.TechnicianClient.AddIn.Inventory
         /// <summary>
         /// The command observers are disposed after the base panel.
         /// </summary>
-        public new void Dispose()
-        {
-            base.Dispose();
-        }
-
         protected override void Dispose(bool disposing)
         {
             base.Dispose(disposing);
